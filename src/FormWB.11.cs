@@ -18,10 +18,6 @@ namespace WB
         public static int Kol_Waluta;
         public static int Kol_Kurs;
         public static int Kol_DataKurs;
-        public static string FolderZapis;
-        public static int Aktywacja;
-        public static int XXX;
-        public static int KodowanieLiter;
 
         private void zapiszVideotel(string iFilename, DataGridView dv, bool Puste)
         {

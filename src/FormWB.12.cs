@@ -4,8 +4,6 @@ namespace WB {
 
     public partial class FormWB : Form {
 
-        public static string ParametrySeparator86;
-        static public int XXX;
 
         public void czytajSantanderCSV() {
 
@@ -546,7 +544,7 @@ namespace WB {
                     bool pass1 = true;
                     while ((sLine1 = _objReader.ReadLine()) != null)
                     {
-                        if (!this.PustyString(sLine1))
+                        if (!PustyString(sLine1))
                         {
                             // With Czysc set, the first non-blank line, the header, is skipped.
                             if (pass1)
@@ -599,7 +597,7 @@ namespace WB {
                 System.IO.StreamReader _objReader = new System.IO.StreamReader(Plik, System.Text.Encoding.GetEncoding(filename2));
                 string sLine1 = string.Empty;
                 while ((sLine1 = _objReader.ReadLine()) != null) {
-                    if (!this.PustyString(sLine1)) {
+                    if (!PustyString(sLine1)) {
                         this.listPlikSalda.Add(sLine1);
                     }
                 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using OfficeOpenXml;
 using ExcelLibrary.SpreadSheet;
-using EORG;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 namespace WB {

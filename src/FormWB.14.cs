@@ -138,11 +138,11 @@ namespace WB
                if (rodzaj == 2) czytajMT940mBank();
                if (rodzaj == 3) czytajMT940CityHandlowy();
                if (rodzaj == 4) { textBoxRachunekFirmy.Text = string.Empty; czytajMT940Definiowany(); }
-               if (rodzaj == 5) czytajBelbefen();
+               if (rodzaj == 5) czytajVideotel();
                if (rodzaj == 6) czytajMultinank();
                if (rodzaj == 7) czytajmBankI(0);
                if (rodzaj == 8) czytajOptima();
-               if (rodzaj == 9) czytajPeKaO24();
+               if (rodzaj == 9) czytajPeKaO();
                if (rodzaj == 10) czytajRaifeissen();
                if (rodzaj == 11) czytajQIF();
                if (rodzaj == 12) czytajBREBank();
@@ -244,7 +244,7 @@ namespace WB
                if (rodzaj == 94) XMLBosISO(filepath,true,true );
                if (rodzaj == 95) DeelCSV();
                if (rodzaj == 96) XML_JPK(filepath);
-               if (rodzaj == 97) CzytajZaldatecExcel(filepath);
+               if (rodzaj == 97) CzytajKabareExcel(filepath);
                if (rodzaj == 99) BNPPariba();
                czytajWBGrid();
                // In append mode the earlier file names stay in the list; otherwise it is cleared
@@ -816,7 +816,7 @@ namespace WB
                 // relies on the grid being sorted by date.
                 nazwa = nazwa + " od " + dataGridViewWB[0, 0].Value.ToString() + "  do " + dataGridViewWB[0, dataGridViewWB.Rows.Count - 1].Value.ToString() +
                     " waluta " + waluta;
-                zapiszBelbefen(nazwa, dataGridViewWB, true);
+                zapiszVideotel(nazwa, dataGridViewWB, true);
             }
             if (Globals.FormatKonwersja == 8)  // PKO BP
             {

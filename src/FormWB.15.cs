@@ -222,11 +222,11 @@ namespace WB
             {
                 // Column 1 is added into expn and column 2 into revenue; a value GetDouble cannot
                 // read counts as 0.0.
-                expn = expn + this.GetDouble(r.Cells[1].Value.ToString(), 0.0);
-                revenue = revenue + this.GetDouble(r.Cells[2].Value.ToString(), 0.0);
+                expn = expn + GetDouble(r.Cells[1].Value.ToString(), 0.0);
+                revenue = revenue + GetDouble(r.Cells[2].Value.ToString(), 0.0);
                 // saldo is summed from column 8 but never shown; the balance box shows expn +
                 // revenue instead.
-                saldo = saldo + this.GetDouble(r.Cells[8].Value.ToString(), 0.0);
+                saldo = saldo + GetDouble(r.Cells[8].Value.ToString(), 0.0);
             }
             // The revenue total goes into the Wy box and the expn total into the Wp box; the "N"
             // format with Icelandic culture gives a dot for thousands and a comma for decimals,
@@ -260,7 +260,7 @@ namespace WB
             // This restores the default window size of 1200 by 780 and selects the default
             // statement type.
             this.Size = new System.Drawing.Size(1200, 780);
-            this.comboBoxWBRodzaj.SelectedItem = this.WyciagDomyslny;
+            this.comboBoxWBRodzaj.SelectedItem = WyciagDomyslny;
         }
 
         private void buttonWBDokument_Click(object sender, EventArgs e)
@@ -385,7 +385,7 @@ namespace WB
             if (SQLRodzajKonfiguracji == 0)
             {
                 string sfirma = SQLFKFirma.ToString();
-                this.ID_AktywnaFirma = sfirma;
+                ID_AktywnaFirma = sfirma;
                 tmpqueryFK = tmpqueryFK.Replace("{FIRMA}", sfirma);
                 tmpqueryPracownik = tmpqueryPracownik.Replace("{FIRMA}", sfirma);
                 tmpqueryWirtualne = tmpqueryWirtualne.Replace("{FIRMA}", sfirma);
@@ -396,13 +396,13 @@ namespace WB
 
             // When the database is closed, this click only tries to open it and then returns
             // without loading; a second click loads the data.
-            if (!this.SQLFKOpen)
+            if (!SQLFKOpen)
             {
                 if (!OtworzFKSQL()) MessageBox.Show("Nie mozna otworzyć bazy SQL", "Błąd");
                 return;
             }
 
-            if (this.SQLFKOpen)
+            if (SQLFKOpen)
             {
                 loadDataGridKontrahenci(tmpqueryFK, tmpqueryPracownik);
                 // Virtual accounts and the company accounts grid are loaded only when results are
@@ -426,7 +426,7 @@ namespace WB
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             try
             {
-                if (!this.SQLFKOpen && !OtworzFKSQL()) MessageBox.Show("Nie mozna otworzyć bazy SQL", "Błąd");
+                if (!SQLFKOpen && !OtworzFKSQL()) MessageBox.Show("Nie mozna otworzyć bazy SQL", "Błąd");
                 loadDataFKFirmy();
                 // RowCount is never negative, so this message never shows; an empty grid passes
                 // silently.
@@ -573,7 +573,7 @@ namespace WB
             {
                 // Unlike buttonWBFKLogowanie_Click, a closed database here is only opened, and the
                 // companies are loaded on the next click.
-                if (!this.SQLFKOpen)
+                if (!SQLFKOpen)
                 {
                     if (!OtworzFKSQL()) MessageBox.Show("Nie mozna otworzyć bazy SQL", "Błąd");
                     return;
@@ -639,8 +639,8 @@ namespace WB
             for (int i = 0; i < dataGridViewWB.Rows.Count; i++)
             {
                 DataGridViewRow dr = dataGridViewWB.Rows[i];
-                expn = expn + this.GetDouble(dr.Cells[1].Value.ToString(), 0.0);
-                revenue = revenue + this.GetDouble(dr.Cells[2].Value.ToString(), 0.0);
+                expn = expn + GetDouble(dr.Cells[1].Value.ToString(), 0.0);
+                revenue = revenue + GetDouble(dr.Cells[2].Value.ToString(), 0.0);
             }
             textBoxWBSumaWy.Text = revenue.ToString("N", new System.Globalization.CultureInfo("is-IS"));
             textBoxWBSumaWp.Text = expn.ToString("N", new System.Globalization.CultureInfo("is-IS"));
@@ -728,10 +728,10 @@ namespace WB
             // connection before the new parameters are applied.
             if (index != SQLNumerDefinicji)
             {
-                if (this.SQLFKOpen)
+                if (SQLFKOpen)
                 {
                     database.Close();
-                    this.SQLFKOpen = false;
+                    SQLFKOpen = false;
                 }
 
                 UstawParametrySQL(index);

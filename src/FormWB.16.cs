@@ -30,7 +30,7 @@ namespace WB
                 MessageBox.Show("Tylko dla wykupionej licencji", "UWAGA");
                 return;
             }
-            InstalujBelbefenWaluta();
+            InstalujVideotelWaluta();
         }
 
         private void textBoxIBAN_TextChanged(object sender, EventArgs e)
@@ -331,7 +331,7 @@ namespace WB
                 MessageBox.Show("Tylko dla wykupionej licencji", "UWAGA");
                 return;
             }
-            InstalujBelbefenRozrachunek();
+            InstalujVideotelRozrachunek();
         }
 
         private void aliorCsvIToolStripMenuItem_Click(object sender, EventArgs e)
@@ -545,7 +545,7 @@ namespace WB
 
         private void buttonLanmerioCzytaj_Click(object sender, EventArgs e)
         {
-            Lanmerio();
+            Auchan();
         }
 
         private void pKOBPVIVCsvToolStripMenuItem_Click(object sender, EventArgs e)

@@ -245,7 +245,7 @@ namespace WB
             this.buttonMt940Usta.TabIndex = 141;
             this.buttonMt940Usta.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.buttonMt940Usta.UseVisualStyleBackColor = true;
-            this.buttonMt940Usta.Click += new System.EventHandler(this.buttonMt940Usta_Click);
+            this.buttonMt940Usta.Click += new System.EventHandler(this.buttonMT940_Click);
             // 
             // buttonExcel
             // 

@@ -914,7 +914,7 @@ namespace WB
             this.buttonAuchanCzytaj.Text = "&Otwórz ";
             this.buttonAuchanCzytaj.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.buttonAuchanCzytaj.UseVisualStyleBackColor = false;
-            this.buttonAuchanCzytaj.Click += new System.EventHandler(this.buttonAuchanCzytaj_Click);
+            this.buttonAuchanCzytaj.Click += new System.EventHandler(this.buttonLanmerioCzytaj_Click);
             // 
             // checkBoxAnalityka
             // 

@@ -313,7 +313,7 @@ namespace WB
             this.buttonWBZapisz.Text = "Zapisz";
             this.buttonWBZapisz.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.buttonWBZapisz.UseVisualStyleBackColor = false;
-            this.buttonWBZapisz.Click += new System.EventHandler(this.buttonWBZapisz_Click_1);
+            this.buttonWBZapisz.Click += new System.EventHandler(this.buttonWBZapisz_Click);
             // 
             // buttonWBCzytajExcel
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using ExcelLibrary.SpreadSheet;
-using ExcelLibrary.CompoundDocumentFormat;
 using OfficeOpenXml;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -14,7 +13,6 @@ namespace WB
     public partial class FormWB : System.Windows.Forms.Form
     {
 
-        public static Int32 XXX;
         /// <summary>
         /// Converts one Credit Agricole export layout: each line of listPlik becomes one
         /// '!'-separated record in listWB. The first exception ends the whole file with one message

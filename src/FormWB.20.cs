@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using OfficeOpenXml;
-using ExcelLibrary.BinaryFileFormat;
 using ExcelLibrary.SpreadSheet;
 using Newtonsoft.Json;
 using iTextSharp.text;
@@ -14,8 +13,6 @@ namespace WB
     public partial class FormWB : Form
     {
         #region "Deklaracje"
-        public static string ParametrySeparator86;
-        public static int XXX;
         #endregion
         private string IBAN(string IB)
         { // Wyliczenie IBAN..

@@ -6,45 +6,7 @@ namespace WB
 {
     public partial class FormWB : Form
     {
-        /// <summary>
-        /// Settings below are strings holding the split and tag lists used by the parser. Flag
-        /// settings count as on only when equal to "T".
-        /// </summary>
-        public static string MT940Separator;
-        public static string MT940Adres;
-        public static string MT940Opis;
-        public static string MT940Kontrahent;
-        public static string MT940Rachunek;
-        public static string MT940Data;
-        public static string MT940Lista;
-        public static string MT940Pomin86BezSep;
-        public static string MT940PominTekst;
-        public static string MT940ZnakW;
-        public static string MT940Opis61;
-        public static string MT940UsunOpis;
-        public static string MT940UsunKontrahent;
-        public static string MT940Kraj;
-        public static string MT940WyliczCK;
-        public static string MT940UsunNrBanku;
-        public static string MT940LaczNumery;
-        public static string MT940WzorzecLaczena;
-        public static string MT940ZmianaStron;
-        public static string MT940RachunekWirtualny;
-        public static string MT940RachunekWirtUzupelnj;
-        public static string MT940DataKsiegowania;
-        public static string MT940OpisVat;
-        public static string MT940VatPoczatek;
-        public static string MT940VatKoniec;
-        public static string MT940mBank;
-        public static string MT940BSJasieniec;
-        public static string MT940Kropki;
-        public static string MT940BGK;
 
-        /// <summary>
-        /// Index of the line being parsed, kept in a static field so it can be read outside this
-        /// method.
-        /// </summary>
-        public static int XXX;
 
         /// <summary>
         /// Parses the MT940 lines in listPlik into '!'-delimited rows in listWB. A row is written

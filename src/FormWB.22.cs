@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using ExcelLibrary;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
-using Excel;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Text;
 using System.Linq;
 
-using Belroto.Utilites;
-using WBNET.Properties;
-using GarroVex;
 using System.Linq.Expressions;
 
 namespace WB
@@ -23,17 +19,12 @@ namespace WB
 
         public static int LewyMargines;
 
-        public static int Kol_Kontrahent;
-        public static int Kol_ID;
-        public static int Kol_NazwaSkr;
 
         public static string ParametrySeparator86;
 
-        public static string FolderZapis;
 
         public static int XXX = 0;
 
-        public static int KodowanieLiter;
 
         public void czytajMT940walutaING()
         {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
-using WindowsApplication1;
 using System.Net.Mail;
-using ExcelLibrary.BinaryDrawingFormat;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
@@ -15,8 +13,6 @@ namespace WB
     public partial class FormWB : Form
     {
 
-        public static string ParametrySeparator86;
-        public static int XXX;
 
         public void czytajMT940Salda()
         {
@@ -131,7 +127,7 @@ namespace WB
                             End = Linia.Length;
                             sSaldoOstatnie = Linia;
                             double D;
-                            D = WindowsApplication1.MojaKlasa.GetDouble(sSaldoOstatnie, 0);
+                            D = FormWB.GetDouble(sSaldoOstatnie, 0);
                             // Formats with two decimals, e.g. 1234.5 is shown as "1234,50" or
                             // "1234.50" depending on the current culture's decimal separator.
                             sSaldoOstatnie = String.Format("{0:0.00}", D);
@@ -245,7 +241,7 @@ namespace WB
 
                     try
                     {
-                       rekord[4] = WindowsApplication1.MojaKlasa.TylkoCyfry(Plik1["RACHUNEK"].InnerText);
+                       rekord[4] = FormWB.TylkoCyfry(Plik1["RACHUNEK"].InnerText);
                     }
                     catch { }
                     // Dashes are removed before the length test, so "12-34" counts as 4
@@ -291,9 +287,9 @@ namespace WB
                     // Postal code and town are moved from the name into the address first. The
                     // street found next is appended after them, and the name keeps only the text
                     // before both.
-                    int Poz1 = WindowsApplication1.MojaKlasa.KodPocztowy(rekord[3]);
+                    int Poz1 = FormWB.KodPocztowy(rekord[3]);
                     if (Poz1 > 0) { rekord[7] = rekord[3].Substring(Poz1, rekord[3].Length - Poz1) + ' ' + rekord[7]; rekord[3] = rekord[3].Substring(0, Poz1); }
-                    Poz1 = WindowsApplication1.MojaKlasa.Ulica(rekord[3]);
+                    Poz1 = FormWB.Ulica(rekord[3]);
                     if (Poz1 > 0) { rekord[7] += ' ' + rekord[3].Substring(Poz1, rekord[3].Length - Poz1); rekord[3] = rekord[3].Substring(0, Poz1); }
 
                     if (Waluta == true)
@@ -405,7 +401,7 @@ namespace WB
 
                     try
                     {
-                        rekord[4] = WindowsApplication1.MojaKlasa.TylkoCyfry(Plik1["RACHUNEK"].InnerText);
+                        rekord[4] = FormWB.TylkoCyfry(Plik1["RACHUNEK"].InnerText);
                     }
                     catch { }
                     rekord[4] = rekord[4].Replace("-", "");
@@ -442,9 +438,9 @@ namespace WB
                     }
 
 
-                    int Poz1 = WindowsApplication1.MojaKlasa.KodPocztowy(rekord[3]);
+                    int Poz1 = FormWB.KodPocztowy(rekord[3]);
                     if (Poz1 > 0) { rekord[7] = rekord[3].Substring(Poz1, rekord[3].Length - Poz1) + ' ' + rekord[7]; rekord[3] = rekord[3].Substring(0, Poz1); }
-                    Poz1 = WindowsApplication1.MojaKlasa.Ulica(rekord[3]);
+                    Poz1 = FormWB.Ulica(rekord[3]);
                     if (Poz1 > 0) { rekord[7] += ' ' + rekord[3].Substring(Poz1, rekord[3].Length - Poz1); rekord[3] = rekord[3].Substring(0, Poz1); }
 
                     if (Waluta == true)
@@ -508,7 +504,7 @@ namespace WB
                     rekord[3] = Plik1["desc-opt"].InnerText.Replace('.', ',');
                     // Only a positive value is a credit. Zero or a negative value goes to the
                     // debit column with its own sign.
-                    if (MojaKlasa.GetDouble(rekord[1], 0) > 0)
+                    if (FormWB.GetDouble(rekord[1], 0) > 0)
                     {
                         rekord[6] = "C";
                         rekord[2] = "0,00";
@@ -562,7 +558,7 @@ namespace WB
                     // block digit matching.
                     rekord[3] = rekord[3].Replace("PL", "");
                     string Linia = rekord[3].Replace(" ", "");
-                    Linia = WindowsApplication1.MojaKlasa.TylkoCyfry(Linia);
+                    Linia = FormWB.TylkoCyfry(Linia);
                    
 
                     int Poz= 0;
@@ -600,7 +596,7 @@ namespace WB
                             rekord[5] = rekord[5].Remove(0, Poz).TrimStart();
                         }
                     }
-                    if (MojaKlasa.GetDouble(rekord[1], 0) > 0)
+                    if (FormWB.GetDouble(rekord[1], 0) > 0)
                     {
                         rekord[6] = "C";
                         rekord[2] = "0,00";
@@ -656,7 +652,7 @@ namespace WB
                     rekord[3] = Plik1["desc-opt"].InnerText.Replace('.', ',');
                     rekord[3] = rekord[3].Replace("PL", "");
                     string Linia = rekord[3].Replace(" ", "");
-                    Linia = WindowsApplication1.MojaKlasa.TylkoCyfry(Linia);
+                    Linia = FormWB.TylkoCyfry(Linia);
 
 
                     int Poz = 0;
@@ -686,7 +682,7 @@ namespace WB
                             rekord[5] = rekord[5].Remove(0, Poz).TrimStart();
                         }
                     }
-                    if (MojaKlasa.GetDouble(rekord[1], 0) > 0)
+                    if (FormWB.GetDouble(rekord[1], 0) > 0)
                     {
                         rekord[6] = "C";
                         rekord[2] = "0,00";
@@ -964,7 +960,7 @@ namespace WB
                     rekord[5] = rekord[5].Replace("ADRES ODBIORCY:", "").Replace("ADRES NADAWCY:", "");
                     rekord[5] = rekord[5].Replace("ADRES:", "").Replace("ADRES NADAWCY:", "");
                     rekord[4] = rekord[4].Replace("-", "");
-                    rekord[4] = WindowsApplication1.MojaKlasa.TylkoCyfry(rekord[4]);                                      
+                    rekord[4] = FormWB.TylkoCyfry(rekord[4]);                                      
                     string ZapisLinux = string.Empty;
                     for (int i = 0; i < 12; i++) { ZapisLinux = ZapisLinux + rekord[i] + '!'; }
                     listWB.Add(ZapisLinux);

@@ -7,7 +7,6 @@ namespace WB {
 // ----------------------------------------------
     public partial class FormWB : System.Windows.Forms.Form {
 
-        public static string DataOperacji;
 
         void XMLBSBrodnica(string Plik) {
 

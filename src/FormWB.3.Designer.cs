@@ -1169,7 +1169,7 @@ namespace WB
             this.mBankIVVerumToolStripMenuItem.Name = "mBankIVVerumToolStripMenuItem";
             this.mBankIVVerumToolStripMenuItem.Size = new System.Drawing.Size(213, 26);
             this.mBankIVVerumToolStripMenuItem.Text = "mBank IV Verum";
-            this.mBankIVVerumToolStripMenuItem.Click += new System.EventHandler(this.mBankIVVerumToolStripMenuItem_Click);
+            this.mBankIVVerumToolStripMenuItem.Click += new System.EventHandler(this.mBankIVLorvevexToolStripMenuItem_Click);
             //  
             // mBankERPToolStripMenuItem
             //  

@@ -20,9 +20,7 @@ namespace WB
 {
     public partial class FormWB : Form
     {
-        public static List<string> listExcel = new System.Collections.Generic.List<string>();
 
-        public static int Aktywacja = 0;
 
         private void czytajCSVBelskDuzy()
         {

@@ -18,8 +18,6 @@ namespace WB
     {
 
         public static string[] excelSheets = null;
-        public List<string> listWB = new List<string>();
-        public static List<string> listExcel = new List<string>();
         public static List<string> listOleDb = new List<string>();
         public static string DataOperacjiExcel = "";
         /// <summary>

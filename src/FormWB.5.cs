@@ -16,13 +16,10 @@ namespace WB
         /// load adds to the lines kept from the first. Row 0 is always treated as the header.
         /// </summary>
         public static List<string> listExcel = new List<string>();
-        public static int Kol_RachunekKontrahenta;
         public static int Kol_ID;
         public static int Kol_NazwaSkr;
         public static int KolNIP;
         public static int BLilosc;
-        public static string FolderRoboczy;
-        public static int Aktywacja;
         public void KontrolaKonta()
         {
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

@@ -20,8 +20,6 @@ namespace WB
         public static string queryRozrachunekFakir;
         public static List<string> listMT940;
 
-        public static int Kol_Waluta;
-        public static int Kol_ID;
         public static DataTable dataRozrachunki;
 
         public static  bool SQLFKOpen;

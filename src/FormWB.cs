@@ -5,11 +5,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Timers;
-using Utils = WB.helpers.Utils;
 using Path = System.IO.Path;
-using WB.helpers;
 using System.Security.Principal;
-using Entities;
 using Newtonsoft.Json;
 
 
@@ -19,8 +16,6 @@ namespace WB
     {
         #region Wyciąg bankowy
         public static List<string> listPlikAuchan = new List<string>();
-        public static int Aktywacja = 0;
-        public static int XXX;
         #endregion
 
 

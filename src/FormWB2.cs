@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using EORG;
 using ExcelLibrary.SpreadSheet;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
