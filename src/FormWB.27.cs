@@ -23,7 +23,6 @@ namespace WB
             try
             {
                 string Local = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + FolderWB;
-                Directory.CreateDirectory(Local);
                 File.WriteAllText(Local + "\\" + PlikUstawienia, comboBoxWBRodzaj.SelectedIndex + "#" + comboBoxWBKodowanieLiter.SelectedIndex + "#" + Globals.ZapiszKodowanieLiter);
             }
             catch
@@ -59,9 +58,8 @@ namespace WB
         {
             try
             {
-                string Local = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + FolderWB;
-                Directory.CreateDirectory(Local);
-                File.WriteAllText(Local + "\\" + "WB-Konfiguracja.par", Globals.MaxLen + "#" + Globals.ZapiszTXT + "#" + Globals.ZapiszSaldo + "#" + Globals.ZapiszVAT + "#" + Globals.WBZmienRachunekNaNIP + "#" + (Globals.EksportWirtualne ? "T" : "N") + "#" + (Globals.EksportKursWaluty ? "T" : "N") + "#" + Globals.KontoFirmowe);
+                string plik = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Globals.FolderWB + "WB-Konfiguracja.par";
+                File.WriteAllText(plik, Globals.MaxLen + "#" + Globals.ZapiszTXT + "#" + Globals.ZapiszSaldo + "#" + Globals.ZapiszVAT + "#" + Globals.WBZmienRachunekNaNIP + "#" + (Globals.EksportWirtualne ? "T" : "N") + "#" + (Globals.EksportKursWaluty ? "T" : "N") + "#" + Globals.KontoFirmowe);
             }
             catch
             {

@@ -18,7 +18,7 @@ namespace WB
     public partial class FormWB : System.Windows.Forms.Form
     {
         public static string queryRozrachunekFakir;
-        public static List<string> listMT940;
+        public static List<string> listMT940 = new List<string>();
 
         public static DataTable dataRozrachunki;
 
@@ -29,12 +29,12 @@ namespace WB
 
         public static  string ID_AktywnaFirma;
         
-        public static string FolderWB;
-        public static string PlikParametry;
-        public static string PlikUstawienia;
+        public static string FolderWB = "\\WB";
+        public static string PlikParametry = "\\WB-Parametry.par";
+        public static string PlikUstawienia = "WB-Ustawienia.par";
         public static string FolderRoboczy;
         public static string FolderArchiwum;
-        public static string FolderZapis;
+        public static string FolderZapis = "";
 
         public static string MT940Separator;
         public static string MT940Adres;

@@ -14,10 +14,10 @@ namespace WB
         public static int WierszAktualizacji;
         public static List<string> listWBSuma = new List<string>();
         public static int ZapiszKodowanieLiter;
-        public static string FolderWB;
-        public static string PlikDefinicjaMT940;
-        public static string KontoFirmowe;
-        public static int MaxLen;
+        public static string FolderWB = "\\WB\\";
+        public static string PlikDefinicjaMT940 = "WB-DefinicjeMT940.par";
+        public static string KontoFirmowe = "";
+        public static int MaxLen = 255;
         public static int ZapiszTXT;
         public static int ZapiszSaldo;
         public static int ZapiszVAT;
