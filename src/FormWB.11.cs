@@ -8,16 +8,16 @@ namespace WB
 {
     public partial class FormWB : Form
     {
-        public static int Kol_Data;
-        public static int Kol_Wplywy;
-        public static int Kol_Wyplywy;
-        public static int Kol_Kontrahent;
-        public static int Kol_RachunekKontrahenta;
-        public static int Kol_Opis;
-        public static int Kol_AdresKontr;
-        public static int Kol_Waluta;
-        public static int Kol_Kurs;
-        public static int Kol_DataKurs;
+        public static int Kol_Data = 0;
+        public static int Kol_Wplywy = 1;
+        public static int Kol_Wyplywy = 2;
+        public static int Kol_Kontrahent = 3;
+        public static int Kol_RachunekKontrahenta = 4;
+        public static int Kol_Opis = 5;
+        public static int Kol_AdresKontr = 7;
+        public static int Kol_Waluta = 11;
+        public static int Kol_Kurs = 12;
+        public static int Kol_DataKurs = 13;
 
         private void zapiszVideotel(string iFilename, DataGridView dv, bool Puste)
         {

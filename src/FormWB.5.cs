@@ -16,9 +16,9 @@ namespace WB
         /// load adds to the lines kept from the first. Row 0 is always treated as the header.
         /// </summary>
         public static List<string> listExcel = new List<string>();
-        public static int Kol_ID;
-        public static int Kol_NazwaSkr;
-        public static int KolNIP;
+        public static int Kol_ID = 14;
+        public static int Kol_NazwaSkr = 15;
+        public static int KolNIP = 8;
         public static int BLilosc;
         public void KontrolaKonta()
         {
