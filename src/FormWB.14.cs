@@ -259,7 +259,7 @@ namespace WB
                 // The bank name is looked up from the eight characters after the first two of the
                 // account text, and only when that text is longer than 25 characters.
                 if (textBoxRachunekFirmy.Text.Length > 25)
-                    textBoxNazwaBank.Text = NazwaBank(textBoxRachunekFirmy.Text.Substring(2, 8));
+                    textBoxNazwaBank.Text = NazwaBanku(textBoxRachunekFirmy.Text.Substring(2, 8));
                 // Unifies date separators in column 0: "01.11.2021" and "01/11/2021" both become
                 // "01-11-2021". Throws if any cell value is null.
                 for (int col = 0; col < dataGridViewWB.Rows.Count; col++) // wywalanie kropek i I

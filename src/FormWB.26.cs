@@ -239,11 +239,6 @@ namespace WB
             throw new NotImplementedException();
         }
 
-        private string NazwaBank(string kod)
-        {
-            throw new NotImplementedException();
-        }
-
         private int GridIdzDo(string tekst, int kolumna, int start, bool zaznacz)
         {
             throw new NotImplementedException();
@@ -261,7 +256,7 @@ namespace WB
 
         private void FreezeBand(DataGridViewBand band)
         {
-            throw new NotImplementedException();
+            band.Frozen = true;
         }
 
         private void comboBoxWBRodzaj_KeyUp(object sender, KeyEventArgs e)
