@@ -65,8 +65,8 @@ static class Okno
     /// <summary>
     /// Runs the action and answers each modal dialog it opens with the next answer: a string
     /// (a path; several as "a" "b") for a file dialog, a DialogResult for a message box, an
-    /// Action&lt;Form&gt; for any other dialog. Message boxes with no answer left get their first
-    /// button; other dialogs with no answer left are cancelled. Every message box text is kept
+    /// Action&lt;Form&gt; for any other dialog. Message boxes with no answer left get OK (Yes where
+    /// asked); other dialogs with no answer left are cancelled. Every message box text is kept
     /// in Komunikaty.
     /// </summary>
     public static void Odpowiadaj(Action akcja, params object[] odpowiedzi)
@@ -91,9 +91,10 @@ static class Okno
                 else if (t.Name == "MessageBoxForm")
                 {
                     Komunikaty.Add(Pole<string>(okno, "msgbox_text"));
+                    MessageBoxButtons przyciski = Pole<MessageBoxButtons>(okno, "msgbox_buttons");
                     okno.DialogResult = kolejka.Count > 0 && kolejka.Peek() is DialogResult
                         ? (DialogResult)kolejka.Dequeue()
-                        : Pole<Button[]>(okno, "buttons").First(b => b != null).DialogResult;
+                        : przyciski == MessageBoxButtons.YesNo || przyciski == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 }
                 else if (kolejka.Count > 0 && kolejka.Peek() is Action<Form>)
                 {

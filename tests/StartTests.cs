@@ -24,6 +24,7 @@ public class StartTests
         Assert.Empty(Okno.Komunikaty);
         Assert.Equal("14 PKO BP csv", Okno.Pole<ComboBox>(g, "comboBoxWBRodzaj").Text);
         Assert.Equal(3, Okno.Pole<ComboBox>(g, "comboBoxWBKodowanieLiter").SelectedIndex);
+        Okno.Pole<ComboBox>(g, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
         g.Close();
     }
 
