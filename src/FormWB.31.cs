@@ -583,7 +583,7 @@ namespace WB
                     }
                     string kontrahent = t[3].Trim();
                     if (kontrahent.Length == 0) kontrahent = "PayU";
-                    listWB.Add(t[0].Substring(0, 10) + "!" + wplyw + "!" + wyplyw + "!" + kontrahent + "!!" + (t[1] + " " + t[2] + " " + t[4]).Trim() + "!" + bs + "!!!!!" + t[6]);
+                    listWB.Add(t[0].Substring(0, 10) + "!" + wplyw + "!" + wyplyw + "!" + kontrahent + "!!" + (t[1] + " " + t[2] + " " + t[4]).Replace("  ", " ").Trim() + "!" + bs + "!!!!!" + t[6]);
                 }
             }
             catch
