@@ -431,4 +431,67 @@ public class DatabaseTests : IDisposable
         Assert.Equal(Enumerable.Repeat("Zaloguj się do bazy i firmy.", 3), Okno.Komunikaty);
         f.Close();
     }
+
+    /// <summary>Opens the statement file (Raiffeisen CSV) as the user does on tab WB.</summary>
+    static DataGridView OtworzWyciag(FormWB f)
+    {
+        Okno.Kliknij(f, "raifeissenICsvToolStripMenuItem");
+        Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
+        Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("database/wyciag.csv"), DialogResult.OK);
+        DataGridView wb = Siatka(f, "dataGridViewWB");
+        Assert.Equal("11102010260000111111111111", wb[4, 0].Value);
+        return wb;
+    }
+
+    [Fact]
+    public void UstalNumerPutsCodesNamesAndSettlementsIntoTheStatement()
+    {
+        FormWB f = Zaloguj(Fakir, 0);
+        DataGridView wb = OtworzWyciag(f);
+        Okno.Kliknij(f, "buttonFKUstalNumer");
+        Assert.Empty(Okno.Komunikaty);
+        Assert.Equal(new[] { "15", "16", "16", "" }, Kolumna(wb, 14));
+        Assert.Equal(new[] { "KOWALSKI", "NOWAK", "NOWAK", "" }, Kolumna(wb, 15));
+        Assert.Equal(new[] { "FV 1/03/2024", "FV 2/03/2024", "FZ 7/2024", "" }, Kolumna(wb, 20));
+        Assert.Equal(new object[] { "Z", "PL", "0", "1", "123-456-78-90", "101" }, new[] { 16, 22, 23, 24, 25, 27 }.Select(k => wb[k, 0].Value).ToArray());
+        Assert.Equal(Color.LightGreen, wb.Rows[3].DefaultCellStyle.BackColor);
+        Assert.Equal(new[] { "FV 1/03/2024", "FV 2/03/2024", "FZ 7/2024", "FV 5/03/2024" }, Kolumna(Siatka(f, "dataGridViewRozrachunki"), 3));
+        f.Close();
+    }
+
+    [Fact]
+    public void SprawdzPrzelewyMarksTheTransfersThatPayTheirSettlement()
+    {
+        FormWB f = Zaloguj(Fakir, 0);
+        DataGridView wb = OtworzWyciag(f);
+        Okno.Kliknij(f, "buttonWBSprawdzZapłaty");
+        Assert.Empty(Okno.Komunikaty);
+        Assert.Equal(new[] { "1 230,00", "800,00", "300,00", "" }, Kolumna(wb, 19));
+        Assert.Equal(new[] { "WN", "WN", "MA", "" }, Kolumna(wb, 18));
+        Assert.Equal("2024-03-01", wb[17, 0].Value);
+        Assert.Equal(new[] { true, false, true, false }, wb.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor == Color.LightBlue));
+        f.Close();
+    }
+
+    [Fact]
+    public void WhiteListCheckMarksUnconfirmedRowsAndSavesOnlyThem()
+    {
+        FormWB f = Wyciagi();
+        DataGridView w = Siatka(f, "dataGridViewWyciagi");
+        Okno.Kliknij(f, "buttonWyciagiKontrola");
+        Assert.Empty(Okno.Komunikaty);
+        // The white-list stand-in confirms no NIP yet (VATWhitelist.VAT is another part's), so
+        // every row with an account is red; one is taken as confirmed for the save.
+        Assert.All(w.Rows.Cast<DataGridViewRow>().Take(5), r => Assert.Equal(Color.Red, r.DefaultCellStyle.BackColor));
+        w.Rows[0].DefaultCellStyle.BackColor = Color.LightGreen;
+        Okno.Pole<CheckBox>(f, "checkBoxBLZapiszBledy").Checked = true;
+        string plik = Path.Combine(Path.GetTempPath(), "bl-" + Guid.NewGuid() + ".csv");
+        Okno.Kliknij(f, "buttonWyciagiKontrolaBL", plik, DialogResult.OK);
+        string[] linie = File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(1250));
+        Assert.Equal(6, linie.Length);
+        Assert.StartsWith("Data dokumentu;Nazwa;NIP;Rachunek;", linie[0]);
+        Assert.StartsWith("2024-03-10;NOWAK;987-654-32-10;,'22 1140 2004 0000 2222 2222 2222;", linie[1]);
+        File.Delete(plik);
+        f.Close();
+    }
 }
