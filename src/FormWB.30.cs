@@ -137,6 +137,11 @@ namespace WB
 
         private void Naglowki(DataGridView dgv, string[] naglowki, int[] szerokosci)
         {
+            // The grid makes its columns anew from the table's column names when it is first
+            // shown, so the table's columns take the header texts too.
+            DataTable dtbl = dgv.DataSource as DataTable;
+            for (int i = 0; dtbl != null && i < naglowki.Length && i < dtbl.Columns.Count; i++)
+                dtbl.Columns[i].ColumnName = naglowki[i];
             for (int i = 0; i < naglowki.Length && i < dgv.ColumnCount; i++)
             {
                 dgv.Columns[i].HeaderText = naglowki[i];
@@ -371,6 +376,7 @@ namespace WB
                     break;
                 }
             }
+            dataGridViewWB.Refresh();
         }
 
         private void buttonWyciagiCzytaj_Click(object sender, EventArgs e)
@@ -408,6 +414,7 @@ namespace WB
                     string nipBL = SprawdzRachunek(rachunek) ?? "";
                     dgv.Rows[i].DefaultCellStyle.BackColor = nip.Length > 0 && nipBL == nip ? Color.LightGreen : Color.Red;
                 }
+                dgv.Refresh();
             }
             catch
             {
