@@ -846,6 +846,7 @@ namespace WB
 
         private void button1WBKursPobierz_Click(object sender, EventArgs e)
         {
+            if (!PobierzKursyWalut()) return;
             buttonKursWypelnij.Enabled = true;
         }
 

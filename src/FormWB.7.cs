@@ -985,7 +985,8 @@ try
       WebClient client = new WebClient();
       // Downloads the notice text over plain HTTP. Any network or read failure is ignored, and the
       // notice box keeps its previous text.
-      KOMUNIKATY = (new StreamReader(client.OpenRead("http://vendor.example/download/WB/wb.txt"))).ReadToEnd();
+      using (StreamReader czytnik = new StreamReader(client.OpenRead("http://vendor.example/download/WB/wb.txt")))
+          KOMUNIKATY = czytnik.ReadToEnd();
       richTextBoxKomunikaty.Text = KOMUNIKATY;
    }
    catch

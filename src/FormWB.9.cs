@@ -476,7 +476,8 @@ namespace WB
         public static void SprawdzWersje()
         {
             WebClient wc = new WebClient();
-            new StreamReader(wc.OpenRead("http://updates.example//download//test.txt")).ReadToEnd();
+            using (StreamReader czytnik = new StreamReader(wc.OpenRead("http://updates.example//download//test.txt")))
+                czytnik.ReadToEnd();
 
         }
 
