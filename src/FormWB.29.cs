@@ -95,20 +95,21 @@ namespace WB
         }
 
         /// <summary>
-        /// Contractor accounts (column 2 of the bound table) with their NIP (column 4); the status
-        /// goes to the column "Biała lista" added to the table.
+        /// Contractor accounts (column 2) with their NIP (column 4); the status goes to the column
+        /// "Biała lista" (name BialaLista) added to the grid.
         /// </summary>
         private void sprawdzBLRachunki()
         {
-            DataTable tabela = dataGridViewWBFKKontrahenci.DataSource as DataTable;
-            if (tabela == null) return;
             try
             {
-                if (!tabela.Columns.Contains("Biała lista")) tabela.Columns.Add("Biała lista");
-                foreach (DataRow wiersz in tabela.Rows)
+                if (!dataGridViewWBFKKontrahenci.Columns.Contains("BialaLista"))
+                    dataGridViewWBFKKontrahenci.Columns.Add("BialaLista", "Biała lista");
+                for (int i = 0; i < dataGridViewWBFKKontrahenci.Rows.Count; i++)
                 {
-                    wiersz["Biała lista"] = StatusBialaLista(Convert.ToString(wiersz[4]), Convert.ToString(wiersz[2]));
+                    dataGridViewWBFKKontrahenci["BialaLista", i].Value = StatusBialaLista(Convert.ToString(dataGridViewWBFKKontrahenci[4, i].Value),
+                        Convert.ToString(dataGridViewWBFKKontrahenci[2, i].Value));
                 }
+                dataGridViewWBFKKontrahenci.Refresh();
             }
             catch
             {
@@ -147,7 +148,8 @@ namespace WB
                 if (Waluta.Length == 0 || Waluta == "PLN") continue;
                 if (!DateTime.TryParse(Convert.ToString(dataGridViewWB[0, i].Value), out data)) continue;
                 string Kurs = KursWalutyDnia(data.ToString("yyMMdd"), true, Waluta);
-                if (Kurs.Length == 0) continue;
+                // On or before the archive's first table the header row comes back ("ta;1USD").
+                if (Kurs.Length == 0 || !Char.IsDigit(Kurs[0])) continue;
                 string[] DataKurs = Kurs.Split(';');
                 dataGridViewWB[Kol_Kurs, i].Value = DataKurs[1];
                 dataGridViewWB[Kol_DataKurs, i].Value = "20" + DataKurs[0].Substring(0, 2) + "-" + DataKurs[0].Substring(2, 2) + "-" + DataKurs[0].Substring(4, 2);

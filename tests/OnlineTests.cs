@@ -115,12 +115,15 @@ public class OnlineTests
         t.Rows.Add("ALFA", "FIRMA HANDLOWA ALFA", "61109010140000071219812874", "", "5260250274");
         t.Rows.Add("BETA", "USLUGI BETA", "27114020040000300201355387", "", "7740001454");
         t.Rows.Add("GAMMA", "GAMMA SA", "72249000050000460012345678", "", "6770023454");
-        Okno.Pole<DataGridView>(f, "dataGridViewWBFKKontrahenci").DataSource = t;
+        DataGridView kontrahenci = Okno.Pole<DataGridView>(f, "dataGridViewWBFKKontrahenci");
+        kontrahenci.DataSource = t;
+        kontrahenci.AllowUserToAddRows = false;
         Okno.Kliknij(f, "buttonBLKontrola");
         Assert.Empty(Okno.Komunikaty);
-        Assert.Equal("Czynny", t.Rows[0]["Biała lista"]);
-        Assert.Equal("Zwolniony", t.Rows[1]["Biała lista"]);
-        Assert.Equal("BRAK", t.Rows[2]["Biała lista"]);
+        Assert.Equal("Biała lista", kontrahenci.Columns[5].HeaderText);
+        Assert.Equal("Czynny", kontrahenci[5, 0].Value);
+        Assert.Equal("Zwolniony", kontrahenci[5, 1].Value);
+        Assert.Equal("BRAK", kontrahenci[5, 2].Value);
         f.Close();
     }
 
@@ -185,6 +188,8 @@ public class OnlineTests
         Assert.Equal("240308;4,2980", Okno.Wywolaj(f, "KursWalutyDnia", "240309", true, "EUR"));
         Assert.Equal("240308;5,0401", Okno.Wywolaj(f, "KursWalutyDnia", "240311", true, "GBP"));
         Assert.Equal("", Okno.Wywolaj(f, "KursWalutyDnia", "240320", true, "USD"));
+        // On the first table's day the header row comes back; "Wstaw kursy" skips it.
+        Assert.Equal("ta;1USD", Okno.Wywolaj(f, "KursWalutyDnia", "240307", true, "USD"));
         f.Close();
     }
 }
