@@ -87,10 +87,7 @@ namespace WB
             // The list holds one "col1;col2;col3;col4" line per grid row and is read by
             // FormWBSuma, so it must be refilled before the form is shown.
             Globals.listWBSuma.Clear();
-            // The loop stops one row short of Rows.Count, so the last grid row is never summed;
-            // when the grid allows user-added rows, that row is the empty new-row placeholder
-            // whose cells are null.
-            for (int i = 0; i < dataGridViewWB.Rows.Count - 1; i++)
+            for (int i = 0; i < dataGridViewWB.Rows.Count; i++)
             {
                 string val1 = dataGridViewWB[1, i].Value.ToString();
                 string val2 = dataGridViewWB[2, i].Value.ToString();
