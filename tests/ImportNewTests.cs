@@ -26,10 +26,6 @@ public class ImportNewTests
         return f;
     }
 
-    // These files name the company account, and the open then looks up its bank with NazwaBanku,
-    // still a placeholder of another part (src/FormWB.32.cs); drop the Skip when it is in.
-    const string NazwaBanku = "needs NazwaBanku";
-
     // wiersz: columns 0-8 of the row (date, in, out, counterparty, account, description, C/D,
     // address, NIP) joined by '!'; the totals cover the other branch of the amount.
     [Theory]
@@ -38,14 +34,14 @@ public class ImportNewTests
     [InlineData(17, null, "pbk.txt", 2, 0, "2001-03-05!0,00!-150,00!Jan Kowalski!102010261234567890!Zapłata za fakturę 1/2001!D!!", "320,50", "-150,00", "")]
     [InlineData(20, "iDEABankICSVToolStripMenuItem", "idea1.csv", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024!D!!", "320,50", "-150,00", "")]
     [InlineData(26, null, "podlaski.csv", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024!D!ul. Polna 1 15-001 Białystok!", "320,50", "-150,00", "")]
-    [InlineData(29, null, "pkobp.pdf", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024!D!ul. Polna 1 00-001 Warszawa!", "320,50", "-150,00", "12102010260000150201234567", Skip = NazwaBanku)]
+    [InlineData(29, null, "pkobp.pdf", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024!D!ul. Polna 1 00-001 Warszawa!", "320,50", "-150,00", "12102010260000150201234567")]
     [InlineData(35, "iDEABankICsvToolStripMenuItem1", "idea2.csv", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024, marzec!D!!", "320,50", "-150,00", "")]
     [InlineData(45, null, "platnosci.csv", 2, 0, "2024-03-10!0,00!-1230,00!Hurtownia ABC!12124010371111001012345678!FZ/12/2024 Zakup towaru!D!!", "320,50", "-1.230,00", "")]
     [InlineData(66, "ideaBankIICSVToolStripMenuItem", "idea3.csv", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024!D!!", "320,50", "-150,00", "")]
-    [InlineData(67, null, "franczyza.csv", 3, 0, "2024-01-31!8000,00!0,00!Hurtownia ABC Sp. z o.o.!5260250274!FV 12/2024!C!!", "9.500,00", "-200,00", "12105010251000009030123456", Skip = NazwaBanku)]
+    [InlineData(67, null, "franczyza.csv", 3, 0, "2024-01-31!8000,00!0,00!Hurtownia ABC Sp. z o.o.!5260250274!FV 12/2024!C!!", "9.500,00", "-200,00", "12105010251000009030123456")]
     [InlineData(74, "pKOBPCsvIXToolStripMenuItem", "pko9.csv", 2, 0, "2024-03-04!0,00!-150,00!Jan Kowalski!12124010371111001012345678!Zapłata FV 1/2024!D!ul. Polna 1 00-001 Warszawa!", "320,50", "-150,00", "")]
     [InlineData(75, "pKOBPCsvVATXToolStripMenuItem", "pko10.csv", 2, 0, "2024-03-04!0,00!-1230,00!Hurtownia ABC Sp. z o.o.!12124010371111001012345678!/VAT/230,00/IDC/5260250274/INV/FV 12/2024/TXT/zaplata!D!ul. Polna 1, 00-001 Warszawa!5260250274", "320,50", "-1.230,00", "")]
-    [InlineData(83, "pKOBPCsvXIToolStripMenuItem", "pko11.csv", 2, 1, "2024-03-05!0,00!-5,00!!!Opłata za prowadzenie rachunku!D!!", "0,00", "-155,00", "12102010260000150201234567", Skip = NazwaBanku)]
+    [InlineData(83, "pKOBPCsvXIToolStripMenuItem", "pko11.csv", 2, 1, "2024-03-05!0,00!-5,00!!!Opłata za prowadzenie rachunku!D!!", "0,00", "-155,00", "12102010260000150201234567")]
     [InlineData(87, "eBayToolStripMenuItem", "payu-ebay.csv", 3, 1, "2024-03-04!0,00!-3,50!PayU!!Prowizja PayU ABC123XYZ!D!!", "175,00", "-3,50", "")]
     [InlineData(89, null, "payu.csv", 3, 0, "2024-03-04!150,00!0,00!Jan Kowalski!!Wpłata ZAM/101 Zamówienie 101!C!!", "150,00", "-150,00", "")]
     [InlineData(90, null, "payu-transakcje.csv", 2, 0, "2024-03-04!150,00!0,00!Jan Kowalski!!Zamówienie 101, lampa ZAM/101!C!jan@example.com!", "150,00", "-20,00", "")]
