@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -319,9 +318,7 @@ public class ToolsTests
         Kontrahenci(f, "123-456-78-90");
         Okno.Pole<CheckBox>(f, "checkBoxKontaExcel").Checked = true;
         string raport = Path.Combine(Path.GetTempPath(), "wt5b-bledy-" + Guid.NewGuid().ToString("N") + ".txt");
-        // The report is then opened with notepad.exe, which Linux has not: that start fails.
-        Exception blad = Record.Exception(() => Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"), raport, DialogResult.OK));
-        Assert.True(blad == null || blad.InnerException is Win32Exception, Convert.ToString(blad));
+        Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"), raport, DialogResult.OK);
         DataGridView konta = Okno.Pole<DataGridView>(f, "dataGridViewKonta");
         Assert.Equal(1, konta.Rows.Count);
         Assert.Equal("K1", konta[0, 0].Value);

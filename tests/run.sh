@@ -16,4 +16,6 @@ python3 stubs/Online/serwer.py 18086 & trap "kill $!" EXIT
 dotnet build tests/WB.Tests.csproj
 # The vendor's fixed http addresses reach the stand-in through the proxy variable.
 export http_proxy=http://127.0.0.1:18086
+# The stand-in of Notepad, which the program starts to show its error reports.
+export PATH="$PWD/stubs/Notatnik:$PATH"
 MONO_IOMAP=all HOME="$(mktemp -d)" xvfb-run -a dotnet test tests/WB.Tests.csproj --no-build
