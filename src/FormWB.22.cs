@@ -1333,8 +1333,9 @@ namespace WB
                 pd.PrinterSettings.PrintRange = PrintRange.AllPages;
                 printDocument1.PrinterSettings.PrintRange = PrintRange.AllPages;
 
-                // The handler is attached on every call, so repeated printing runs it more than
+                // FormWB_Load attached the handler already; it is taken off first so that it runs
                 // once per page.
+                printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                 printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
                 if (pd.ShowDialog() == DialogResult.OK)
                 {
@@ -1431,6 +1432,7 @@ namespace WB
                 pd.PrinterSettings.PrintRange = PrintRange.AllPages;
                 printDocument1.PrinterSettings.PrintRange = PrintRange.AllPages;
 
+                printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                 printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
                 if (pd.ShowDialog() == DialogResult.OK)
                 {

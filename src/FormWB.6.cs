@@ -10,10 +10,10 @@ namespace WB
     public partial class FormWB : Form
     {
         public static string KursyWalut;
-        public static System.Collections.Generic.List<string> listKGNaglowki;
-        public static System.Collections.Generic.List<string> listKGPozycje;
-        public static System.Collections.Generic.List<string> listKGKontrah;
-        public static System.Collections.Generic.List<string> listKGPuste;
+        public static System.Collections.Generic.List<string> listKGNaglowki = new List<string>();
+        public static System.Collections.Generic.List<string> listKGPozycje = new List<string>();
+        public static System.Collections.Generic.List<string> listKGKontrah = new List<string>();
+        public static System.Collections.Generic.List<string> listKGPuste = new List<string>();
 
         /// <summary>
         /// Builds the posting header, lines and contractor from dataGridViewKsiegowania, asks for a

@@ -25,9 +25,16 @@ namespace WB
         public static bool EksportWirtualne;
         public static bool EksportKursWaluty;
 
+        /// <summary>
+        /// Encoding name for the index of the 10-item "Kodowanie" list, the table of czytajPlik;
+        /// "ANSI" is Windows-1252, MAZOVIA is written as ASCII, any other index is Windows-1250.
+        /// </summary>
         public static string KodowanieLiter(int Kodowanie)
         {
-            throw new NotImplementedException();
+            string[] kody = { "Windows-1250", "ISO-8859-2", "CP852", "utf-8", "ASCII", "Unicode", "UTF-16", "UCS-2", "Windows-1252", "ASCII" };
+            if (Kodowanie < 0 || Kodowanie >= kody.Length)
+                return kody[0];
+            return kody[Kodowanie];
         }
     }
 }

@@ -1,0 +1,227 @@
+using System;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using WB;
+using Xunit;
+
+/// <summary>
+/// Saving, exporting and printing the statement imported from tests/data/export/pko.csv
+/// (PKO BP csv, 12 rows, Windows-1250).
+/// </summary>
+public class ExportTests
+{
+    static readonly Encoding cp1250 = Encoding.GetEncoding(1250);
+    // Mono's message box buttons carry no DialogResult, so the boxes are answered explicitly.
+    const DialogResult OK = DialogResult.OK;
+
+    static FormWB Otworz()
+    {
+        FormWB f = Okno.Start();
+        Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 13;
+        Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("export/pko.csv"));
+        Assert.Equal(12, Okno.Pole<DataGridView>(f, "dataGridViewWB").Rows.Count);
+        return f;
+    }
+
+    static string Plik(string nazwa)
+    {
+        string katalog = Path.Combine(Path.GetTempPath(), "wb-export-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(katalog);
+        return Path.Combine(katalog, nazwa);
+    }
+
+    // Answers "Zapisz jako" with the list item given.
+    static Action<Form> Format(string tekst)
+    {
+        return okno =>
+        {
+            ListBox lista = Okno.Pole<ListBox>(okno, "listBoxFormat");
+            lista.SelectedIndex = lista.Items.IndexOf(tekst);
+            Okno.Pole<Button>(okno, "buttonZapisz").PerformClick();
+        };
+    }
+
+    static string[] Linie(string plik, Encoding kodowanie)
+    {
+        return File.ReadAllLines(plik, kodowanie).Where(l => l.Length > 0).ToArray();
+    }
+
+    [Fact]
+    public void OptimaWritesEveryRowWithASignedAmount()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("optima.csv");
+        Okno.Kliknij(f, "buttonWBOptima", Format("Comarch OPTIMA (CSV)"), plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(13, linie.Length);
+        Assert.Equal("Data;Kwota;Waluta;Rachunek;Kontrahent;Adres;Opis", linie[0]);
+        Assert.StartsWith("2024-03-01;-230,50;PLN;22114020040000350276543210; Żabka Polska Sp. z o.o. ;", linie[2]);
+        Assert.StartsWith("2024-03-15;415,25;PLN;", linie[12]);
+        f.Close();
+    }
+
+    [Fact]
+    public void FakirWritesInflowAndOutflowColumns()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("fakir.csv");
+        Okno.Kliknij(f, "buttonWBOptima", Format("WAPRO Fakir - Operacje bankowe (CSV)"), plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(13, linie.Length);
+        Assert.Equal("Data;Wpływ;Wypływ;Rachunek;Kontrahent;Opis", linie[0]);
+        Assert.Equal("2024-03-01;1500,00;0,00;11102010260000120201234567; Jan Kowalski ;Zapłata FV 1/2024 ", linie[1]);
+        Assert.StartsWith("2024-03-04;0,00;1200,00;", linie[3]);
+        f.Close();
+    }
+
+    [Fact]
+    public void Mt942WritesEveryRow()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("wb.sta");
+        Okno.Kliknij(f, "buttonWBOptima", Format("MT942 (.sta)"), plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(":20:STARTDISP", linie[0]);
+        Assert.Equal(12, linie.Count(l => l.StartsWith(":61:")));
+        Assert.Contains(":61:2403012403DN230,50N765NONREF//4390411608205116", linie);
+        Assert.Contains("^3022114020  ^38PL22114020040000350276543210", linie);
+        Assert.Contains("<33 Żabka Polska Sp. z o.o. ", linie);
+        f.Close();
+    }
+
+    [Fact]
+    public void VideotelReadsBackWithTenRowsInDemo()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("wb.exp");
+        Okno.Kliknij(f, "buttonWBOptima", Format("Videotel"), plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal("#DATA# \"01/03/2024\"", linie[0]);
+        Assert.Equal(10, linie.Count(l => l.StartsWith("#OPERACJA#")));
+        Assert.Equal("-", linie.Last());
+        Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 4;
+        Okno.Kliknij(f, "buttonWBOtworzPlik", plik);
+        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
+        Assert.Equal(10, wb.Rows.Count);
+        Assert.Equal(10, wb.Rows.Count);
+        Assert.Equal("-230,50", wb[2, 1].Value);
+        Assert.Equal("22114020040000350276543210", wb[4, 1].Value);
+        Assert.Equal("Zakupy biurowe ", wb[5, 1].Value);
+        f.Close();
+    }
+
+    [Fact]
+    public void VideotelWithSettlementsStopsWithoutThem()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("rozrachunki.exp");
+        Okno.Kliknij(f, "buttonWBOptima", Format("Videotel z rozrachunkami FAKIR"), OK);
+        Assert.Contains("Brak rozrachunków. Połącz sie z bazą FAKIR", Okno.Komunikaty);
+        Assert.False(File.Exists(plik));
+        f.Close();
+    }
+
+    [Fact]
+    public void PkoBpCsvReadsBackAsTheSameStatement()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("pko.csv");
+        Okno.Kliknij(f, "buttonWBOptima", Format("PKO BP (CSV)"), plik, OK);
+        Okno.Kliknij(f, "buttonWBOtworzPlik", plik);
+        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
+        Assert.Equal(12, wb.Rows.Count);
+        Assert.Equal("-230,50", wb[2, 1].Value);
+        Assert.Equal("22114020040000350276543210", wb[4, 1].Value);
+        Assert.Equal("415,25", wb[1, 11].Value);
+        f.Close();
+    }
+
+    [Fact]
+    public void CancellingTheFormatWritesNothing()
+    {
+        FormWB f = Otworz();
+        Okno.Kliknij(f, "buttonWBOptima");
+        Assert.Equal(-1, Globals.FormatKonwersja);
+        Assert.Empty(Okno.Komunikaty);
+        f.Close();
+    }
+
+    [Fact]
+    public void ZapiszWritesTenRowsInDemo()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("zapisz.csv");
+        Okno.Kliknij(f, "buttonWBZapisz", plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(11, linie.Length);
+        Assert.StartsWith("Data operacji;Wpłata +;Wypłata -;Kontrahent;", linie[0]);
+        Assert.StartsWith("2024-03-01;0,00;,'-230,50;", linie[2]);
+        Assert.StartsWith("2024-03-13;", linie[10]);
+        f.Close();
+    }
+
+    [Fact]
+    public void CzytajCsvWritesTheAccountColumnAsText()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("czytaj.csv");
+        Okno.Kliknij(f, "buttonWBCzytajExcel", plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(11, linie.Length);
+        Assert.StartsWith("2024-03-01;1500,00;,'0,00; Jan Kowalski ;", linie[1]);
+        f.Close();
+    }
+
+    [Fact]
+    public void ExcelHoldsEveryRow()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("wb.xlsx");
+        Okno.Kliknij(f, "buttonExcel", plik, OK);
+        using (ExcelPackage p = new ExcelPackage(new FileInfo(plik)))
+        {
+            ExcelWorksheet arkusz = p.Workbook.Worksheets[1];
+            Assert.Equal(13, arkusz.Dimension.End.Row);
+            Assert.Equal("Data operacji", arkusz.Cells[1, 1].Value);
+            Assert.Equal(" Żabka Polska Sp. z o.o. ", arkusz.Cells[3, 4].Value);
+            Assert.Equal("415,25", arkusz.Cells[13, 2].Value);
+        }
+        f.Close();
+    }
+
+    [Fact]
+    public void CardTransactionsAreSaved()
+    {
+        FormWB f = Otworz();
+        Okno.Kliknij(f, "buttonCzytajKarta");
+        string plik = Plik("karty.csv");
+        Okno.Kliknij(f, "buttonWBKartyZapisz", plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(2, linie.Length);
+        Assert.StartsWith("2024-03-14;2024-03-13;,' Poczta Polska S.A. ;-60,00;PLN;12;", linie[1]);
+        f.Close();
+    }
+
+    [Fact]
+    public void KsiegowanieWritesItsFiles()
+    {
+        FormWB f = Otworz();
+        Okno.Kliknij(f, "buttonKsiegowanieCzytaj");
+        string katalog = Path.GetDirectoryName(Plik("x"));
+        Okno.Kliknij(f, "buttonKsiegowanieGeneruj", (Action<Form>)(okno =>
+        {
+            Okno.Pole<FolderBrowserDialog>(okno, "owner").SelectedPath = katalog;
+            okno.DialogResult = DialogResult.OK;
+        }));
+        Assert.Empty(Okno.Komunikaty);
+        Assert.Single(Linie(Path.Combine(katalog, "nag_dok.txt"), cp1250));
+        Assert.Equal(12, Linie(Path.Combine(katalog, "poz_dok.txt"), cp1250).Length);
+        Assert.Single(Linie(Path.Combine(katalog, "kontrah.txt"), cp1250));
+        Assert.Equal("", File.ReadAllText(Path.Combine(katalog, "prac.txt")));
+        f.Close();
+    }
+}
