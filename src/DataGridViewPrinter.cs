@@ -34,8 +34,8 @@ namespace WB
             PageSettings ps = dokument.DefaultPageSettings;
             float lewy = ps.Margins.Left;
             float gora = ps.Margins.Top;
-            float szerokosc = ps.Bounds.Width - ps.Margins.Left - ps.Margins.Right;
-            float dol = ps.Bounds.Height - ps.Margins.Bottom;
+            float szerokosc = (ps.Landscape ? ps.PaperSize.Height : ps.PaperSize.Width) - ps.Margins.Left - ps.Margins.Right;
+            float dol = (ps.Landscape ? ps.PaperSize.Width : ps.PaperSize.Height) - ps.Margins.Bottom;
 
             float suma = 0;
             foreach (DataGridViewColumn c in grid.Columns)

@@ -163,8 +163,15 @@ namespace WB
         {
             DataGridView kopia = new DataGridView();
             kopia.AllowUserToAddRows = false;
+            // New columns rather than clones: Mono's clone keeps the header cell of the source
+            // column, which the source grid then can no longer paint.
             foreach (DataGridViewColumn c in dgv.Columns)
-                kopia.Columns.Add((DataGridViewColumn)c.Clone());
+            {
+                int k = kopia.Columns.Add(c.Name, c.HeaderText);
+                kopia.Columns[k].Width = c.Width;
+                kopia.Columns[k].Visible = c.Visible;
+                kopia.Columns[k].DefaultCellStyle = c.DefaultCellStyle.Clone();
+            }
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 int w = kopia.Rows.Add();

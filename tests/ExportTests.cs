@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -222,6 +223,109 @@ public class ExportTests
         Assert.Equal(12, Linie(Path.Combine(katalog, "poz_dok.txt"), cp1250).Length);
         Assert.Single(Linie(Path.Combine(katalog, "kontrah.txt"), cp1250));
         Assert.Equal("", File.ReadAllText(Path.Combine(katalog, "prac.txt")));
+        f.Close();
+    }
+
+    [Fact]
+    public void KonwerterTurnsWindows1250IntoUtf8AndBack()
+    {
+        FormWB f = Okno.Start();
+        string utf8 = Plik("utf8.txt");
+        string zwrot = Plik("cp1250.txt");
+        Okno.Kliknij(f, "buttonOtworzPlik", Okno.Dane("export/konwerter1250.txt"));
+        Assert.Equal(new[] { "Zażółć gęślą jaźń", "Łódź, Kraków; Gdańsk", "" }, Okno.Pole<RichTextBox>(f, "richTextBoxPlik").Lines);
+        Okno.Pole<ComboBox>(f, "comboBoxZapiszKonwLitery").SelectedIndex = 3;
+        Okno.Kliknij(f, "buttonZapiszKonwerter", utf8, OK);
+        Assert.Equal(File.ReadAllText(Okno.Dane("export/konwerter1250.txt"), cp1250), File.ReadAllText(utf8, new UTF8Encoding(false)).TrimStart('\uFEFF'));
+
+        Okno.Pole<ComboBox>(f, "comboBoxCzytajKonwLitery").SelectedIndex = 3;
+        Okno.Pole<ComboBox>(f, "comboBoxZapiszKonwLitery").SelectedIndex = 0;
+        Okno.Kliknij(f, "buttonOtworzPlik", utf8);
+        Okno.Kliknij(f, "buttonZapiszKonwerter", zwrot, OK);
+        Assert.Equal(File.ReadAllBytes(Okno.Dane("export/konwerter1250.txt")), File.ReadAllBytes(zwrot));
+        f.Close();
+    }
+
+    [Fact]
+    public void KonwerterWritesAnsiAsWindows1252()
+    {
+        FormWB f = Okno.Start();
+        string plik = Plik("ansi.txt");
+        Okno.Pole<RichTextBox>(f, "richTextBoxPlik").Text = "señor";
+        Okno.Pole<ComboBox>(f, "comboBoxZapiszKonwLitery").SelectedIndex = 8;
+        Okno.Kliknij(f, "buttonZapiszKonwerter", plik, OK);
+        Assert.Equal(new byte[] { 0x73, 0x65, 0xF1, 0x6F, 0x72 }, File.ReadAllBytes(plik));
+        f.Close();
+    }
+
+    // Printing needs a printer: the PDF printer of CUPS that tests/run.sh installs.
+    static void Drukarka()
+    {
+        Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "Brak drukarki (CUPS z drukarką PDF, tests/run.sh)");
+    }
+
+    // Prints "Raporty" into page images instead of the printer; returns the number of pages.
+    static int Raporty(FormWB f)
+    {
+        PreviewPrintController strony = new PreviewPrintController();
+        Okno.Pole<PrintDocument>(f, "printDocument1").PrintController = strony;
+        Okno.Kliknij(f, "buttonWBDokument",
+            (Action<Form>)(okno => Okno.Pole<Button>(okno, "buttonDrukuj").PerformClick()),
+            (Action<Form>)(okno => okno.DialogResult = DialogResult.OK));
+        return strony.GetPreviewPageInfo().Length;
+    }
+
+    [Fact]
+    public void RaportyPrintsTheStatement()
+    {
+        Drukarka();
+        FormWB f = Otworz();
+        Assert.Equal(1, Raporty(f));
+        List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
+        Assert.Equal(3 + 12 + 2, wydruk.Count);
+        Assert.StartsWith("2024-03-01        0,00     -230,50   Żabka Polska Sp. z o.o. ", wydruk[4]);
+        f.Close();
+    }
+
+    [Fact]
+    public void RaportyGoesOnToNextPagesAndStartsAgainOnTheNextPrint()
+    {
+        Drukarka();
+        FormWB f = Otworz();
+        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
+        for (int n = 0; n < 9; n++)
+            for (int i = 0; i < 12; i++)
+                wb.Rows.Add(wb.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+        int strony = Raporty(f);
+        Assert.True(strony > 1);
+        Assert.Equal(strony, Raporty(f));
+        f.Close();
+    }
+
+    [Fact]
+    public void DrukujShowsThePreviewOfTheRows()
+    {
+        Drukarka();
+        FormWB f = Otworz();
+        int liczba = 0;
+        Okno.Kliknij(f, "buttonWBDrukuj", (Action<Form>)(okno =>
+        {
+            PrintPreviewControl podglad = ((PrintPreviewDialog)okno).PrintPreviewControl;
+            // The control makes its pages when it is first painted.
+            PreviewPageInfo[] strony = null;
+            for (int i = 0; i < 100 && (strony == null || strony.Length == 0); i++)
+            {
+                Application.DoEvents();
+                strony = Okno.Pole<PreviewPageInfo[]>(podglad, "page_infos");
+            }
+            liczba = strony.Length;
+            okno.Close();
+        }));
+        Assert.Equal(1, liczba);
+        DataGridView druk = Okno.Pole<DataGridView>(Okno.Pole<DataGridViewPrinter>(f, "MyDataGridViewPrinter"), "grid");
+        Assert.Equal(4, druk.ColumnCount);
+        Assert.Equal(12, druk.Rows.Count);
+        Assert.Equal(" Żabka Polska Sp. z o.o.  za Zakupy biurowe ", druk[3, 1].Value);
         f.Close();
     }
 }
