@@ -23,6 +23,7 @@ public class ExportTests
     {
         FormWB f = Okno.Start();
         Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 13;
+        Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
         Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("export/pko.csv"));
         Assert.Equal(12, Okno.Pole<DataGridView>(f, "dataGridViewWB").Rows.Count);
         return f;
