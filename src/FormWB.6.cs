@@ -18,7 +18,7 @@ namespace WB
         /// <summary>
         /// Builds the posting header, lines and contractor from dataGridViewKsiegowania, asks for a
         /// folder and writes all the import files there. Column use: 0 date, 1 debit account, 2
-        /// debit amount, 4 credit account, 5 credit amount, 6 description, 8 statement number.
+        /// debit amount, 4 credit account, 5 credit amount, 7 description, 8 statement number.
         /// </summary>
         private void GenerujKsiegowania()
         {
@@ -81,7 +81,7 @@ namespace WB
                     }
                     txt = txt.Replace("{LPN}", "1");
                     txt = txt.Replace("{Data_D}", date);
-                    txt = txt.Replace("{OPIS}", dataGridViewKsiegowania[6, IL_Row].Value.ToString());
+                    txt = txt.Replace("{OPIS}", dataGridViewKsiegowania[7, IL_Row].Value.ToString());
                     txt = txt.Replace("{ma}", dataGridViewKsiegowania[4, IL_Row].Value.ToString());
                     txt = txt.Replace("{wn}", dataGridViewKsiegowania[1, IL_Row].Value.ToString());
                     // The decimal comma becomes a dot for the import, e.g. "1234,56" becomes

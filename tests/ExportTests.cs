@@ -221,7 +221,9 @@ public class ExportTests
         }));
         Assert.Empty(Okno.Komunikaty);
         Assert.Single(Linie(Path.Combine(katalog, "nag_dok.txt"), cp1250));
-        Assert.Equal(12, Linie(Path.Combine(katalog, "poz_dok.txt"), cp1250).Length);
+        string[] pozycje = Linie(Path.Combine(katalog, "poz_dok.txt"), cp1250);
+        Assert.Equal(12, pozycje.Length);
+        Assert.Equal("1;900;110-001-003;1500.00;1500.00;0;0;PLN;PLN;Zapłata FV 1/2024 ;155537;", pozycje[0]);
         Assert.Single(Linie(Path.Combine(katalog, "kontrah.txt"), cp1250));
         Assert.Equal("", File.ReadAllText(Path.Combine(katalog, "prac.txt")));
         f.Close();
