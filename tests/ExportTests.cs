@@ -267,15 +267,48 @@ public class ExportTests
         Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "Brak drukarki (CUPS z drukarką PDF, tests/run.sh)");
     }
 
-    // Prints "Raporty" into page images instead of the printer; returns the number of pages.
-    static int Raporty(FormWB f)
+    // Prints "Raporty" (the printout chosen by its radio button) into page images instead of
+    // the printer; returns the number of pages.
+    static int Raporty(FormWB f, string wydruk = "radioButtonWydrukWB")
     {
         PreviewPrintController strony = new PreviewPrintController();
         Okno.Pole<PrintDocument>(f, "printDocument1").PrintController = strony;
         Okno.Kliknij(f, "buttonWBDokument",
-            (Action<Form>)(okno => Okno.Pole<Button>(okno, "buttonDrukuj").PerformClick()),
+            (Action<Form>)(okno =>
+            {
+                Okno.Pole<RadioButton>(okno, wydruk).Checked = true;
+                Okno.Pole<Button>(okno, "buttonDrukuj").PerformClick();
+            }),
             (Action<Form>)(okno => okno.DialogResult = DialogResult.OK));
         return strony.GetPreviewPageInfo().Length;
+    }
+
+    // "Drukuj": the number of pages its preview window shows.
+    static int Drukuj(FormWB f)
+    {
+        int liczba = 0;
+        Okno.Kliknij(f, "buttonWBDrukuj", (Action<Form>)(okno =>
+        {
+            PrintPreviewControl podglad = ((PrintPreviewDialog)okno).PrintPreviewControl;
+            // The control makes its pages when it is first painted.
+            PreviewPageInfo[] strony = null;
+            for (int i = 0; i < 100 && (strony == null || strony.Length == 0); i++)
+            {
+                Application.DoEvents();
+                strony = Okno.Pole<PreviewPageInfo[]>(podglad, "page_infos");
+            }
+            liczba = strony.Length;
+            okno.Close();
+        }));
+        return liczba;
+    }
+
+    // Ten copies of the statement's rows: 120 rows, more than a page holds.
+    static void Powiel(DataGridView wb)
+    {
+        for (int n = 0; n < 9; n++)
+            for (int i = 0; i < 12; i++)
+                wb.Rows.Add(wb.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
     }
 
     [Fact]
@@ -295,10 +328,7 @@ public class ExportTests
     {
         Drukarka();
         FormWB f = Otworz();
-        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
-        for (int n = 0; n < 9; n++)
-            for (int i = 0; i < 12; i++)
-                wb.Rows.Add(wb.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+        Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
         int strony = Raporty(f);
         Assert.True(strony > 1);
         Assert.Equal(strony, Raporty(f));
@@ -310,25 +340,48 @@ public class ExportTests
     {
         Drukarka();
         FormWB f = Otworz();
-        int liczba = 0;
-        Okno.Kliknij(f, "buttonWBDrukuj", (Action<Form>)(okno =>
-        {
-            PrintPreviewControl podglad = ((PrintPreviewDialog)okno).PrintPreviewControl;
-            // The control makes its pages when it is first painted.
-            PreviewPageInfo[] strony = null;
-            for (int i = 0; i < 100 && (strony == null || strony.Length == 0); i++)
-            {
-                Application.DoEvents();
-                strony = Okno.Pole<PreviewPageInfo[]>(podglad, "page_infos");
-            }
-            liczba = strony.Length;
-            okno.Close();
-        }));
-        Assert.Equal(1, liczba);
+        Assert.Equal(1, Drukuj(f));
         DataGridView druk = Okno.Pole<DataGridView>(Okno.Pole<DataGridViewPrinter>(f, "MyDataGridViewPrinter"), "grid");
         Assert.Equal(4, druk.ColumnCount);
         Assert.Equal(12, druk.Rows.Count);
         Assert.Equal(" Żabka Polska Sp. z o.o.  za Zakupy biurowe ", druk[3, 1].Value);
+        f.Close();
+    }
+
+    [Fact]
+    public void RaportyWithIdPrintsTheCodeColumn()
+    {
+        Drukarka();
+        FormWB f = Otworz();
+        Assert.Equal(1, Raporty(f, "radioButtonWydrukWBMag"));
+        List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
+        Assert.Contains("ID/Kod", wydruk[1]);
+        Assert.Equal("2024-03-01        0,00     -230,50         Żabka Polska Sp. z   Zakupy biurowe ", wydruk[4]);
+        f.Close();
+    }
+
+    [Fact]
+    public void DrukujGoesOnToNextPagesAndStartsAgainOnTheNextPreview()
+    {
+        Drukarka();
+        FormWB f = Otworz();
+        Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
+        int strony = Drukuj(f);
+        Assert.True(strony > 1);
+        Assert.Equal(strony, Drukuj(f));
+        f.Close();
+    }
+
+    [Fact]
+    public void VideotelErsteAddsTheSumsAsSaldoOperations()
+    {
+        FormWB f = Otworz();
+        string plik = Plik("erste.exp");
+        Okno.Kliknij(f, "buttonWBOptima", Format("Videotel - Erste Bank"), plik, OK);
+        string[] linie = Linie(plik, cp1250);
+        Assert.Equal(12, linie.Count(l => l.StartsWith("#OPERACJA#")));
+        Assert.StartsWith("#OPERACJA# \"6.465.75\" \"SALDO wpływ\"", linie[linie.Length - 3]);
+        Assert.StartsWith("#OPERACJA# \"-1.785.49\" \"SALDO wypływ\"", linie[linie.Length - 2]);
         f.Close();
     }
 }
