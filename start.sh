@@ -11,7 +11,7 @@ command -v dotnet >/dev/null || {
     ln -sf /usr/share/dotnet/dotnet /usr/bin/dotnet
 }
 # Printing goes through CUPS; its PDF printer (files in ~/PDF) stands in as the default printer.
-lpstat -r | grep -q "is running" || cupsd
+lpstat -r | grep -q "is running" || { cupsd; sleep 2; }
 lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF
 # Stand-in of the online services (white list, NBP, the vendor's files), loopback only; the
 # vendor's fixed http addresses reach it through the proxy variable.
