@@ -393,8 +393,9 @@ namespace WB
         }
 
         /// <summary>
-        /// White list: the account of every row is looked up; rows whose NIP the list confirms
-        /// turn green, the others red.
+        /// White list: the pair NIP + account of every row, its status in the column "Biała
+        /// lista" (name BialaLista) added to the grid, as sprawdzBLRachunki does for the
+        /// contractors.
         /// </summary>
         private void KontrolaBialaLista(DataGridView dgv, int KolNIP, int KolRachunek)
         {
@@ -406,26 +407,24 @@ namespace WB
             Cursor.Current = Cursors.WaitCursor;
             try
             {
+                if (!dgv.Columns.Contains("BialaLista"))
+                    dgv.Columns.Add("BialaLista", "Biała lista");
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
-                    string rachunek = Convert.ToString(dgv[KolRachunek, i].Value);
-                    if (rachunek.Length == 0) continue;
-                    string nip = Convert.ToString(dgv[KolNIP, i].Value).Replace("-", "").Trim();
-                    string nipBL = SprawdzRachunek(rachunek) ?? "";
-                    dgv.Rows[i].DefaultCellStyle.BackColor = nip.Length > 0 && nipBL == nip ? Color.LightGreen : Color.Red;
+                    dgv["BialaLista", i].Value = StatusBialaLista(Convert.ToString(dgv[KolNIP, i].Value), Convert.ToString(dgv[KolRachunek, i].Value));
                 }
                 dgv.Refresh();
             }
             catch
             {
-                MessageBox.Show("Błąd kontroli białej listy.", "Błąd");
+                MessageBox.Show("Błąd sprawdzania białej listy.", "Błąd");
             }
             Cursor.Current = Cursors.Default;
         }
 
         /// <summary>
-        /// Saves the grid; with "Zapisz tylko błędne" only the rows the white list did not
-        /// confirm (red).
+        /// Saves the grid; with "Zapisz tylko błędne" only the rows the white list did not give
+        /// as an active VAT payer ("Czynny").
         /// </summary>
         private void ZapiszKontrole(DataGridView dgv, string nazwa, int KolRachunek)
         {
@@ -434,7 +433,7 @@ namespace WB
                 MessageBox.Show("Błąd. Brak danych do zapisu.", "Błąd");
                 return;
             }
-            if (!checkBoxBLZapiszBledy.Checked)
+            if (!checkBoxBLZapiszBledy.Checked || !dgv.Columns.Contains("BialaLista"))
             {
                 CVS_ZAPISZ(nazwa, dgv, true, KolRachunek);
                 return;
@@ -445,7 +444,7 @@ namespace WB
                 bledy.AllowUserToAddRows = false;
                 foreach (DataGridViewRow r in dgv.Rows)
                 {
-                    if (r.DefaultCellStyle.BackColor != Color.Red) continue;
+                    if (Convert.ToString(r.Cells["BialaLista"].Value) == "Czynny") continue;
                     object[] wartosci = new object[dgv.ColumnCount];
                     for (int j = 0; j < wartosci.Length; j++) wartosci[j] = Convert.ToString(r.Cells[j].Value);
                     bledy.Rows.Add(wartosci);

@@ -131,11 +131,11 @@ public class DatabaseTests : IDisposable
         Assert.Empty(Okno.Komunikaty);
         DataGridView kontrahenci = Siatka(f, "dataGridViewWBFKKontrahenci");
         Assert.Equal(new[] { "KOWALSKI", "NOWAK", "ZIELINSKI", "ZIELINSKI" }, Kolumna(kontrahenci, 1));
-        Assert.Equal("11 1020 1026 0000 1111 1111 1111", kontrahenci[2, 0].Value);
+        Assert.Equal("61 1090 1014 0000 0712 1981 2874", kontrahenci[2, 0].Value);
         Assert.Equal("Nazwa skrócona", kontrahenci.Columns[1].HeaderText);
         Assert.Equal(new[] { "15", "16", "17", "17" }, Kolumna(kontrahenci, 8));
         Assert.Equal(new[] { "44 1160 2202 0000 0001 0101 0015" }, Kolumna(Siatka(f, "dataGridViewRachunkiWirtualne"), 2));
-        Assert.Equal(new[] { "PL61109010140000071219812874" }, Kolumna(Siatka(f, "dataGridViewRachunkiFirmowe"), 1));
+        Assert.Equal(new[] { "PL83101010230000261395100000" }, Kolumna(Siatka(f, "dataGridViewRachunkiFirmowe"), 1));
         Assert.Equal("Alfa Sp. z o.o.", Okno.Pole<Label>(f, "lbAktywnaFirmaRozrachunek").Text);
         f.Close();
     }
@@ -238,8 +238,8 @@ public class DatabaseTests : IDisposable
         Assert.Equal(6, w.Rows.Count);
         Assert.Equal("2024-03-10", w[0, 0].Value);
         Assert.Equal("KOWALSKI", w[1, 0].Value);
-        Assert.Equal("123-456-78-90", w[2, 0].Value);
-        Assert.Equal("11 1020 1026 0000 1111 1111 1111", w[3, 0].Value);
+        Assert.Equal("526-025-02-74", w[2, 0].Value);
+        Assert.Equal("61 1090 1014 0000 0712 1981 2874", w[3, 0].Value);
         Assert.Equal("FV 1/03/2024", w[16, 0].Value);
         Assert.Equal("Symbol rozrachunku", w.Columns[16].HeaderText);
         Assert.Equal("XXX 5", w[2, 5].Value);
@@ -264,7 +264,7 @@ public class DatabaseTests : IDisposable
         Okno.Odpowiadaj(() => Okno.Wywolaj(f, "GenerujPozycjeWBMag", f, EventArgs.Empty));
         DataGridView wb = Siatka(f, "dataGridViewWB");
         Assert.Equal(6, wb.Rows.Count);
-        Assert.Equal(new object[] { "2024-03-10", "1 230,00", "0,00", "KOWALSKI", "11 1020 1026 0000 1111 1111 1111" },
+        Assert.Equal(new object[] { "2024-03-10", "1 230,00", "0,00", "KOWALSKI", "61 1090 1014 0000 0712 1981 2874" },
             Enumerable.Range(0, 5).Select(k => wb[k, 0].Value).ToArray());
         Assert.Equal("BW", wb[6, 2].Value);
         Assert.Equal("-300,00", wb[2, 2].Value);
@@ -336,7 +336,7 @@ public class DatabaseTests : IDisposable
         Assert.Equal(5, wb.Rows.Count);
         Assert.Equal("KOWALSKI", wb[3, 1].Value);
         Assert.Equal("200,00", wb[1, 1].Value);
-        Assert.Equal("11 1020 1026 0000 1111 1111 1111", wb[4, 1].Value);
+        Assert.Equal("61 1090 1014 0000 0712 1981 2874", wb[4, 1].Value);
         Assert.Equal("D", wb[6, 1].Value);
         f.Close();
     }
@@ -439,7 +439,7 @@ public class DatabaseTests : IDisposable
         Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
         Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("database/wyciag.csv"), DialogResult.OK);
         DataGridView wb = Siatka(f, "dataGridViewWB");
-        Assert.Equal("11102010260000111111111111", wb[4, 0].Value);
+        Assert.Equal("61109010140000071219812874", wb[4, 0].Value);
         return wb;
     }
 
@@ -453,7 +453,7 @@ public class DatabaseTests : IDisposable
         Assert.Equal(new[] { "15", "16", "16", "" }, Kolumna(wb, 14));
         Assert.Equal(new[] { "KOWALSKI", "NOWAK", "NOWAK", "" }, Kolumna(wb, 15));
         Assert.Equal(new[] { "FV 1/03/2024", "FV 2/03/2024", "FZ 7/2024", "" }, Kolumna(wb, 20));
-        Assert.Equal(new object[] { "Z", "PL", "0", "1", "123-456-78-90", "101" }, new[] { 16, 22, 23, 24, 25, 27 }.Select(k => wb[k, 0].Value).ToArray());
+        Assert.Equal(new object[] { "Z", "PL", "0", "1", "526-025-02-74", "101" }, new[] { 16, 22, 23, 24, 25, 27 }.Select(k => wb[k, 0].Value).ToArray());
         Assert.Equal(Color.LightGreen, wb.Rows[3].DefaultCellStyle.BackColor);
         Assert.Equal(new[] { "FV 1/03/2024", "FV 2/03/2024", "FZ 7/2024", "FV 5/03/2024" }, Kolumna(Siatka(f, "dataGridViewRozrachunki"), 3));
         f.Close();
@@ -474,22 +474,23 @@ public class DatabaseTests : IDisposable
     }
 
     [Fact]
-    public void WhiteListCheckMarksUnconfirmedRowsAndSavesOnlyThem()
+    public void WhiteListCheckGivesEachRowsStatusAndSavesOnlyTheWrongOnes()
     {
+        // The white-list stand-in (stubs/Online, started by start.sh) knows KOWALSKI's pair as active.
         FormWB f = Wyciagi();
         DataGridView w = Siatka(f, "dataGridViewWyciagi");
         Okno.Kliknij(f, "buttonWyciagiKontrola");
         Assert.Empty(Okno.Komunikaty);
-        // The white-list stand-in confirms no NIP yet (VATWhitelist.VAT is another part's), so
-        // every row with an account is red; one is taken as confirmed for the save.
-        Assert.All(w.Rows.Cast<DataGridViewRow>().Take(5), r => Assert.Equal(Color.Red, r.DefaultCellStyle.BackColor));
-        w.Rows[0].DefaultCellStyle.BackColor = Color.LightGreen;
+        Assert.Equal(new[] { "Czynny", "BRAK", "BRAK", "Czynny", "BRAK", "" }, Kolumna(w, 17));
+        Assert.Equal("Biała lista", w.Columns[17].HeaderText);
+
         Okno.Pole<CheckBox>(f, "checkBoxBLZapiszBledy").Checked = true;
         string plik = Path.Combine(Path.GetTempPath(), "bl-" + Guid.NewGuid() + ".csv");
         Okno.Kliknij(f, "buttonWyciagiKontrolaBL", plik, DialogResult.OK);
         string[] linie = File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(1250));
-        Assert.Equal(6, linie.Length);
+        Assert.Equal(5, linie.Length);
         Assert.StartsWith("Data dokumentu;Nazwa;NIP;Rachunek;", linie[0]);
+        Assert.EndsWith("Biała lista;", linie[0]);
         Assert.StartsWith("2024-03-10;NOWAK;987-654-32-10;,'22 1140 2004 0000 2222 2222 2222;", linie[1]);
         File.Delete(plik);
         f.Close();
