@@ -355,6 +355,7 @@ public class DatabaseTests : IDisposable
     [InlineData("zakres", "2024-03-01|2024-03-02")]
     [InlineData("mag", "2024-03-01|2024-03-05|2024-03-02|2024-03-03|2024-03-04")]
     [InlineData("uwagi", "2024-03-01")]
+    [InlineData("nazwa", "2024-03-01|2024-03-05")]
     public void SaldaOptionsFilterTheSettlements(string opcja, string symbole)
     {
         FormWB f = Salda();
@@ -377,7 +378,8 @@ public class DatabaseTests : IDisposable
             case "rozliczone": Okno.Pole<RadioButton>(f, "radioButtonRozliczone").Checked = true; break;
             case "wszystkie": Okno.Pole<RadioButton>(f, "radioButtonWszystkie").Checked = true; break;
             case "zakres": Okno.Pole<CheckBox>(f, "checkBoxRozrachZakres").Checked = true; break;
-            case "mag": Okno.Pole<RadioButton>(f, "radioButtonWBFakir").Checked = false; break;
+            case "mag": Okno.Pole<RadioButton>(f, "radioButtonWBTabRozrach").Checked = true; break;
+            case "nazwa": Okno.Pole<TextBox>(f, "textBoxWBRozlKontrahent").Text = "kowal"; break;
             case "uwagi":
                 Okno.Pole<CheckBox>(f, "checkBoxROzrachunekWN").Checked = true;
                 Okno.Pole<CheckBox>(f, "checkBoxSaldaUwagi").Checked = true; Okno.Pole<TextBox>(f, "textBoxSaldaUwagi").Text = "zamowienie"; break;
@@ -385,6 +387,7 @@ public class DatabaseTests : IDisposable
         Okno.Kliknij(f, "buttonRozrachunki");
         Assert.Empty(Okno.Komunikaty);
         Assert.Equal(symbole, string.Join("|", Kolumna(Siatka(f, "dataGridViewWBRozrachunek"), 2)));
+        Assert.Equal(opcja == "mag" ? 15 : 17, Siatka(f, "dataGridViewWBRozrachunek").ColumnCount);
         f.Close();
     }
 
