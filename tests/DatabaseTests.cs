@@ -498,4 +498,15 @@ public class DatabaseTests : IDisposable
         File.Delete(plik);
         f.Close();
     }
+
+    [Fact]
+    public void InstallScriptsAndStoredProcedureRefuseWithoutLicence()
+    {
+        FormWB f = Zaloguj(Fakir, 0);
+        Okno.Kliknij(f, "buttonSQLBelbefenWaluta");
+        Okno.Kliknij(f, "buttonBelbefenRozrachunek");
+        Okno.Kliknij(f, "buttonWBStored");
+        Assert.Equal(Enumerable.Repeat("Tylko dla wykupionej licencji", 3), Okno.Komunikaty);
+        f.Close();
+    }
 }
