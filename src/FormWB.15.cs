@@ -891,14 +891,12 @@ namespace WB
             List<DataGridViewRow> RowsToDelete = new List<DataGridViewRow>();
             int index = 0;
 
-            // The list index is counted per selected row, not per grid position, so listMT940 is
-            // trimmed from its start in selection count and only matches the grid when the
-            // selected rows are the first ones.
+            // The row's list position is its grid position less the rows already removed.
             foreach (DataGridViewRow row in this.dataGridViewWBFormatyMT940.Rows)
             {
                 if (dataGridViewWBFormatyMT940.SelectedRows.Contains(row))
                 {
-                    listMT940.RemoveAt(index);
+                    listMT940.RemoveAt(row.Index - index);
                     index = index + 1;
                     RowsToDelete.Add(row);
                 }

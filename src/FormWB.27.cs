@@ -10,7 +10,7 @@ namespace WB
         public static string RachunkiFirmowePopraw;
         public static string KodAktywacji = string.Empty;
         List<string> listBankiRachunki = new List<string>();
-        List<string> listRodzajFormatu = new List<string>();
+        public static List<string> listRodzajFormatu = new List<string>();
         string FolderWyciagow = "Wyciagi";
         string TypPlikuWB;
         string FolderImportu;
@@ -54,7 +54,7 @@ namespace WB
             }
         }
 
-        public void ZapiszKonfiguracja()
+        public static void ZapiszKonfiguracja()
         {
             try
             {

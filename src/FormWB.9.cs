@@ -1167,6 +1167,8 @@ namespace WB
                     {
                         zIdKol60 = line;
                     }
+                    // Mono's Rows.Add throws on more values than columns; the grid shows the first ones.
+                    Array.Resize(ref Format, dataGridViewWBFormatyMT940.ColumnCount);
                     dataGridViewWBFormatyMT940.Rows.Add(Format);
                     listMT940.Add(line);
                     nm++;
