@@ -514,7 +514,7 @@ namespace WB {
             }
             if (kod2 == 8)
             {
-                kod1 = "1252";
+                kod1 = "windows-1252";
             }
             if (kod2 == 9)
             {

@@ -65,8 +65,8 @@ namespace WB
                    tym = tym.Substring(0, 2);
                // The format number comes from the leading digits of the combo text, not from
                // SelectedIndex; for "68 Faktoring" the text is cut to "68" and parsed. Texts of
-               // three characters or fewer are parsed whole, and an unparsable text falls back to
-               // 1.
+               // three characters or fewer are parsed whole, and an unparsable text gives 0, for
+               // which no reader runs.
                rodzaj = (int)GetDouble(tym, (double)1.0);
                if (rodzaj == 68) // Faktoring Excel
                    openFileDialog1.Filter = "Pliki  (0071-*.xlsx)|*.xlsx*|wszystko (*.*)|*.*";

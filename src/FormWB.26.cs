@@ -206,52 +206,134 @@ namespace WB
 
         private string UsunPrzecinek(string str)
         {
-            throw new NotImplementedException();
+            // Commas inside double quotes are dropped, the others stay as separators.
+            StringBuilder wynik = new StringBuilder();
+            bool cudzyslow = false;
+            foreach (char c in str)
+            {
+                if (c == '"')
+                    cudzyslow = !cudzyslow;
+                if (c == ',' && cudzyslow)
+                    continue;
+                wynik.Append(c);
+            }
+            return wynik.ToString();
         }
 
         private bool IsNumeric(string str)
         {
-            throw new NotImplementedException();
+            return str.Length > 0 && TylkoCyfry(str).Length == str.Length;
         }
 
         private int ModString(string liczba, int mod)
         {
-            throw new NotImplementedException();
+            int reszta = 0;
+            foreach (char c in liczba)
+                reszta = (reszta * 10 + (c - '0')) % mod;
+            return reszta;
         }
 
         private string KontoIBAN(string tekst)
         {
-            throw new NotImplementedException();
+            Match konto = Regex.Match(tekst, "[0-9]{26}");
+            return konto.Success ? konto.Value : "";
         }
 
         private string PoleTag(string tekst, string tag, string[] tagi)
         {
-            throw new NotImplementedException();
+            int poczatek = tekst.IndexOf(tag);
+            if (poczatek == -1)
+                return "";
+            string pole = tekst.Remove(0, poczatek + tag.Length);
+            foreach (string t in tagi)
+            {
+                int koniec = pole.IndexOf(t);
+                if (koniec > -1)
+                    pole = pole.Substring(0, koniec);
+            }
+            return pole;
         }
 
         private string PoleTagSeparator(string tekst, string tag, string separator)
         {
-            throw new NotImplementedException();
+            int poczatek = tekst.IndexOf(separator + tag);
+            if (poczatek == -1)
+                return "";
+            string pole = tekst.Remove(0, poczatek + separator.Length + tag.Length);
+            int koniec = separator.Length > 0 ? pole.IndexOf(separator) : -1;
+            return koniec > -1 ? pole.Substring(0, koniec) : pole;
         }
 
         private string Mazovia(string str)
         {
-            throw new NotImplementedException();
+            // Mazovia's Polish letters, by byte: read as code page 437 they arrive as that page's
+            // characters for the same bytes.
+            byte[] bajty = { 0x86, 0x8D, 0x8F, 0x90, 0x91, 0x92, 0x95, 0x98, 0x9C, 0x9E, 0xA0, 0xA1, 0xA2, 0xA3, 0xA4, 0xA5, 0xA6, 0xA7 };
+            string litery = "ąćĄĘęłĆŚŁśŹŻóÓńŃźż";
+            string cp437 = Encoding.GetEncoding(437).GetString(bajty);
+            StringBuilder wynik = new StringBuilder(str);
+            for (int i = 0; i < bajty.Length; i++)
+                wynik.Replace(cp437[i], litery[i]);
+            return wynik.ToString();
         }
 
         private int GridIdzDo(string tekst, int kolumna, int start, bool zaznacz)
         {
-            throw new NotImplementedException();
+            if (tekst.Length == 0)
+                return -1;
+            Regex wzorzec;
+            try
+            {
+                wzorzec = WzorzecOpisu();
+            }
+            catch (ArgumentException)
+            {
+                MessageBox.Show("Błąd. Niepoprawny wzorzec filtra.", "Błąd");
+                return -1;
+            }
+            for (int r = start; r < dataGridViewWB.Rows.Count; r++)
+            {
+                object wartosc = dataGridViewWB[kolumna, r].Value;
+                if (wartosc == null || !wzorzec.IsMatch(wartosc.ToString()))
+                    continue;
+                // "Idź do" moves to the row alone; "Zaznacz" adds it to the rows already marked.
+                if (zaznacz)
+                    dataGridViewWB.Rows[r].Selected = true;
+                else
+                    dataGridViewWB.CurrentCell = dataGridViewWB[kolumna, r];
+                dataGridViewWB.FirstDisplayedScrollingRowIndex = r;
+                return r;
+            }
+            return -1;
         }
 
         private void WartoscSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            throw new NotImplementedException();
+            // The amount columns sort by value, the others as text.
+            string a = e.CellValue1 == null ? "" : e.CellValue1.ToString();
+            string b = e.CellValue2 == null ? "" : e.CellValue2.ToString();
+            if (e.Column.Index == 1 || e.Column.Index == 2 || e.Column.Index == 19)
+                e.SortResult = GetDouble(a, 0).CompareTo(GetDouble(b, 0));
+            else
+                e.SortResult = string.Compare(a, b, StringComparison.CurrentCulture);
+            e.Handled = true;
         }
 
         private void ColorRow(DataGridView dgv)
         {
-            throw new NotImplementedException();
+            // Rows that share the value of the sorted column form a group; every other group is
+            // shaded.
+            int kolumna = dgv.SortedColumn == null ? 0 : dgv.SortedColumn.Index;
+            bool cien = false;
+            object poprzednia = null;
+            foreach (DataGridViewRow r in dgv.Rows)
+            {
+                object wartosc = r.Cells[kolumna].Value;
+                if (r.Index > 0 && !Equals(wartosc == null ? "" : wartosc.ToString(), poprzednia))
+                    cien = !cien;
+                poprzednia = wartosc == null ? "" : wartosc.ToString();
+                r.DefaultCellStyle.BackColor = cien ? Color.WhiteSmoke : Color.Empty;
+            }
         }
 
         private void FreezeBand(DataGridViewBand band)
@@ -261,7 +343,22 @@ namespace WB
 
         private void comboBoxWBRodzaj_KeyUp(object sender, KeyEventArgs e)
         {
-            throw new NotImplementedException();
+            // Type-ahead: the first format whose text holds what was typed is chosen, and the rest
+            // of its text stays selected so that typing goes on.
+            if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right
+                || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Home || e.KeyCode == Keys.End
+                || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Enter)
+                return;
+            string wpisane = comboBoxWBRodzaj.Text.Substring(0, comboBoxWBRodzaj.SelectionStart);
+            if (wpisane.Length == 0)
+                return;
+            object pozycja = FindItemContaining(comboBoxWBRodzaj.Items, wpisane);
+            if (pozycja == null)
+                return;
+            comboBoxWBRodzaj.SelectedItem = pozycja;
+            int koniec = pozycja.ToString().IndexOf(wpisane) + wpisane.Length;
+            comboBoxWBRodzaj.SelectionStart = koniec;
+            comboBoxWBRodzaj.SelectionLength = pozycja.ToString().Length - koniec;
         }
 
     }

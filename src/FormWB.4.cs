@@ -953,12 +953,12 @@ namespace WB
                                     index1 = IleZnakow(Linia, ';');
                                     index2 = IleZnakow(Linia, ',');
                                 }
-                                // When commas outnumber semicolons, UsunPrzecinek reshapes the row
+                                // When commas outnumber semicolons, ZmienPrzecinek reshapes the row
                                 // and the split stays on ';'.
                                 if (index2 > index1)
                                 {
                                     Separator = ';';
-                                    Linia = UsunPrzecinek(Linia);
+                                    Linia = ZmienPrzecinek(Linia);
                                 }
                                 String[] myarray3 = Linia.Split(Separator);
                                 // Rows whose first field is shorter than 10 characters are
@@ -1125,7 +1125,7 @@ namespace WB
                                 if (index2 > index1)
                                 {
                                     Separator = ';';
-                                    Linia = UsunPrzecinek(Linia);
+                                    Linia = ZmienPrzecinek(Linia);
                                 }
                                 String[] myarray3 = Linia.Split(Separator);
                                 // A row with 11 to 17 fields passes this check, but reading column

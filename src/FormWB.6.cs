@@ -246,7 +246,7 @@ namespace WB
                     if (il2 > il1)
                     {
                         Zn = ';';
-                        line = UsunPrzecinek(line);
+                        line = ZmienPrzecinek(line);
                     }
                     string[] words = line.Split(Zn);
                     // This value is overwritten on the next line, so the date comes from column 1.
@@ -590,7 +590,7 @@ namespace WB
                     if (il2 > il1)
                     {
                         Zn = ';';
-                        line = UsunPrzecinek(line);
+                        line = ZmienPrzecinek(line);
                     }
 
                     if (line.Length > 2)
@@ -613,7 +613,7 @@ namespace WB
                     if (il2 > il1)
                     {
                         Zn = ';';
-                        line = UsunPrzecinek(line);
+                        line = ZmienPrzecinek(line);
                     }
                     try
                     {

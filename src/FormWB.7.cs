@@ -584,7 +584,7 @@ try
       string linia = listPlik[i];
 
        // The comma and semicolon counts are taken from the first data line and decide for the
-       // whole file whether lines pass through UsunPrzecinek.
+       // whole file whether lines pass through ZmienPrzecinek.
        if (iileZnakPrzecinek + iileZnakowSrednik == 0)
        {
            iileZnakowSrednik = IleZnakow(linia, ';');
@@ -594,7 +594,7 @@ try
        if (iileZnakPrzecinek > iileZnakowSrednik)
        {
            CharDzcielacza = ';';
-           linia = UsunPrzecinek(linia);
+           linia = ZmienPrzecinek(linia);
        }
 
 
@@ -804,7 +804,7 @@ try
        if (iileZnakPrzecinek > iileZnakowSrednik)
        {
            CharDzcielacza = ';';
-           linia = UsunPrzecinek(linia);
+           linia = ZmienPrzecinek(linia);
        }
 
   // This inner try reports the failing file line number, which is i + 1 because the list is
