@@ -877,7 +877,7 @@ namespace WB
                     // The title is appended (+=), relying on the reset at the end of each pass.
                     // Fields 14 to 17 are joined with no separator.
                     tytulem += TablicaGrt[14]+ TablicaGrt[15] + TablicaGrt[16] + TablicaGrt[17];
-                    nazwaOdbiorcy = TablicaGrt[9] + TablicaGrt[1];
+                    nazwaOdbiorcy = TablicaGrt[9] + TablicaGrt[10];
                     rachunek_platnika = TablicaGrt[11] + TablicaGrt[12];
                     id_klienta = TablicaGrt[4];
                     tytulem = tytulem.Replace("\"", ""); 

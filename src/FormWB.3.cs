@@ -268,7 +268,7 @@ namespace WB
             string acc = string.Empty;
             // Every record gets the first account in the account grid. If that grid is empty, a
             // warning is shown and the account field stays empty, but conversion still continues.
-            if (dataGridViewWBKonta.Rows.Count == 0)
+            if (dataGridViewWBKonta.Rows.Count == 0 || dataGridViewWBKonta.Rows[0].IsNewRow)
             {
                 MessageBox.Show("Uzupełnij dane o numerze konta firmowego w zakładce ustaw.", "UWAGA");
             }
@@ -385,10 +385,9 @@ namespace WB
                     {
                         try
                         {
-                            // tmp is only set to empty strings in this loop, so this test never
-                            // matches. ok therefore stays true, every row is skipped, and listTmp
-                            // ends up empty.
-                            if (tmp.IndexOf("termin") > -1)
+                            // Rows up to the one holding "termin" (the list's header) are
+                            // skipped.
+                            if (string.Join("!", row.ItemArray).IndexOf("termin") > -1)
                             {
                                 ok = false;
                                 continue;

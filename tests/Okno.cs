@@ -93,7 +93,7 @@ static class Okno
                     Komunikaty.Add(Pole<string>(okno, "msgbox_text"));
                     okno.DialogResult = kolejka.Count > 0 && kolejka.Peek() is DialogResult
                         ? (DialogResult)kolejka.Dequeue()
-                        : Pole<Button[]>(okno, "buttons").First(b => b != null).DialogResult;
+                        : PierwszyPrzycisk(Pole<MessageBoxButtons>(okno, "msgbox_buttons"));
                 }
                 else if (kolejka.Count > 0 && kolejka.Peek() is Action<Form>)
                 {
@@ -116,6 +116,22 @@ static class Okno
         {
             timer.Stop();
             timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The answer of a message box's first button (Mono's message box buttons carry no
+    /// DialogResult of their own).
+    /// </summary>
+    static DialogResult PierwszyPrzycisk(MessageBoxButtons przyciski)
+    {
+        switch (przyciski)
+        {
+            case MessageBoxButtons.AbortRetryIgnore: return DialogResult.Abort;
+            case MessageBoxButtons.YesNo:
+            case MessageBoxButtons.YesNoCancel: return DialogResult.Yes;
+            case MessageBoxButtons.RetryCancel: return DialogResult.Retry;
+            default: return DialogResult.OK;
         }
     }
 
