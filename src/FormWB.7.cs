@@ -158,7 +158,7 @@ void czytajmBankERP()
 
            }
 
-           numer = TylkoCyfry(listPlik[9]);
+           numer = TylkoCyfry(linekWB[9]);
            waluta = linekWB[10];
 
 

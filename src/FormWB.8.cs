@@ -1352,25 +1352,22 @@ namespace WB
                         indexDwKropki = t[i1].IndexOf("Tytuł");
                         if (indexDwKropki > -1)
                         {
-                            // The label-stripped title is immediately overwritten with the whole
-                            // field, so the title keeps its "Tytuł" label.
                             tytul = t[i1].Remove(0, indexDwKropki + 6);
-                            tytul = t[i1].TrimStart();
+                            tytul = tytul.TrimStart();
                         }
                         indexDwKropki = t[i1].IndexOf("Rachunek nadawcy:");
                         if (indexDwKropki > -1)
                         {
                            
                             // Fifteen characters are removed whatever the label's length, and then
-                            // only the digits are kept. The "Nazwa odbiorcy:" match also writes to
-                            // ibanZew, not nazwaAdres, so nazwaAdres stays empty in this layout.
+                            // only the digits are kept.
                             ibanZew = t[i1].Remove(0, 15);
                             ibanZew=TylkoCyfry(ibanZew);
                         }
                         indexDwKropki = t[i1].IndexOf("Nazwa odbiorcy:");
                         if (indexDwKropki > -1)
                         {
-                            ibanZew = t[i1].Remove(0, 15);
+                            nazwaAdres = t[i1].Remove(0, 15);
                             ibanZew = TylkoCyfry(ibanZew);
                         }
                     }
