@@ -1167,7 +1167,7 @@ namespace WB
                     {
                         zIdKol60 = line;
                     }
-                    dataGridViewWBFormatyMT940.Rows.Add(Format);
+                    dataGridViewWBFormatyMT940.Rows.Add(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(Format, dataGridViewWBFormatyMT940.ColumnCount)));
                     listMT940.Add(line);
                     nm++;
                 }

@@ -1,0 +1,219 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WB;
+using Xunit;
+
+/// <summary>
+/// Statement import through the program's own chain: the format chosen in "Rodzaj WB" (or its
+/// "Ustaw format" menu item), "Otwórz" with a small file of that bank's layout, the format's
+/// reader, and the grid.
+/// </summary>
+public class ImportTests
+{
+    static FormWB Wybierz(int format)
+    {
+        FormWB f = Okno.Start();
+        ComboBox rodzaj = Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj");
+        rodzaj.SelectedItem = rodzaj.Items.Cast<object>().First(o => o.ToString().StartsWith(format + " "));
+        return f;
+    }
+
+    static void Otworz(FormWB f, string plik)
+    {
+        Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("import/" + plik));
+    }
+
+    static DataGridView Siatka(FormWB f)
+    {
+        return Okno.Pole<DataGridView>(f, "dataGridViewWB");
+    }
+
+    static string[] Wiersz(DataGridView wb, int r)
+    {
+        return Enumerable.Range(0, 6).Select(k => (wb[k, r].Value ?? "").ToString().Trim()).ToArray();
+    }
+
+    // format|file|row|date|in|out|counterparty|account|description
+    [Theory]
+    [InlineData("1|mt940.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("2|mbank.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("3|city.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("5|videotel.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("6|multibank.csv|0|2013-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("7|mbank1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("9|multibank.csv|1|2013-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("11|qif.qif|0|2024-03-01|0,00|-150,00|Kowalski|11222233334444555566667777|Zaplata faktury 11 2222 3333 4444 5555 6666 7777 Kowalski  Polna")]
+    [InlineData("12|bre.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("13|mt940.sta|1|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("14|pkobp2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("15|ca1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("16|ing1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("18|eliksir.txt|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("19|bos.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("21|znin.txt|0|2024-03-01|150,00|0,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("22|bgz.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("23|ing940.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("24|wbk.csv|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("25|vistula.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
+    [InlineData("27|eliksir.txt|1|2024-03-05|320,50|0,00|Anna Nowak|00001111222233334444555566|Zwrot kaucji")]
+    [InlineData("28|skierniewice.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("31|skierniewice.xml|1|2024-03-05|320,50|0,00|ANNA NOWAK|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("32|alior1.csv|1|2024-03-05|320,50|0,00|Anna Nowak||Zwrot kaucji")]
+    [InlineData("33|przelew24.xls|0|2024-03-05|320,50||Anna Nowak|12345678901234567891234567|Zamowienie 7;anna@example.com;T1")]
+    [InlineData("34|wbk3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("36|pkobp2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("37|mbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("38|ing2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("40|ca2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("41|waluta.xls|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("42|pkobp3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("43|santander.xml|1|2024-03-05|320,50|0,00|99 8888 7777 6666 5555 4444 3333 Anna Nowak||Zwrot kaucji")]
+    [InlineData("44|alior2.csv|1|2024-03-05|320.50||Anna Nowak||Zwrot kaucji")]
+    [InlineData("46|skierniewice.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
+    [InlineData("47|vwlista.csv|1|2024-03-05|320,50||Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("48|tekstowy.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("49|city.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("50|city.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("51|pkobp4.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("52|ca3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("53|pkobp1.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("54|namyslow.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("55|pkobp.xls|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
+    [InlineData("56|mbank.dat|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("57|mbank3.csv|0|2024-03-01|0,00|-150,00|Kowalski Jan|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("58|piaseczno.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski Radom|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("59|pkobp6.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("60|mbank940.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("61|millenium.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|PRZELEW Zaplata FV 1")]
+    [InlineData("62|vwbank.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|ZAPLATA FV 1")]
+    [InlineData("63|mbankverum.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("64|pkobp.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|ZAPLATA FV 1")]
+    [InlineData("65|santander.xls|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("68|0071-faktoring.xlsx|0|2024-03-01|320,50|0.00|Anna Nowak|99888877776666555544443333|FV 1/2024")]
+    [InlineData("69|0071-faktoring-vat.xlsx|0|2024-03-01|0.00|69,3|Anna Nowak|99888877776666555544443333|FV 1/2024")]
+    [InlineData("70|pkobp7.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("71|brodnica.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|ZAPLATA FV 1")]
+    [InlineData("72|pkouniw.csv|1|2024-03-05|320,50|0,00||99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("73|belsk.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|1122223333|Zaplata FV 1 IDC/11222233334")]
+    [InlineData("76|mbankerp.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("77|kantor.csv|1|2024-03-05|320,50|0.00|||Sprzedaz EUR")]
+    [InlineData("78|mbank1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|PRZELEW Zaplata FV 1")]
+    [InlineData("79|vwbank.xml|1|2024-03-05|320,50|0,00|ANNA NOWAK|99888877776666555544443333|ZWROT KAUCJI")]
+    [InlineData("80|nestbank.xls|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("81|santander.xml|0|2024-03-01|0,00|-150,00|JanKowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("82|wise.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Jan Kowalski")]
+    [InlineData("84|santander.xml|1|2024-03-05|320,50|0,00|AnnaNowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("85|nest.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("86|bialystok.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|150,00,Zaplata FV 1")]
+    [InlineData("88|vwbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("91|mbankkarty.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|ZASILENIE karty")]
+    [InlineData("92|santander.csv|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji")]
+    [InlineData("93|millenium2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("94|bos.xml|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("95|deel.csv|0|2024-03-01|0.00|-150,00|||Zaplata FV 1")]
+    [InlineData("96|jpk.xml|1|2024-03-05|320,50||ANNA NOWAK||Zwrot kaucji")]
+    [InlineData("97|kabaret.xls|0|2024-03-01|2024-03-01||||01.03.2024")]
+    [InlineData("99|bnp.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    public void FormatFillsTheGrid(string przypadek)
+    {
+        string[] p = przypadek.Split('|');
+        FormWB f = Wybierz(int.Parse(p[0]));
+        Otworz(f, p[1]);
+        DataGridView wb = Siatka(f);
+        string[] w = Wiersz(wb, int.Parse(p[2]));
+        Assert.Equal(new[] { p[3], p[4], p[5], p[6], p[7], p[8] }, w);
+        f.Close();
+    }
+
+    [Fact]
+    public void MenuItemChoosesTheFormat()
+    {
+        FormWB f = Okno.Start();
+        Okno.Kliknij(f, "bSNamysłówToolStripMenuItem");
+        Assert.Equal("54 BS Namysłów", Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").Text);
+        Otworz(f, "namyslow.csv");
+        Assert.Equal(new[] { "2024-03-05", "320,50", "0.00", "Anna Nowak", "99888877776666555544443333", "Zwrot kaucji" }, Wiersz(Siatka(f), 1));
+        f.Close();
+    }
+
+    [Fact]
+    public void AppendKeepsEarlierRows()
+    {
+        FormWB f = Wybierz(32);
+        Otworz(f, "alior1.csv");
+        Okno.Pole<CheckBox>(f, "checkBoxWBPlikDoczytaj").Checked = true;
+        Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 43;
+        Otworz(f, "alior2.csv");
+        DataGridView wb = Siatka(f);
+        Assert.Equal(5, wb.Rows.Count);
+        Assert.Equal("Skladka ZUS", Wiersz(wb, 2)[5]);
+        Assert.Equal("Zwrot kaucji", Wiersz(wb, 4)[5]);
+        Assert.Equal("Ilość operacji: 5", Okno.Pole<Label>(f, "lbLiczbaPrzelewow").Text);
+        f.Close();
+    }
+
+    [Fact]
+    public void MalformedFileShowsTheReadersMessage()
+    {
+        FormWB f = Wybierz(32);
+        Otworz(f, "zly.csv");
+        Assert.Equal(new[] { "Błąd.Konwersja Alior csv I separator średnik nie powiodła się." }, Okno.Komunikaty);
+        Assert.Equal(0, Siatka(f).Rows.Count);
+        Otworz(f, "alior1.csv");
+        Assert.Equal(3, Siatka(f).Rows.Count);
+        f.Close();
+    }
+
+    [Fact]
+    public void MazoviaFileReadsPolishLetters()
+    {
+        FormWB f = Wybierz(48);
+        Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 9;
+        Otworz(f, "mazovia.txt");
+        Assert.Equal("Zapłata żółć ŁĄKA", Wiersz(Siatka(f), 0)[5]);
+        f.Close();
+    }
+
+    /// <summary>
+    /// Format 4 with two MT940 definitions asks which one to read with: "Wybierz" reads the file
+    /// with the chosen definition, "Rezygnuj" stops the open.
+    /// </summary>
+    [Fact]
+    public void DefinedMt940AsksForTheDefinition()
+    {
+        string katalog = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "WB");
+        string plik = Path.Combine(katalog, "WB-DefinicjeMT940.par");
+        Directory.CreateDirectory(katalog);
+        string[] pola = new string[40];
+        for (int i = 0; i < pola.Length; i++) pola[i] = "";
+        pola[1] = "^"; pola[2] = "DDMMRR"; pola[3] = "62"; pola[4] = "20"; pola[5] = "38";
+        pola[0] = "Pierwsza"; pola[6] = "33";
+        string pierwsza = string.Join("#", pola);
+        pola[0] = "Druga"; pola[6] = "32";
+        File.WriteAllLines(plik, new[] { pierwsza, string.Join("#", pola) });
+        try
+        {
+            FormWB f = Wybierz(4);
+            Okno.Kliknij(f, "buttonWBOtworzPlik", (Action<Form>)(d => d.CancelButton.PerformClick()));
+            Assert.Equal(0, Siatka(f).Rows.Count);
+
+            Okno.Kliknij(f, "buttonWBOtworzPlik", (Action<Form>)(d =>
+            {
+                Okno.Pole<ListBox>(d, "listBoxDefinicje").SelectedIndex = 1;
+                d.AcceptButton.PerformClick();
+            }), Okno.Dane("import/mt940.sta"));
+            DataGridView wb = Siatka(f);
+            Assert.Equal(2, wb.Rows.Count);
+            Assert.Equal(new[] { "2024-03-01", "0,00", "-150,00", "Jan Kowalski", "11222233334444555566667777", "Zaplata FV 1" }, Wiersz(wb, 0));
+            f.Close();
+        }
+        finally
+        {
+            File.Delete(plik);
+            FormWB.listMT940.Clear();
+        }
+    }
+}
