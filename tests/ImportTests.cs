@@ -67,6 +67,7 @@ public class ImportTests
     [InlineData("36|pkobp2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("37|mbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("38|ing2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("39|wbklista.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji")]
     [InlineData("40|ca2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("41|waluta.xls|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("42|pkobp3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
