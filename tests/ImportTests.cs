@@ -18,6 +18,7 @@ public class ImportTests
         FormWB f = Okno.Start();
         ComboBox rodzaj = Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj");
         rodzaj.SelectedItem = rodzaj.Items.Cast<object>().First(o => o.ToString().StartsWith(format + " "));
+        Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
         return f;
     }
 
@@ -175,6 +176,8 @@ public class ImportTests
         Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 9;
         Otworz(f, "mazovia.txt");
         Assert.Equal("Zapłata żółć ŁĄKA", Wiersz(Siatka(f), 0)[5]);
+        // The encoding is saved with the settings on closing; later tests read Windows-1250.
+        Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
         f.Close();
     }
 
