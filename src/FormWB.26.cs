@@ -341,6 +341,11 @@ namespace WB
             band.Frozen = true;
         }
 
+        // The text typed into the format combo and the item text it was completed to, up to the
+        // end of the typed part.
+        string RodzajWpisane = "";
+        string RodzajDopasowanie = null;
+
         private void comboBoxWBRodzaj_KeyUp(object sender, KeyEventArgs e)
         {
             // Type-ahead: the first format whose text holds what was typed is chosen, and the rest
@@ -350,6 +355,8 @@ namespace WB
                 || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Enter)
                 return;
             string wpisane = comboBoxWBRodzaj.Text.Substring(0, comboBoxWBRodzaj.SelectionStart);
+            if (RodzajDopasowanie != null && wpisane.StartsWith(RodzajDopasowanie))
+                wpisane = RodzajWpisane + wpisane.Substring(RodzajDopasowanie.Length);
             if (wpisane.Length == 0)
                 return;
             object pozycja = FindItemContaining(comboBoxWBRodzaj.Items, wpisane);
@@ -359,6 +366,8 @@ namespace WB
             int koniec = pozycja.ToString().IndexOf(wpisane) + wpisane.Length;
             comboBoxWBRodzaj.SelectionStart = koniec;
             comboBoxWBRodzaj.SelectionLength = pozycja.ToString().Length - koniec;
+            RodzajWpisane = wpisane;
+            RodzajDopasowanie = pozycja.ToString().Substring(0, koniec);
         }
 
     }

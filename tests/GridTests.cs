@@ -167,15 +167,23 @@ public class GridTests
         f.Close();
     }
 
+    static void Wpisz(ComboBox rodzaj, string tekst)
+    {
+        rodzaj.SelectedText = tekst;
+        typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(rodzaj, new object[] { new KeyEventArgs(Keys.A) });
+    }
+
     [Fact]
     public void TypingInTheFormatComboChoosesTheFormat()
     {
         FormWB f = Okno.Start();
         ComboBox rodzaj = Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj");
-        rodzaj.Text = "Alior csv";
-        rodzaj.SelectionStart = rodzaj.Text.Length;
-        typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(rodzaj, new object[] { new KeyEventArgs(Keys.V) });
+        rodzaj.Text = "";
+        Wpisz(rodzaj, "Al");
+        Assert.Equal("32 Alior CSV wer.1 średnik", rodzaj.SelectedItem);
+        Assert.Equal("ior CSV wer.1 średnik", rodzaj.SelectedText);
+        Wpisz(rodzaj, "ior csv");
         Assert.Equal("44 Alior csv II przecinek", rodzaj.SelectedItem);
         f.Close();
     }
