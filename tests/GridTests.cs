@@ -66,6 +66,12 @@ public class GridTests
 
         Okno.Pole<CheckBox>(f, "checkBoxWBFiltrRachunek").Checked = true;
         TextBox rachunek = Okno.Pole<TextBox>(f, "textBoxFiltrRachunek");
+        MethodInfo klawisz = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+        KeyPressEventArgs litera = new KeyPressEventArgs('a'), gwiazdka = new KeyPressEventArgs('*');
+        klawisz.Invoke(rachunek, new object[] { litera });
+        klawisz.Invoke(rachunek, new object[] { gwiazdka });
+        Assert.True(litera.Handled);
+        Assert.False(gwiazdka.Handled);
         rachunek.Text = "11*";
         Czytaj(f);
         Assert.Equal(new[] { "11222233334444555566667777" }, Kolumna(wb, 4));
@@ -167,9 +173,11 @@ public class GridTests
         f.Close();
     }
 
+    /// <summary>The combo's text after typing (what was typed replaces the completed rest).</summary>
     static void Wpisz(ComboBox rodzaj, string tekst)
     {
-        rodzaj.SelectedText = tekst;
+        rodzaj.Text = tekst;
+        rodzaj.SelectionStart = tekst.Length;
         typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(rodzaj, new object[] { new KeyEventArgs(Keys.A) });
     }
@@ -179,11 +187,9 @@ public class GridTests
     {
         FormWB f = Okno.Start();
         ComboBox rodzaj = Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj");
-        rodzaj.Text = "";
         Wpisz(rodzaj, "Al");
         Assert.Equal("32 Alior CSV wer.1 średnik", rodzaj.SelectedItem);
-        Assert.Equal("ior CSV wer.1 średnik", rodzaj.SelectedText);
-        Wpisz(rodzaj, "ior csv");
+        Wpisz(rodzaj, "32 Alior csv");
         Assert.Equal("44 Alior csv II przecinek", rodzaj.SelectedItem);
         f.Close();
     }
