@@ -109,7 +109,7 @@ public class ImportTests
     [InlineData("82|wise.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Jan Kowalski")]
     [InlineData("84|santander.xml|1|2024-03-05|320,50|0,00|AnnaNowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("85|nest.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
-    [InlineData("86|bialystok.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|150,00,Zaplata FV 1")]
+    [InlineData("86|bialystok.csv|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji,")]
     [InlineData("88|vwbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("91|mbankkarty.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|ZASILENIE karty")]
     [InlineData("92|santander.csv|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji")]
