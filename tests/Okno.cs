@@ -120,10 +120,6 @@ static class Okno
         }
     }
 
-    /// <summary>
-    /// The answer of a message box's first button (Mono's message box buttons carry no
-    /// DialogResult of their own).
-    /// </summary>
     public static string Dane(string plik)
     {
         return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Okno).Assembly.Location), "data", plik);
