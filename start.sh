@@ -13,20 +13,21 @@ command -v dotnet >/dev/null || {
 # Printing goes through CUPS; its PDF printer (files in ~/PDF) stands in as the default printer.
 lpstat -r | grep -q "is running" || { cupsd; sleep 2; }
 lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF
-# The stand-in of the accounting systems' SQL Server (stubs/Baza/baza.sql); PostgreSQL runs as postgres.
+# The stand-in of the accounting systems' SQL Server (stubs/Baza/baza.sql), loaded only while its
+# databases are missing, so what a user put into them stays; PostgreSQL runs as postgres.
 service postgresql start
-runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 < stubs/Baza/baza.sql
-# Stand-in of the online services (white list, NBP, the vendor's files), loopback only; the
-# vendor's fixed http addresses reach it through the proxy variable.
+runuser -u postgres -- psql -lqtA | grep -q '^fakir|' || runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 < stubs/Baza/baza.sql
+# Built before the proxy below is set, so that the package restore reaches NuGet itself.
+if [ "$1" = test ]; then dotnet build tests/WB.Tests.csproj; else dotnet build src/WB.csproj; fi
+# Stand-in of the online services (white list, NBP, the vendor's files), loopback only: the
+# settings point at it, and the vendor's fixed http addresses reach it through the proxy variable.
 python3 stubs/Online/serwer.py 18086 & trap "kill $!" EXIT
-export http_proxy=http://127.0.0.1:18086
+export http_proxy=http://127.0.0.1:18086 WB_BIALA_LISTA=http://127.0.0.1:18086/ WB_NBP=http://127.0.0.1:18086/kursy/Archiwum/
 # The stand-in of Notepad, which the program starts to show its error reports.
 export PATH="$PWD/stubs/Notatnik:$PATH"
 export MONO_IOMAP=all
 if [ "$1" = test ]; then
-    dotnet build tests/WB.Tests.csproj
     HOME="$(mktemp -d)" xvfb-run -a dotnet test tests/WB.Tests.csproj --no-build
 else
-    dotnet build src/WB.csproj
     if [ -n "$DISPLAY" ]; then mono src/bin/Debug/net48/WB.exe; else xvfb-run -a mono src/bin/Debug/net48/WB.exe; fi
 fi

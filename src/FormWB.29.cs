@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
@@ -17,10 +17,10 @@ namespace WB
         bool PlikPlaski;
         string KOMUNIKATY;
         /// <summary>
-        /// Address of NBP's archive of table A (one year), setting WB_NBP (environment variable);
-        /// by default the stand-in server of stubs/Online/.
+        /// Folder of NBP's archives of table A (a file a year), setting WB_NBP (environment
+        /// variable); by default NBP's own.
         /// </summary>
-        static string AdresKursyNBP = Environment.GetEnvironmentVariable("WB_NBP") ?? "http://127.0.0.1:18086/kursy/Archiwum/archiwum_tab_a_2024.csv";
+        static string AdresKursyNBP = Environment.GetEnvironmentVariable("WB_NBP") ?? "https://static.nbp.pl/dane/kursy/Archiwum/";
         PlikPlaskiBL plikBL;
         string plikBLNazwa;
 
@@ -118,14 +118,17 @@ namespace WB
         }
 
         /// <summary>
-        /// Downloads NBP's archive of table A into KursyWalut.
+        /// Downloads NBP's archive of table A of the statement's year (the first row's date; the
+        /// current year when the grid is empty) into KursyWalut.
         /// </summary>
         private bool PobierzKursyWalut()
         {
             try
             {
+                DateTime data;
+                if (dataGridViewWB.Rows.Count == 0 || !DateTime.TryParse(Convert.ToString(dataGridViewWB[0, 0].Value), out data)) data = DateTime.Now;
                 WebClient client = new WebClient();
-                KursyWalut = client.DownloadString(AdresKursyNBP).Replace("\r", "");
+                KursyWalut = client.DownloadString(AdresKursyNBP + "archiwum_tab_a_" + data.Year + ".csv").Replace("\r", "");
                 return true;
             }
             catch

@@ -9,7 +9,7 @@ using Xunit;
 
 /// <summary>
 /// The accounting-database jobs against the stand-in database (PostgreSQL with the schema of
-/// stubs/Baza/baza.sql, started by tests/run.sh), filled anew from data/database/dane.sql before
+/// stubs/Baza/baza.sql, started by start.sh), filled anew from data/database/dane.sql before
 /// each test.
 /// </summary>
 public class DatabaseTests : IDisposable

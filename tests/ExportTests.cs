@@ -261,10 +261,10 @@ public class ExportTests
         f.Close();
     }
 
-    // Printing needs a printer: the PDF printer of CUPS that tests/run.sh installs.
+    // Printing needs a printer: the PDF printer of CUPS that start.sh installs.
     static void Drukarka()
     {
-        Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "Brak drukarki (CUPS z drukarką PDF, tests/run.sh)");
+        Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "Brak drukarki (CUPS z drukarką PDF, start.sh)");
     }
 
     // Prints "Raporty" (the printout chosen by its radio button) into page images instead of

@@ -8,7 +8,7 @@ using Xunit;
 /// <summary>
 /// White list, NBP rates and the vendor's addresses, against the stand-in server of stubs/Online/
 /// (127.0.0.1:18086, reached directly through the settings and through http_proxy for the vendor's
-/// fixed addresses; tests/run.sh starts it). Data: online/wyciag.csv (format 46, rows: USD
+/// fixed addresses; start.sh starts it). Data: online/wyciag.csv (format 46, rows: USD
 /// account of 5260250274 active; EUR account of 7740001454 exempt; PLN account on no list; EUR
 /// virtual account with NIP 9512345675 after /IDC/), online/bialalista.7z (flat file of 20240312,
 /// 5000 rounds: those three pairs, the virtual one through the mask XX10205561000031XXXXXXXXXX).

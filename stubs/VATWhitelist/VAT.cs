@@ -1,7 +1,7 @@
 // Stand-in for the VATWhitelist client of the Ministry of Finance white-list API (not served by
 // any registry): only SearchBank and the response members the program reads. It asks the API's
 // GET /api/search/bank-accounts/{account}?date=yyyy-MM-dd at the base URL of the setting
-// WB_BIALA_LISTA (environment variable; by default the stand-in server of stubs/Online/).
+// WB_BIALA_LISTA (environment variable; by default the Ministry's own).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -12,7 +12,7 @@ namespace VATWhitelist
 {
     public class VAT
     {
-        public static string AdresBazowy = Environment.GetEnvironmentVariable("WB_BIALA_LISTA") ?? "http://127.0.0.1:18086/";
+        public static string AdresBazowy = Environment.GetEnvironmentVariable("WB_BIALA_LISTA") ?? "https://wl-api.mf.gov.pl/";
 
         public EntryListResponse SearchBank(string account)
         {
