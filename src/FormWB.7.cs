@@ -1317,9 +1317,6 @@ void czytajMultinank()
    string adres = "";
    string waluta = "";
    string rachunekWej = "";
-   // Transaction rows are recognised only by containing the year 2013. Rows dated in other years
-   // are skipped.
-   string RokBiezacy = "2013";
    string tytul1 = "";
    string waluta1 = "";
 
@@ -1356,7 +1353,7 @@ void czytajMultinank()
         }
         else
        {
-                IndexH = linia.IndexOf(RokBiezacy);
+                IndexH = System.Text.RegularExpressions.Regex.IsMatch(linia, @"^\d{4}-\d\d-\d\d") ? 0 : -1;
            if ( IndexH != -1)
            {
                string[] linekWB = linia.Split(';');
@@ -1473,7 +1470,6 @@ void czytajPeKaO()
         string adres = "";
         string waluta = "";
         string rachunekWej = "";
-        string RokBiezacy = "2013";
         string tytul1 = "";
         string waluta1 = "";
 
@@ -1508,8 +1504,7 @@ void czytajPeKaO()
             }
             else
             {
-                // Transaction rows are recognised only by containing the year 2013.
-                IndexH = linia.IndexOf(RokBiezacy);
+                IndexH = System.Text.RegularExpressions.Regex.IsMatch(linia, @"^\d{4}-\d\d-\d\d") ? 0 : -1;
                 if (IndexH != -1)
                 {
                     string[] linekWB = linia.Split(';');
