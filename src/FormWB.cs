@@ -1358,7 +1358,7 @@ namespace WB
                     if (index != -1)
                     {
                         ULICA = Tablica[5];
-                        ULICA = ULICA.Remove(0, index + 5);
+                        ULICA = ULICA.Remove(0, index + 4);
                         index = ULICA.IndexOf(";");
                         if (index != -1)
                         {

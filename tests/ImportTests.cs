@@ -48,6 +48,7 @@ public class ImportTests
     [InlineData("9|multibank.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("11|qif.qif|0|2024-03-01|0,00|-150,00|Kowalski|11222233334444555566667777|Zaplata faktury 11 2222 3333 4444 5555 6666 7777 Kowalski  Polna")]
     [InlineData("12|bre.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("12|bre.txt|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("13|mt940.sta|1|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("14|pkobp2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("15|ca1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
