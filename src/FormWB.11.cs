@@ -894,12 +894,7 @@ namespace WB
                 for (int i = 1; i < listPlik.Count; i++)
                 {
                     jeszczeNieDodane = false;
-                    // Each replacement starts from the original line, so only the last one,
-                    // semicolons to spaces, takes effect; the later Split(';') then gives a single
-                    // element and any index above 0 throws.
-                    string linia = listPlik[i].Replace("&&;", "");
-                    linia = listPlik[i].Replace("F;", "F-");
-                    linia = listPlik[i].Replace(";", " ");
+                    string linia = listPlik[i].Replace("&&;", "").Replace("F;", "F-");
                     int ix = linia.IndexOf("Saldo p");
                     if (ix == -1)
                     {

@@ -62,6 +62,7 @@ public class ImportTests
     [InlineData("25|vistula.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
     [InlineData("27|eliksir.txt|1|2024-03-05|320,50|0,00|Anna Nowak|00001111222233334444555566|Zwrot kaucji")]
     [InlineData("28|skierniewice.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("30|santander2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("31|skierniewice.xml|1|2024-03-05|320,50|0,00|ANNA NOWAK|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("32|alior1.csv|1|2024-03-05|320,50|0,00|Anna Nowak||Zwrot kaucji")]
     [InlineData("33|przelew24.xls|0|2024-03-05|320,50||Anna Nowak|12345678901234567891234567|Zamowienie 7;anna@example.com;T1")]
