@@ -613,7 +613,6 @@ namespace WB
                     if (il2 > il1)
                     {
                         Zn = ';';
-                        line = ZmienPrzecinek(line);
                     }
                     try
                     {

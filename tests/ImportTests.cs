@@ -94,6 +94,7 @@ public class ImportTests
     [InlineData("61|millenium.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|PRZELEW Zaplata FV 1")]
     [InlineData("62|vwbank.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|ZAPLATA FV 1")]
     [InlineData("63|mbankverum.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("63|mbankverum2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("64|pkobp.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|ZAPLATA FV 1")]
     [InlineData("65|santander.xls|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("68|0071-faktoring.xlsx|0|2024-03-01|320,50|0.00|Anna Nowak|99888877776666555544443333|FV 1/2024")]
