@@ -649,6 +649,7 @@ namespace WB
         //Czytanie MT942
         public void czytajMT942()
         {
+            Separator86 = comboBoxWBSeparator86.SelectedIndex == 3 ? ParametrySeparator86 : comboBoxWBSeparator86.GetItemText(comboBoxWBSeparator86.SelectedItem);
             try
             {
 

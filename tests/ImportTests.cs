@@ -16,10 +16,15 @@ public class ImportTests
     static FormWB Wybierz(int format)
     {
         FormWB f = Okno.Start();
-        ComboBox rodzaj = Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj");
-        rodzaj.SelectedItem = rodzaj.Items.Cast<object>().First(o => o.ToString().StartsWith(format + " "));
+        Ustaw(f, format);
         Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 0;
         return f;
+    }
+
+    static void Ustaw(FormWB f, int format)
+    {
+        ComboBox rodzaj = Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj");
+        rodzaj.SelectedItem = rodzaj.Items.Cast<object>().First(o => o.ToString().StartsWith(format + " "));
     }
 
     static void Otworz(FormWB f, string plik)
@@ -144,19 +149,21 @@ public class ImportTests
         f.Close();
     }
 
-    [Fact]
-    public void AppendKeepsEarlierRows()
+    // format|file, then format|file appended with "Łączenie" ticked|descriptions of all rows
+    [Theory]
+    [InlineData("32|alior1.csv|44|alior2.csv|Zaplata FV 12024;Zwrot kaucji;Skladka ZUS;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("23|ing940.sta|13|mt940.sta|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    public void AppendKeepsEarlierRows(string przypadek)
     {
-        FormWB f = Wybierz(32);
-        Otworz(f, "alior1.csv");
+        string[] p = przypadek.Split('|');
+        FormWB f = Wybierz(int.Parse(p[0]));
+        Otworz(f, p[1]);
         Okno.Pole<CheckBox>(f, "checkBoxWBPlikDoczytaj").Checked = true;
-        Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 43;
-        Otworz(f, "alior2.csv");
+        Ustaw(f, int.Parse(p[2]));
+        Otworz(f, p[3]);
         DataGridView wb = Siatka(f);
-        Assert.Equal(5, wb.Rows.Count);
-        Assert.Equal("Skladka ZUS", Wiersz(wb, 2)[5]);
-        Assert.Equal("Zwrot kaucji", Wiersz(wb, 4)[5]);
-        Assert.Equal("Ilość operacji: 5", Okno.Pole<Label>(f, "lbLiczbaPrzelewow").Text);
+        Assert.Equal(p[4], string.Join(";", Enumerable.Range(0, wb.Rows.Count).Select(r => Wiersz(wb, r)[5])));
+        Assert.Equal("Ilość operacji: " + wb.Rows.Count, Okno.Pole<Label>(f, "lbLiczbaPrzelewow").Text);
         f.Close();
     }
 
