@@ -177,16 +177,14 @@ namespace WB
                if (rodzaj == 41) CzytajExcelWaluta(filepath);
                if (rodzaj == 42) czytajPKOBPIII();
                // Santander XML reads each selected file itself instead of the single path, with
-               // the same first-file flag and skip-on-error rules as the loop above.
+               // the same skip-on-error rule as the loop above.
                if (rodzaj == 43)
                {
-                   drukProgram = true;
                    foreach (string plik in pliki)
                    {
                        try
                        {
-                           XMLSantander(plik, true, drukProgram);
-                           drukProgram = false;
+                           XMLSantander(plik, true, false);
                        }
                        catch { }
                    }

@@ -38,7 +38,6 @@ namespace WB
                 NrStr = "";
                 OdbiorcaPlatnik = "";
 
-                listWB.Clear();
                 for (Int32 zz = 0; zz < listPlik.Count; zz++)
                 {
                     // XXX holds the index of the line being parsed, so the error message can show
@@ -732,7 +731,6 @@ namespace WB
                 NrStr = "";
                 OdbiorcaPlatnik = "";
 
-                listWB.Clear();
                 for (int zzz = 0; zzz < listPlik.Count; zzz++)
                 {
                     XXX = zzz;

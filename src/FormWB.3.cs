@@ -190,7 +190,6 @@ namespace WB
                     }
                 }
                 DataSet ds = new DataSet();
-                listWB.Clear();
                 listTmp.Clear();
                 // If GetOleDbSchemaTable returns null, sheet stays null and this foreach throws.
                 // The silent catch below then swallows the error, and processing continues with
@@ -1102,7 +1101,6 @@ namespace WB
                     String DoKogoAdr = "";
                     String waluta = "";
                     
-                    listWB.Clear();
                     for (int i = 0; i < listExcel.Count; i++)
                     {
                         String[] wal = listExcel[i].Split('#');

@@ -36,7 +36,6 @@ namespace WB
                 string symbolTransakcji = "";
                 string referencyjny = "";
                 string waluta = "PLN";
-                listWB.Clear();
                 char separatorPola = ',';
                 int ilePrzecikow = 0;
                 int ileSrednikow = 0;
@@ -343,7 +342,6 @@ namespace WB
                 string SWIFT = "";
                 string symbolTransakcji = "";
                 string referencyjny = "";
-                listWB.Clear();
                 char separatorPola = ',';
                 int ilePrzecikow = 0;
                 int ileSrednikow = 0;
@@ -538,7 +536,6 @@ namespace WB
                 string symbolTransakcji = "";
                 string referencyjny = "";
                 string waluta = "PLN";
-                listWB.Clear();
                 char separatorPola = ',';
                 int ilePrzecikow = 0;
                 int ileSrednikow = 0;

@@ -153,6 +153,14 @@ public class ImportTests
     [Theory]
     [InlineData("32|alior1.csv|44|alior2.csv|Zaplata FV 12024;Zwrot kaucji;Skladka ZUS;Zaplata FV 1;Zwrot kaucji")]
     [InlineData("23|ing940.sta|13|mt940.sta|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("14|pkobp2.csv|14|pkobp2.csv|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("15|ca1.csv|15|ca1.csv|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("33|przelew24.xls|33|przelew24.xls|Zamowienie 7;anna@example.com;T1;Zamowienie 7;anna@example.com;T1")]
+    [InlineData("36|pkobp2.csv|36|pkobp2.csv|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("40|ca2.csv|40|ca2.csv|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("41|waluta.xls|41|waluta.xls|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("42|pkobp3.csv|42|pkobp3.csv|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
+    [InlineData("43|santander.xml|43|santander.xml|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
     public void AppendKeepsEarlierRows(string przypadek)
     {
         string[] p = przypadek.Split('|');
