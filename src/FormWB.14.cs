@@ -90,8 +90,8 @@ namespace WB
                    if (RezygnujForma)
                        return;
                }
-               // Stays empty when the reload button is used, so the per-file loop below reads
-               // nothing and only the format reader runs on the selected file path.
+               // The files the per-file loop below reads: those chosen in the dialog, or the one
+               // chosen in "Wczytane dotychczas pliki".
                string[] pliki = new string[0];
                if (btn == buttonWBOtworzPlik)
                {
@@ -106,6 +106,7 @@ namespace WB
                else
                {
                    filepath = comboBoxWBPliki.SelectedItem.ToString();  // ewentualne doczytywanie
+                   pliki = new string[] { filepath };
                }
                if (filepath == "")
                    return;

@@ -42,6 +42,11 @@ public class ImportTests
         return Enumerable.Range(0, 6).Select(k => (wb[k, r].Value ?? "").ToString().Trim()).ToArray();
     }
 
+    static string Opisy(DataGridView wb)
+    {
+        return string.Join(";", Enumerable.Range(0, wb.Rows.Count).Select(r => Wiersz(wb, r)[5]));
+    }
+
     // format|file|row|date|in|out|counterparty|account|description
     [Theory]
     [InlineData("1|mt940.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -149,7 +154,8 @@ public class ImportTests
         f.Close();
     }
 
-    // format|file, then format|file appended with "Łączenie" ticked|descriptions of all rows
+    // format|file, then format|file appended with "Łączenie" ticked|descriptions of all rows;
+    // then "Pliki › Otwórz" of the first file, unticked and in its format, reads it alone again
     [Theory]
     [InlineData("32|alior1.csv|44|alior2.csv|Zaplata FV 12024;Zwrot kaucji;Skladka ZUS;Zaplata FV 1;Zwrot kaucji")]
     [InlineData("23|ing940.sta|13|mt940.sta|Zaplata FV 1;Zwrot kaucji;Zaplata FV 1;Zwrot kaucji")]
@@ -166,12 +172,19 @@ public class ImportTests
         string[] p = przypadek.Split('|');
         FormWB f = Wybierz(int.Parse(p[0]));
         Otworz(f, p[1]);
+        DataGridView wb = Siatka(f);
+        string pierwszy = Opisy(wb);
         Okno.Pole<CheckBox>(f, "checkBoxWBPlikDoczytaj").Checked = true;
         Ustaw(f, int.Parse(p[2]));
         Otworz(f, p[3]);
-        DataGridView wb = Siatka(f);
-        Assert.Equal(p[4], string.Join(";", Enumerable.Range(0, wb.Rows.Count).Select(r => Wiersz(wb, r)[5])));
+        Assert.Equal(p[4], Opisy(wb));
         Assert.Equal("Ilość operacji: " + wb.Rows.Count, Okno.Pole<Label>(f, "lbLiczbaPrzelewow").Text);
+
+        Okno.Pole<CheckBox>(f, "checkBoxWBPlikDoczytaj").Checked = false;
+        Ustaw(f, int.Parse(p[0]));
+        Okno.Pole<ComboBox>(f, "comboBoxWBPliki").SelectedIndex = 0;
+        Okno.Kliknij(f, "buttonWBHistoriaOtworz");
+        Assert.Equal(pierwszy, Opisy(wb));
         f.Close();
     }
 
