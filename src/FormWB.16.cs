@@ -695,7 +695,7 @@ namespace WB
 
         private void excelMBankWalutaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            comboBoxWBRodzaj.SelectedIndex = 40;
         }
 
         private void mT940MBankToolStripMenuItem_Click(object sender, EventArgs e)

@@ -143,14 +143,18 @@ public class ImportTests
         f.Close();
     }
 
-    [Fact]
-    public void MenuItemChoosesTheFormat()
+    // menu item|format|file|row 1
+    [Theory]
+    [InlineData("bSNamysłówToolStripMenuItem|54 BS Namysłów|namyslow.csv|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("excelMBankWalutaToolStripMenuItem|41 Excel waluta mBank|waluta.xls|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    public void MenuItemChoosesTheFormat(string przypadek)
     {
+        string[] p = przypadek.Split('|');
         FormWB f = Okno.Start();
-        Okno.Kliknij(f, "bSNamysłówToolStripMenuItem");
-        Assert.Equal("54 BS Namysłów", Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").Text);
-        Otworz(f, "namyslow.csv");
-        Assert.Equal(new[] { "2024-03-05", "320,50", "0.00", "Anna Nowak", "99888877776666555544443333", "Zwrot kaucji" }, Wiersz(Siatka(f), 1));
+        Okno.Kliknij(f, p[0]);
+        Assert.Equal(p[1], Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").Text);
+        Otworz(f, p[2]);
+        Assert.Equal(p.Skip(3).ToArray(), Wiersz(Siatka(f), 1));
         f.Close();
     }
 
