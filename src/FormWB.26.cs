@@ -304,7 +304,8 @@ namespace WB
                 dataGridViewWB.FirstDisplayedScrollingRowIndex = r;
                 return r;
             }
-            return -1;
+            // Nothing below the start: the search goes on from the first row.
+            return start > 0 ? GridIdzDo(tekst, kolumna, 0, zaznacz) : -1;
         }
 
         private void WartoscSortCompare(object sender, DataGridViewSortCompareEventArgs e)

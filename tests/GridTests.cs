@@ -168,8 +168,9 @@ public class GridTests
         wb.ClearSelection();
         Okno.Kliknij(f, "buttonWBFiltrZaznaczone");
         Assert.Equal(new[] { 2 }, wb.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray());
+        // Nothing below the last match: the search goes on from the first row.
         Okno.Kliknij(f, "buttonWBFiltrZaznaczone");
-        Assert.Equal(new[] { 2 }, wb.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray());
+        Assert.Equal(new[] { 0, 2 }, wb.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(r => r).ToArray());
         f.Close();
     }
 
