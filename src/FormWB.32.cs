@@ -187,7 +187,7 @@ namespace WB
             {
                 try
                 {
-                    if (GetDouble(dataGridViewWB[1, i].Value.ToString(), 0) == koszt || GetDouble(dataGridViewWB[2, i].Value.ToString(), 0) == koszt)
+                    if (textBoxKoszt.Text.Length > 0 && (GetDouble(dataGridViewWB[1, i].Value.ToString(), 0) == koszt || GetDouble(dataGridViewWB[2, i].Value.ToString(), 0) == koszt))
                         dataGridViewWB[5, i].Value = textBoxOPIS.Text;
                 }
                 catch { }

@@ -131,6 +131,12 @@ public class ToolsTests
         Okno.Pole<TextBox>(f, "textBoxOPIS").Text = "KAUCJA";
         Okno.Kliknij(f, "buttonOpisOplata");
         Assert.Equal("KAUCJA", wb[5, 1].Value);
+
+        // An empty amount box matches no row (not the "0,00" of the other column).
+        Okno.Pole<TextBox>(f, "textBoxKoszt").Text = "";
+        Okno.Kliknij(f, "buttonOpisOplata");
+        Assert.Equal(new[] { "/VAT/23,00/IDC/1234567890/INV/FV-1-2024", "KAUCJA", "OPŁATA",
+            "/VAT/4,60/IDC/9876543210/INV/FV 7/2024/TXT/czynsz" }, Kolumna(wb, 5));
         f.Close();
     }
 
