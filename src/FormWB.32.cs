@@ -19,20 +19,23 @@ namespace WB
             // and the ticked "Bank Polski" say.
             if (iban.Length > 1 && Char.IsDigit(iban[0]) && Char.IsDigit(iban[1])) iban = "PL" + iban;
             iban = iban.ToUpper();
-            if (iban.Length < 5 || !Char.IsLetter(iban[0]) || !Char.IsLetter(iban[1]) || !Char.IsDigit(iban[2]) || !Char.IsDigit(iban[3]))
+            // The length must be that of the country's numbers (ISO 13616 registry), e.g. 28 for PL.
+            if (iban.Length < 5 || !Char.IsLetter(iban[0]) || !Char.IsLetter(iban[1]) || !Char.IsDigit(iban[2]) || !Char.IsDigit(iban[3])
+                || !DlugosciIBAN.Contains(iban.Substring(0, 2) + iban.Length))
                 return false;
             // ISO 13616: the first four characters go to the end, letters count as 10 (A) to 35 (Z),
             // and the whole number must leave 1 when divided by 97.
-            string liczba = iban.Substring(4) + iban.Substring(0, 4);
-            int reszta = 0;
-            foreach (char c in liczba)
+            string liczba = "";
+            foreach (char c in iban.Substring(4) + iban.Substring(0, 4))
             {
-                if (c >= '0' && c <= '9') reszta = (reszta * 10 + (c - '0')) % 97;
-                else if (c >= 'A' && c <= 'Z') reszta = (reszta * 100 + (c - 'A' + 10)) % 97;
+                if (c >= '0' && c <= '9') liczba += c;
+                else if (c >= 'A' && c <= 'Z') liczba += (c - 'A' + 10);
                 else return false;
             }
-            return reszta == 1;
+            return ModString(liczba, 97) == 1;
         }
+
+        const string DlugosciIBAN = "AD24AE23AL28AT20AZ28BA20BE16BG22BH22BI27BR29BY28CH21CR22CY28CZ24DE22DJ27DK18DO28EE20EG29ES24FI18FK18FO18FR27GB22GE22GI23GL18GR27GT28HR21HU28IE22IL23IQ23IS26IT27JO30KW30KZ20LB28LC32LI21LT20LU20LV21LY25MC27MD24ME22MK19MN20MR27MT31MU30NI28NL18NO15OM23PK24PL28PS29QA29RO24RS22RU33SA24SC31SD18SE24SI19SK24SM27SO23ST25SV28TL23TN24TR26UA29VA22VG24XK20YE30";
 
         private void GenerujIBAN(string numer)
         {

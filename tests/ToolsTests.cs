@@ -232,6 +232,11 @@ public class ToolsTests
         numer.Text = "61 1090 1014 0000 0712 1981 2847";
         Okno.Kliknij(f, "buttonIBANSprawdz");
         Assert.Equal("Numer IBAN 61109010140000071219812847 jest błędny.", komunikat.Text);
+
+        // Mod 97 passes, but a Polish number has 28 characters.
+        numer.Text = "78123";
+        Okno.Kliknij(f, "buttonIBANSprawdz");
+        Assert.Equal("Numer IBAN 78123 jest błędny.", komunikat.Text);
         f.Close();
     }
 
