@@ -281,9 +281,9 @@ namespace WB
                                            accountNumber_2 + t + " " + t + currency + t + " " + t + dateVideotel + t +
                                            " " + t + account + t + " " + t + args2 + t + " " + t + cashFlowItem + t + sMarza + " " +
                                            t + countryCode + t;
-                        // Column 20 overrides any address set earlier, including the
+                        // A non-empty column 20 overrides any address set earlier, including the
                         // description-based one for format 7.
-                        if (dv[20, i].Value != null)
+                        if (dv[20, i].Value != null && dv[20, i].Value.ToString() != "")
                         {
                             address = dv[20, i].Value.ToString();
                         }

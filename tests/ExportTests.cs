@@ -105,6 +105,10 @@ public class ExportTests
         Assert.Equal("#DATA# \"01/03/2024\"", linie[0]);
         Assert.Equal(10, linie.Count(l => l.StartsWith("#OPERACJA#")));
         Assert.Equal("-", linie.Last());
+        // "Videotel - franczyza": the address is the description without spaces.
+        string franczyza = Plik("franczyza.exp");
+        Okno.Kliknij(f, "buttonWBOptima", Format("Videotel - franczyza"), franczyza, OK);
+        Assert.EndsWith(" \"ZapłataFV1/2024\"", Linie(franczyza, cp1250).First(l => l.StartsWith("#OPERACJA#")));
         Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 4;
         Okno.Kliknij(f, "buttonWBOtworzPlik", plik);
         DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
