@@ -593,8 +593,11 @@ namespace WB
 
             foreach (DataGridViewRow row2remove in rowsToRemove)
             {
+                listBankiRachunki.RemoveAt(row2remove.Index);
                 dataGridViewWBKonta.Rows.Remove(row2remove);
             }
+            File.WriteAllLines(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Globals.FolderWB + "WB-Rachunki.par", listBankiRachunki);
+            loadRachunki();
         }
 
         private void comboBoxRachunkiFirmowe_SelectedIndexChanged(object sender, EventArgs e)

@@ -209,6 +209,7 @@ public class SettingsTests : IDisposable
     [Fact]
     public void RachunekFirmowyUstawiaRachunekFormatIKodowanie()
     {
+        File.WriteAllText(Path.Combine(FolderWB, "WB-Rachunki.par"), "Firma X#1#Bank#14 PKO BP csv#UTF-8#/tmp#csv#T\n");
         FormWB f = Okno.Start();
         Kliknij(f, "buttonWBKontoDodaj", (Action<Form>)(d =>
         {
@@ -221,10 +222,15 @@ public class SettingsTests : IDisposable
             Wpisz(d, "textBoxRozszerzenie", "csv");
             K<Button>(d, "buttonZapisz").PerformClick();
         }));
+        // "Usuń lokalizacje" of Firma X takes it out of the combo and the file; "Popraw" of the
+        // first row then changes Firma A.
+        DataGridView grid = Okno.Pole<DataGridView>(f, "dataGridViewWBKonta");
+        grid.ClearSelection();
+        grid.Rows[0].Selected = true;
+        Kliknij(f, "buttonRachunekUsun");
         ComboBox firmy = Okno.Pole<ComboBox>(f, "comboBoxRachunkiFirmowe");
         Assert.Equal(new object[] { "Firma A 61109010140000071219812874" }, firmy.Items.Cast<object>());
 
-        DataGridView grid = Okno.Pole<DataGridView>(f, "dataGridViewWBKonta");
         grid.CurrentCell = grid[0, 0];
         Kliknij(f, "buttonRachunkiPopraw", (Action<Form>)(d =>
         {
