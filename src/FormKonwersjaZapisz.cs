@@ -6,8 +6,9 @@ namespace WB
 {
     /// <summary>
     /// "Zapisz jako": the format the statement is saved in, returned in Globals.FormatKonwersja
-    /// (-1 when cancelled). When the statement carries exchange rates (Globals.ZapisKurs) they can
-    /// be saved with it (Globals.EksportKursWaluty).
+    /// (-1 when cancelled). "Zapisz kursy walut" shows whether the statement carries exchange rates
+    /// (Globals.ZapisKurs); the save writes them as the setting Globals.EksportKursWaluty says, and
+    /// leaves that setting as it is.
     /// </summary>
     public class FormKonwersjaZapisz : Form
     {
@@ -84,7 +85,6 @@ namespace WB
             if (listBoxFormat.SelectedIndex < 0)
                 return;
             Globals.FormatKonwersja = formaty[listBoxFormat.SelectedIndex];
-            Globals.EksportKursWaluty = checkBoxKurs.Checked;
             DialogResult = DialogResult.OK;
         }
     }

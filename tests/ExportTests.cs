@@ -57,7 +57,11 @@ public class ExportTests
     {
         FormWB f = Otworz();
         string plik = Plik("optima.csv");
+        // "Eksportuj kurs waluty" stays as configured after the save of a PLN statement.
+        Globals.EksportKursWaluty = true;
         Okno.Kliknij(f, "buttonWBOptima", Format("Comarch OPTIMA (CSV)"), plik, OK);
+        Assert.True(Globals.EksportKursWaluty);
+        Globals.EksportKursWaluty = false;
         string[] linie = Linie(plik, cp1250);
         Assert.Equal(13, linie.Length);
         Assert.Equal("Data;Kwota;Waluta;Rachunek;Kontrahent;Adres;Opis", linie[0]);
