@@ -38,7 +38,7 @@ namespace WB
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 double kwota = GetDouble(PoleZapisu(dgv, Kol_Wplywy, i), 0) + GetDouble(PoleZapisu(dgv, Kol_Wyplywy, i), 0);
-                s = s + PoleZapisu(dgv, Kol_Data, i) + ";" + KwotaZapisu(kwota) + ";" + PoleZapisu(dgv, Kol_Waluta, i) + ";"
+                s = s + PoleZapisu(dgv, Kol_Data, i) + ";" + DoubleToString(kwota, 2, ",") + ";" + PoleZapisu(dgv, Kol_Waluta, i) + ";"
                     + PoleZapisu(dgv, Kol_RachunekKontrahenta, i).Replace(" ", "") + ";" + PoleZapisu(dgv, Kol_Kontrahent, i) + ";"
                     + PoleZapisu(dgv, Kol_AdresKontr, i) + ";" + PoleZapisu(dgv, Kol_Opis, i) + Environment.NewLine;
             }
@@ -71,7 +71,7 @@ namespace WB
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 double kwota = GetDouble(PoleZapisu(dgv, Kol_Wplywy, i), 0) + GetDouble(PoleZapisu(dgv, Kol_Wyplywy, i), 0);
-                s = s + PoleZapisu(dgv, Kol_Data, i) + ";" + KwotaZapisu(kwota > 0 ? kwota : 0) + ";" + KwotaZapisu(kwota < 0 ? -kwota : 0) + ";"
+                s = s + PoleZapisu(dgv, Kol_Data, i) + ";" + DoubleToString(kwota > 0 ? kwota : 0, 2, ",") + ";" + DoubleToString(kwota < 0 ? -kwota : 0, 2, ",") + ";"
                     + PoleZapisu(dgv, Kol_RachunekKontrahenta, i).Replace(" ", "") + ";" + PoleZapisu(dgv, Kol_Kontrahent, i) + ";"
                     + PoleZapisu(dgv, Kol_Opis, i) + Environment.NewLine;
             }
@@ -90,14 +90,6 @@ namespace WB
         private static string PoleZapisu(DataGridView dgv, int kolumna, int wiersz)
         {
             return Convert.ToString(dgv[kolumna, wiersz].Value).Replace(";", "");
-        }
-
-        /// <summary>
-        /// An amount with two decimals and a decimal comma, e.g. -1234.5 gives "-1234,50".
-        /// </summary>
-        private static string KwotaZapisu(double kwota)
-        {
-            return kwota.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", ",");
         }
 
         /// <summary>

@@ -95,14 +95,7 @@ namespace WB
                 if (openFileDialog1.ShowDialog() == DialogResult.Cancel) return;
                 Plik = openFileDialog1.FileName;
 
-                string Encoding_MF = "Windows-1250";
-                int Val = comboBoxImportKodowanie.SelectedIndex;
-                if (Val == 1) Encoding_MF = "ISO 8859-2";
-                if (Val == 2) Encoding_MF = "CP852";
-                if (Val == 3) Encoding_MF = "UTF-8";
-                if (Val == 4) Encoding_MF = "ASCII";
-                if (Val == 5) Encoding_MF = "Unicode";
-                if (Val == 6) Encoding_MF = "UTF-16";
+                string Encoding_MF = Globals.KodowanieLiter(comboBoxImportKodowanie.SelectedIndex);
 
                 Cursor.Current = Cursors.WaitCursor;
                 dataGridViewKonta.Rows.Clear();
