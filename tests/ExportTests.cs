@@ -57,7 +57,11 @@ public class ExportTests
     {
         FormWB f = Otworz();
         string plik = Plik("optima.csv");
+        // "Eksportuj kurs waluty" stays as configured after the save of a PLN statement.
+        Globals.EksportKursWaluty = true;
         Okno.Kliknij(f, "buttonWBOptima", Format("Comarch OPTIMA (CSV)"), plik, OK);
+        Assert.True(Globals.EksportKursWaluty);
+        Globals.EksportKursWaluty = false;
         string[] linie = Linie(plik, cp1250);
         Assert.Equal(13, linie.Length);
         Assert.Equal("Data;Kwota;Waluta;Rachunek;Kontrahent;Adres;Opis", linie[0]);
@@ -105,6 +109,10 @@ public class ExportTests
         Assert.Equal("#DATA# \"01/03/2024\"", linie[0]);
         Assert.Equal(10, linie.Count(l => l.StartsWith("#OPERACJA#")));
         Assert.Equal("-", linie.Last());
+        // "Videotel - franczyza": the address is the description without spaces.
+        string franczyza = Plik("franczyza.exp");
+        Okno.Kliknij(f, "buttonWBOptima", Format("Videotel - franczyza"), franczyza, OK);
+        Assert.EndsWith(" \"ZapłataFV1/2024\"", Linie(franczyza, cp1250).First(l => l.StartsWith("#OPERACJA#")));
         Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 4;
         Okno.Kliknij(f, "buttonWBOtworzPlik", plik);
         DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
@@ -320,6 +328,8 @@ public class ExportTests
         List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
         Assert.Equal(3 + 12 + 2, wydruk.Count);
         Assert.StartsWith("2024-03-01        0,00     -230,50   Żabka Polska Sp. z o.o. ", wydruk[4]);
+        // The lines start at the page's left margin, not at its edge.
+        Assert.Equal(new PageSettings().Margins.Left, Okno.Pole<PrintDocument>(f, "printDocument1").DefaultPageSettings.Margins.Left);
         f.Close();
     }
 
