@@ -949,8 +949,7 @@ namespace WB
             {
                 if (dataGridViewWBBazy.SelectedRows.Contains(row))
                 {
-                    // Same per-selection indexing as the MT940 removal, applied to listBazy.
-                    listBazy.RemoveAt(index);
+                    listBazy.RemoveAt(row.Index - index);
                     index = index + 1;
                     RowsToDelete.Add(row);
                 }

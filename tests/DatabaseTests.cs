@@ -160,10 +160,11 @@ public class DatabaseTests : IDisposable
         Okno.Odpowiadaj(() => Okno.Pole<ComboBox>(f, "comboBoxWBBazySQL").SelectedIndex = 1);
         Assert.Equal(new[] { "Delta Corax" }, Kolumna(Siatka(f, "dataGridViewWBFKFirmy"), 1));
 
-        bazy.Rows[0].Selected = true;
+        // The second definition selected: that one goes, not the first.
+        bazy.Rows[1].Selected = true;
         Okno.Kliknij(f, "buttonWBBazyUsun", DialogResult.Yes, DialogResult.OK);
-        Assert.Equal(new[] { "localhost#corax#S#wb#wb#2" }, File.ReadAllLines(PlikDefinicji));
-        Assert.Equal(new[] { "corax localhost" }, Okno.Pole<ComboBox>(f, "comboBoxWBBazySQL").Items.Cast<string>());
+        Assert.Equal(new[] { Fakir }, File.ReadAllLines(PlikDefinicji));
+        Assert.Equal(new[] { "fakir localhost" }, Okno.Pole<ComboBox>(f, "comboBoxWBBazySQL").Items.Cast<string>());
         f.Close();
     }
 
