@@ -12,8 +12,8 @@ namespace WB
     public partial class FormWB : Form
     {
         /// <summary>
-        /// Both CSV loaders append to this shared static list and neither clears it, so a second
-        /// load adds to the lines kept from the first. Row 0 is always treated as the header.
+        /// Both CSV loaders empty this shared static list and fill it with the lines of the file
+        /// opened. Row 0 is always treated as the header.
         /// </summary>
         public static List<string> listExcel = new List<string>();
         public static int Kol_ID = 14;
@@ -48,6 +48,7 @@ namespace WB
             {      string enc;
                    string STR_PLIK = "Windows-1250";
                    enc = STR_PLIK;
+                    listExcel.Clear();
                     if (File.Exists(Plik))
                     {
                         // Windows-1250 is the Central European code page, so Polish characters in
@@ -185,6 +186,7 @@ namespace WB
                 string enc;
                 string STR_PLIK = "Windows-1250";
                 enc = STR_PLIK;
+                listExcel.Clear();
                 if (File.Exists(Plik))
                 {
                     var sr = new StreamReader(Plik, Encoding.GetEncoding(enc));

@@ -290,18 +290,13 @@ public class ToolsTests
         dgv.AllowUserToAddRows = false;
     }
 
-    static FormWB KontaStart()
-    {
-        FormWB.listExcel.Clear();
-        return Okno.Start();
-    }
-
     [Fact]
     public void OtworzKontrolaKontReadsTheAccountsFile()
     {
-        FormWB f = KontaStart();
+        FormWB f = Okno.Start();
         DataGridView konta = Okno.Pole<DataGridView>(f, "dataGridViewKonta");
-        Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"));
+        // Opened twice: the second open shows its file's rows only.
+        for (int i = 0; i < 2; i++) Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"));
         Assert.Equal(2, konta.Rows.Count);
         Assert.Equal(new[] { "K1", "Firma Łódź", "1234567890", "61109010140000071219812874", "", "OK" },
             Enumerable.Range(0, 6).Select(c => (string)konta[c, 0].Value).ToArray());
@@ -314,11 +309,12 @@ public class ToolsTests
     [Fact]
     public void OtworzKontaExcelReportsUnknownNIP()
     {
-        FormWB f = KontaStart();
+        FormWB f = Okno.Start();
         Kontrahenci(f, "123-456-78-90");
         Okno.Pole<CheckBox>(f, "checkBoxKontaExcel").Checked = true;
         string raport = Path.Combine(Path.GetTempPath(), "wt5b-bledy-" + Guid.NewGuid().ToString("N") + ".txt");
-        Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"), raport, DialogResult.OK);
+        // Opened twice: the second report lists each row once.
+        for (int i = 0; i < 2; i++) Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"), raport, DialogResult.OK);
         DataGridView konta = Okno.Pole<DataGridView>(f, "dataGridViewKonta");
         Assert.Equal(1, konta.Rows.Count);
         Assert.Equal("K1", konta[0, 0].Value);
@@ -331,7 +327,7 @@ public class ToolsTests
     [Fact]
     public void KontrolaNIPMarksNIPsMissingFromTheContractors()
     {
-        FormWB f = KontaStart();
+        FormWB f = Okno.Start();
         Kontrahenci(f, "9876543210");
         Okno.Kliknij(f, "buttonWBKontrolaKont", Okno.Dane("tools/konta.csv"));
         Okno.Kliknij(f, "buttonKontrolaNIP");
@@ -343,7 +339,7 @@ public class ToolsTests
     [Fact]
     public void ImportKontLoadsTheFileInTheChosenEncoding()
     {
-        FormWB f = KontaStart();
+        FormWB f = Okno.Start();
         Okno.Pole<ComboBox>(f, "comboBoxImportKodowanie").SelectedIndex = 3;
         Okno.Kliknij(f, "buttonImportKont", Okno.Dane("tools/konta-utf8.csv"));
         DataGridView konta = Okno.Pole<DataGridView>(f, "dataGridViewKonta");
