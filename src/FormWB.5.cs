@@ -921,13 +921,13 @@ namespace WB
                 // space, and that last character is dropped. For "ABC 25123456 X" this gives
                 // "2512345", and after removing four leading characters "345" is left. That
                 // three-character length is then what gets removed from the description at
-                // position 4.
+                // position 4. The end of the text counts as a space.
                 int a = Opis.IndexOf("25");
                 if (a != -1)
                 {
                     string Ref = Opis;
                     Ref = Ref.Remove(0, a);
-                    int aa = Ref.IndexOf(" ");
+                    int aa = (Ref + " ").IndexOf(" ");
                     Ref = Ref.Substring(0, aa - 1);
 
                     if (WN_MA == 0)

@@ -212,6 +212,8 @@ public class ExportTests
     public void KsiegowanieWritesItsFiles()
     {
         FormWB f = Otworz();
+        // A "25" with no space after it ends the last row's description.
+        Okno.Pole<DataGridView>(f, "dataGridViewWB")[5, 11].Value = "Zapłata faktury 7/2025";
         Okno.Kliknij(f, "buttonKsiegowanieCzytaj");
         string katalog = Path.GetDirectoryName(Plik("x"));
         Okno.Kliknij(f, "buttonKsiegowanieGeneruj", (Action<Form>)(okno =>
