@@ -531,7 +531,7 @@ namespace WB
                 }
                 else if (checkBoxRozAnalityka.Checked == true && checkBoxKodKontr.Checked == false)
                 {
-                    Firma = numericUpDownRozAnalityka.Value.ToString() + "-*";
+                    Firma = numericUpDownRozAnalityka.Value.ToString() + "-%";
                     zapytanieP = zapytanieP.Replace("AND  Kontrahent.KOD_KONTRAHENTA = '{KOD_KONT}'", "");
                     // Equality is turned into LIKE before {KONTO} is filled. Filling first would
                     // leave no "= '{KONTO}'" to match.
@@ -548,7 +548,7 @@ namespace WB
                 if (checkBoxWBRozlOd.Checked == true)
                 {
                     string De = textBoxWBRozlKwotaOd.Text;
-                    De = GetDouble(De, 0).ToString("N", new CultureInfo("is-IS"));
+                    De = GetDouble(De, 0).ToString("F", new CultureInfo("is-IS"));
                     De = De.Replace(",", ".");
                     zapytanieP = zapytanieP.Replace("{KWOTA_OD}", De);
                     zapytanieP = zapytanieP.Replace("{WARUNEK_KWOTA}", comboBoxWBRozlOdZnak.SelectedItem.ToString());
@@ -589,7 +589,7 @@ namespace WB
                         textBoxWBRozlKwotaDo.Focus();
                         return;
                     }
-                    De = Kwota_do.ToString("N", new CultureInfo("is-IS"));
+                    De = Kwota_do.ToString("F", new CultureInfo("is-IS"));
                     De = De.Replace(",", ".");
                     warunek_do = warunek_do.Replace("{KWOTA_OD}", De);
                     warunek_do = warunek_do.Replace("{WARUNEK_KWOTA}", comboBoxWBRozlDoZnak.SelectedItem.ToString());

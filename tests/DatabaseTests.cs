@@ -345,11 +345,12 @@ public class DatabaseTests : IDisposable
     [Theory]
     [InlineData("kod", "2024-03-01|2024-03-05")]
     [InlineData("analityka", "2024-03-02")]
-    [InlineData("syntetyka", "")]
+    [InlineData("syntetyka", "2024-03-01|2024-03-05|2024-03-02|2024-03-04")]
     [InlineData("rok", "2023-12-30")]
     [InlineData("kwotaOd", "2024-03-01|2024-03-05|2024-03-02")]
     [InlineData("pozostaloOd", "2024-03-01|2024-03-02")]
     [InlineData("kwotaDo", "2024-03-05|2024-03-03|2024-03-04")]
+    [InlineData("kwoty", "2024-03-01")]
     [InlineData("czesciowo", "2024-03-05")]
     [InlineData("rozliczone", "2023-12-30")]
     [InlineData("wszystkie", "2023-12-30|2024-03-01|2024-03-05|2024-03-02|2024-03-03|2024-03-04")]
@@ -375,6 +376,9 @@ public class DatabaseTests : IDisposable
                 Okno.Pole<RadioButton>(f, "radioButtonWBRozlPozostalo").Checked = true;
                 Okno.Pole<CheckBox>(f, "checkBoxWBRozlOd").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaOd").Text = "500"; break;
             case "kwotaDo": Okno.Pole<CheckBox>(f, "checkBoxWBRozlDo").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaDo").Text = "500"; break;
+            case "kwoty":
+                Okno.Pole<CheckBox>(f, "checkBoxWBRozlOd").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaOd").Text = "1000";
+                Okno.Pole<CheckBox>(f, "checkBoxWBRozlDo").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaDo").Text = "2000"; break;
             case "czesciowo": Okno.Pole<RadioButton>(f, "radioButtonCzesciowoRozliczone").Checked = true; break;
             case "rozliczone": Okno.Pole<RadioButton>(f, "radioButtonRozliczone").Checked = true; break;
             case "wszystkie": Okno.Pole<RadioButton>(f, "radioButtonWszystkie").Checked = true; break;
