@@ -833,9 +833,9 @@ namespace WB
         }
         /// <summary>
         /// This is static, so it uses the shared connection and login flag instead of form state.
-        /// The caller supplies the SQL and the target grid.
+        /// The caller supplies the SQL, the target grid and the values of the SQL's '?' marks.
         /// </summary>
-        public static void loadDataRozrachunekKontrahenta(string queryRozrachunek, DataGridView dvg)
+        public static void loadDataRozrachunekKontrahenta(string queryRozrachunek, DataGridView dvg, params object[] wartosci)
         {
             try
             {
@@ -853,6 +853,7 @@ namespace WB
                 kmdr.Connection = database;
                 string queryZestawienie = queryRozrachunek;
                 kmdr.CommandText = queryZestawienie;
+                foreach (object w in wartosci) kmdr.Parameters.AddWithValue("@p", w);
                 dtbl = new DataTable();
                 OleDbDataAdapter sda = new OleDbDataAdapter(kmdr);
                 sda.Fill(dtbl);

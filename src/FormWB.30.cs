@@ -155,11 +155,11 @@ namespace WB
                 new int[] { 45, 120, 200, 180, 85, 55, 90, 110, 45, 35, 30, 40 });
         }
 
-        private void loadWirtualne(string zapytanie)
+        private void loadWirtualne(string zapytanie, params object[] wartosci)
         {
             try
             {
-                WypelnijZBazy(dataGridViewRachunkiWirtualne, zapytanie);
+                WypelnijZBazy(dataGridViewRachunkiWirtualne, zapytanie, wartosci);
                 NaglowekKontrahenci(dataGridViewRachunkiWirtualne);
             }
             catch
@@ -486,11 +486,11 @@ namespace WB
         {
             // The contractor's open settlements in PLN go to "Rozliczenia wyciągu".
             if (dataGridViewWBFKKontrahenci.CurrentCell == null) return;
-            string kod = Convert.ToString(dataGridViewWBFKKontrahenci[8, dataGridViewWBFKKontrahenci.CurrentCell.RowIndex].Value);
-            string zapytanie = queryRozrachunekFakir.Replace("{FIRMA}", SQLFKFirma.ToString());
-            zapytanie = zapytanie.Replace("{kody}", " " + kod.Trim());
+            object kod = dataGridViewWBFKKontrahenci[8, dataGridViewWBFKKontrahenci.CurrentCell.RowIndex].Value;
+            string zapytanie = queryRozrachunekFakir.Replace("{FIRMA}", "?");
+            zapytanie = zapytanie.Replace("{kody}", "?");
             zapytanie = zapytanie.Replace("{waluta}", "PLN");
-            loadDataRozrachunekKontrahenta(zapytanie, dataGridViewRozrachunki);
+            loadDataRozrachunekKontrahenta(zapytanie, dataGridViewRozrachunki, SQLFKFirma, kod);
         }
 
         private void dataGridViewRachunkiKontrola_DoubleClick(object sender, EventArgs e)
@@ -515,7 +515,7 @@ namespace WB
         {
             // "Szukaj wirtualne" reads the company's virtual accounts again.
             if (checkBoxFKWirtualne.Checked && SQLFKOpen && SQLRodzajKonfiguracji == 0)
-                loadWirtualne(queryWirtualne.Replace("{FIRMA}", SQLFKFirma.ToString()));
+                loadWirtualne(queryWirtualne.Replace("{FIRMA}", "?"), SQLFKFirma);
         }
 
         private void textBoxWBKontrSzukaj_TextChanged(object sender, EventArgs e)
