@@ -130,12 +130,10 @@ namespace WB
         public string KursWalutyDnia(string DataKursu, bool DzienPoprzedni, string Waluta)
         {
             string[] words = KursyWalut.Split('\n');
-            // The rate column depends on the currency: EUR 8, USD 2, GBP 11. Any other code falls
-            // back to column 8.
-            int IlKolumn = 8;
-            if (Waluta == "EUR") { IlKolumn = 8; }
-            if (Waluta == "USD") { IlKolumn = 2; }
-            if (Waluta == "GBP") { IlKolumn = 11; }
+            // The rate column is the one the header row names with the currency ("1USD", "1CHF",
+            // "100HUF"); a currency the header does not name has no rate.
+            int IlKolumn = Array.FindIndex(words[0].Split(';'), k => k.TrimStart("0123456789".ToCharArray()) == Waluta);
+            if (IlKolumn < 0) return "";
 
             // The scan ends at the first empty line. If the text has no empty line, the index runs
             // past the array and throws.

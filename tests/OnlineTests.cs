@@ -10,8 +10,9 @@ using Xunit;
 /// (127.0.0.1:18086, reached directly through the settings and through http_proxy for the vendor's
 /// fixed addresses; start.sh starts it). Data: online/wyciag.csv (format 46, rows: USD
 /// account of 5260250274 active; EUR account of 7740001454 exempt; PLN account on no list; EUR
-/// virtual account with NIP 9512345675 after /IDC/), online/bialalista.7z (flat file of 20240312,
-/// 5000 rounds: those three pairs, the virtual one through the mask XX10205561000031XXXXXXXXXX).
+/// virtual account with NIP 9512345675 after /IDC/; a CHF row; a NOK row), online/bialalista.7z
+/// (flat file of 20240312, 5000 rounds: those three pairs, the virtual one through the mask
+/// XX10205561000031XXXXXXXXXX).
 /// </summary>
 public class OnlineTests
 {
@@ -20,7 +21,7 @@ public class OnlineTests
         FormWB f = Okno.Start();
         Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 45;
         Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("online/wyciag.csv"));
-        Assert.Equal(4, Okno.Pole<DataGridView>(f, "dataGridViewWB").Rows.Count);
+        Assert.Equal(6, Okno.Pole<DataGridView>(f, "dataGridViewWB").Rows.Count);
         return f;
     }
 
@@ -143,6 +144,9 @@ public class OnlineTests
         Assert.Equal("", wb[12, 2].Value);
         Assert.Equal("4,2963", wb[12, 3].Value);
         Assert.Equal("2024-03-11", wb[13, 3].Value);
+        // CHF takes its own column; NOK, which the table does not name, gets no rate.
+        Assert.Equal("4,4802", wb[12, 4].Value);
+        Assert.Equal("", wb[12, 5].Value);
         f.Close();
     }
 
