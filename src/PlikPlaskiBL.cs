@@ -29,7 +29,8 @@ namespace WB
 
         public static PlikPlaskiBL Czytaj(string plik)
         {
-            using (SevenZipArchive archiwum = SevenZipArchive.Open(plik))
+            using (FileStream strumien = new FileInfo(plik).OpenRead())
+            using (SevenZipArchive archiwum = SevenZipArchive.Open(strumien))
             using (StreamReader czytnik = new StreamReader(archiwum.Entries.First(x => !x.IsDirectory).OpenEntryStream()))
             {
                 return new JsonSerializer().Deserialize<PlikPlaskiBL>(new JsonTextReader(czytnik));

@@ -50,7 +50,9 @@ public class OnlineTests
         File.Copy(Okno.Dane("online/bialalista.7z"), kopia, true);
         File.Move(kopia, plik);
         Directory.CreateDirectory("C:/FlatBL");
-        File.Copy(Okno.Dane("online/bialalista.7z"), "C:/FlatBL/" + DateTime.Now.ToString("yyyyMMdd") + ".7z", true);
+        // First a malformed file, which the check reports and leaves free to be replaced.
+        string otwierany = "C:/FlatBL/" + DateTime.Now.ToString("yyyyMMdd") + ".7z";
+        File.WriteAllText(otwierany, "to nie jest plik 7z");
         try
         {
             FormWB f = Wyciag();
@@ -61,6 +63,10 @@ public class OnlineTests
             wb[8, 1].Value = "7740001454";
             wb[8, 2].Value = "6770023454";
             wb[8, 3].Value = "9512345675";
+            Okno.Kliknij(f, "buttonBLSprawdz");
+            Assert.Equal(new[] { "Błąd sprawdzania białej listy." }, Okno.Komunikaty);
+            File.Copy(Okno.Dane("online/bialalista.7z"), otwierany, true);
+            Okno.Komunikaty.Clear();
             Okno.Kliknij(f, "buttonBLSprawdz");
             Assert.Empty(Okno.Komunikaty);
             Assert.Equal(plik, Okno.Pole<Label>(f, "lbFlat").Text);
