@@ -160,10 +160,11 @@ public class DatabaseTests : IDisposable
         Okno.Odpowiadaj(() => Okno.Pole<ComboBox>(f, "comboBoxWBBazySQL").SelectedIndex = 1);
         Assert.Equal(new[] { "Delta Corax" }, Kolumna(Siatka(f, "dataGridViewWBFKFirmy"), 1));
 
-        bazy.Rows[0].Selected = true;
+        // The second definition selected: that one goes, not the first.
+        bazy.Rows[1].Selected = true;
         Okno.Kliknij(f, "buttonWBBazyUsun", DialogResult.Yes, DialogResult.OK);
-        Assert.Equal(new[] { "localhost#corax#S#wb#wb#2" }, File.ReadAllLines(PlikDefinicji));
-        Assert.Equal(new[] { "corax localhost" }, Okno.Pole<ComboBox>(f, "comboBoxWBBazySQL").Items.Cast<string>());
+        Assert.Equal(new[] { Fakir }, File.ReadAllLines(PlikDefinicji));
+        Assert.Equal(new[] { "fakir localhost" }, Okno.Pole<ComboBox>(f, "comboBoxWBBazySQL").Items.Cast<string>());
         f.Close();
     }
 
@@ -344,11 +345,12 @@ public class DatabaseTests : IDisposable
     [Theory]
     [InlineData("kod", "2024-03-01|2024-03-05")]
     [InlineData("analityka", "2024-03-02")]
-    [InlineData("syntetyka", "")]
+    [InlineData("syntetyka", "2024-03-01|2024-03-05|2024-03-02|2024-03-04")]
     [InlineData("rok", "2023-12-30")]
     [InlineData("kwotaOd", "2024-03-01|2024-03-05|2024-03-02")]
     [InlineData("pozostaloOd", "2024-03-01|2024-03-02")]
     [InlineData("kwotaDo", "2024-03-05|2024-03-03|2024-03-04")]
+    [InlineData("kwoty", "2024-03-01")]
     [InlineData("czesciowo", "2024-03-05")]
     [InlineData("rozliczone", "2023-12-30")]
     [InlineData("wszystkie", "2023-12-30|2024-03-01|2024-03-05|2024-03-02|2024-03-03|2024-03-04")]
@@ -374,6 +376,9 @@ public class DatabaseTests : IDisposable
                 Okno.Pole<RadioButton>(f, "radioButtonWBRozlPozostalo").Checked = true;
                 Okno.Pole<CheckBox>(f, "checkBoxWBRozlOd").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaOd").Text = "500"; break;
             case "kwotaDo": Okno.Pole<CheckBox>(f, "checkBoxWBRozlDo").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaDo").Text = "500"; break;
+            case "kwoty":
+                Okno.Pole<CheckBox>(f, "checkBoxWBRozlOd").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaOd").Text = "1000";
+                Okno.Pole<CheckBox>(f, "checkBoxWBRozlDo").Checked = true; Okno.Pole<TextBox>(f, "textBoxWBRozlKwotaDo").Text = "2000"; break;
             case "czesciowo": Okno.Pole<RadioButton>(f, "radioButtonCzesciowoRozliczone").Checked = true; break;
             case "rozliczone": Okno.Pole<RadioButton>(f, "radioButtonRozliczone").Checked = true; break;
             case "wszystkie": Okno.Pole<RadioButton>(f, "radioButtonWszystkie").Checked = true; break;
