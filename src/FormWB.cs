@@ -1300,13 +1300,6 @@ namespace WB
                     // "2018-03-15".
                     Data = Tablica[1].Substring(6, 4) + '-' + Tablica[1].Substring(3, 2) + '-' + Tablica[1].Substring(0, 2);
 
-                    // Aktywacja is static and only ever goes from 0 to 1, on the first date whose
-                    // year is 2018. It stays 1 for later files.
-                    if (Aktywacja == 0)
-                    {
-                        if (Data.Substring(0, 4) == "2018") Aktywacja = 1;
-                    }
-
                     KodSWIFTBankuOdbiorcy = Tablica[2];
                     KwotaOperacji = Tablica[3];
                     DataZaksięgowania = Tablica[5];
