@@ -866,7 +866,7 @@ namespace WB
 
         private void buttonBLKontrola_Click(object sender, EventArgs e)
         {
-            if (checkBoxFL.Checked) AktywacjaPrestiz = 1;
+            if (checkBoxFL.Checked && Aktywacja != 0) AktywacjaPrestiz = 1;
             if (CheckForInternetConnection() == false)
             {
                 var dialog = MessageBox.Show("Brak dostępu do internetu. Czy pracujesz na ostatnio pobranym pliku?", "Uwaga!!", MessageBoxButtons.YesNo);

@@ -295,14 +295,14 @@ public class SettingsTests : IDisposable
         Assert.Equal("ABCDEF-123456", Plik("WB-Aktywacja.par"));
         Assert.Equal(0, FormWB.Aktywacja);
 
-        // The demo limit stays: the CSV save keeps 10 rows.
-        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
-        for (int i = 0; i < 12; i++)
-            wb.Rows.Add(Enumerable.Range(0, wb.ColumnCount).Select(j => (object)("w" + i)).ToArray());
-        string csv = Path.Combine(FolderWB, "demo.csv");
-        Kliknij(f, "buttonWBZapisz", csv, DialogResult.OK);
-        Assert.Equal(11, File.ReadAllLines(csv).Count(l => l.Length > 0));
-        File.Delete(csv);
+        // Neither a BRE statement of 2018 nor "Kontr" with "Kontrola NIP rachunek" lifts the demo.
+        Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 11;
+        Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("settings/bre2018.txt"));
+        Assert.Equal("2018-03-15", Okno.Pole<DataGridView>(f, "dataGridViewWB")[0, 0].Value);
+        Okno.Pole<CheckBox>(f, "checkBoxFL").Checked = true;
+        Kliknij(f, "buttonBLKontrola");
+        Assert.Equal(0, FormWB.Aktywacja);
+        Assert.Equal(0, Okno.Pole<int>(f, "AktywacjaPrestiz"));
         f.Close();
 
         FormWB g = Okno.Start();
