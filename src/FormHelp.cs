@@ -36,7 +36,7 @@ namespace WB
             "Ustawienia są w folderze WB w katalogu domowym użytkownika.",
             "",
             "Wersja testowa",
-            "Bez aktywacji program działa w wersji testowej: zapis CSV i Videotel obejmuje 10 pierwszych pozycji, a część danych w zestawieniach jest zastąpiona napisami DEMO. Kod aktywacji wpisuje się w menu \"Pomoc > Aktywacja\"; potwierdza go serwis licencji producenta."
+            "Bez aktywacji program działa w wersji testowej: zapis CSV, Videotel i Excel obejmuje 10 pierwszych pozycji, a część danych w zestawieniach jest zastąpiona napisami DEMO. Kod aktywacji wpisuje się w menu \"Pomoc > Aktywacja\"; potwierdza go serwis licencji producenta."
             });
             buttonZamknij = new Button { Name = "buttonZamknij", Text = "&Zamknij", Dock = DockStyle.Bottom, Height = 30, DialogResult = DialogResult.Cancel };
             Controls.Add(textBoxOpis);

@@ -37,6 +37,8 @@ namespace WB
                 s = "Data;Kwota;Waluta;Rachunek;Kontrahent;Adres;Opis" + Environment.NewLine;
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
+                if (Aktywacja == 0 && i == 10)
+                    break;
                 double kwota = GetDouble(PoleZapisu(dgv, Kol_Wplywy, i), 0) + GetDouble(PoleZapisu(dgv, Kol_Wyplywy, i), 0);
                 s = s + PoleZapisu(dgv, Kol_Data, i) + ";" + KwotaZapisu(kwota) + ";" + PoleZapisu(dgv, Kol_Waluta, i) + ";"
                     + PoleZapisu(dgv, Kol_RachunekKontrahenta, i).Replace(" ", "") + ";" + PoleZapisu(dgv, Kol_Kontrahent, i) + ";"
@@ -70,6 +72,8 @@ namespace WB
                 s = "Data;Wpływ;Wypływ;Rachunek;Kontrahent;Opis" + Environment.NewLine;
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
+                if (Aktywacja == 0 && i == 10)
+                    break;
                 double kwota = GetDouble(PoleZapisu(dgv, Kol_Wplywy, i), 0) + GetDouble(PoleZapisu(dgv, Kol_Wyplywy, i), 0);
                 s = s + PoleZapisu(dgv, Kol_Data, i) + ";" + KwotaZapisu(kwota > 0 ? kwota : 0) + ";" + KwotaZapisu(kwota < 0 ? -kwota : 0) + ";"
                     + PoleZapisu(dgv, Kol_RachunekKontrahenta, i).Replace(" ", "") + ";" + PoleZapisu(dgv, Kol_Kontrahent, i) + ";"
@@ -223,8 +227,12 @@ namespace WB
                 for (int j = 0; j < dataGridViewWB.ColumnCount; j++)
                     arkusz.Cells[1, j + 1].Value = dataGridViewWB.Columns[j].HeaderText;
                 for (int i = 0; i < dataGridViewWB.Rows.Count; i++)
+                {
+                    if (Aktywacja == 0 && i == 10)
+                        break;
                     for (int j = 0; j < dataGridViewWB.ColumnCount; j++)
                         arkusz.Cells[i + 2, j + 1].Value = Convert.ToString(dataGridViewWB[j, i].Value);
+                }
                 pakiet.SaveAs(new FileInfo(saveFileDialog1.FileName));
             }
             MessageBox.Show("Dane zostały poprawnie zapisane do pliku.", "OK");

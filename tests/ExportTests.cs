@@ -53,16 +53,16 @@ public class ExportTests
     }
 
     [Fact]
-    public void OptimaWritesEveryRowWithASignedAmount()
+    public void OptimaWritesTenRowsInDemoWithASignedAmount()
     {
         FormWB f = Otworz();
         string plik = Plik("optima.csv");
         Okno.Kliknij(f, "buttonWBOptima", Format("Comarch OPTIMA (CSV)"), plik, OK);
         string[] linie = Linie(plik, cp1250);
-        Assert.Equal(13, linie.Length);
+        Assert.Equal(11, linie.Length);
         Assert.Equal("Data;Kwota;Waluta;Rachunek;Kontrahent;Adres;Opis", linie[0]);
         Assert.StartsWith("2024-03-01;-230,50;PLN;22114020040000350276543210; Żabka Polska Sp. z o.o. ;", linie[2]);
-        Assert.StartsWith("2024-03-15;415,25;PLN;", linie[12]);
+        Assert.StartsWith("2024-03-13;1000,00;PLN;", linie[10]);
         f.Close();
     }
 
@@ -73,7 +73,8 @@ public class ExportTests
         string plik = Plik("fakir.csv");
         Okno.Kliknij(f, "buttonWBOptima", Format("WAPRO Fakir - Operacje bankowe (CSV)"), plik, OK);
         string[] linie = Linie(plik, cp1250);
-        Assert.Equal(13, linie.Length);
+        // The header and the demo's 10 rows of the 12.
+        Assert.Equal(11, linie.Length);
         Assert.Equal("Data;Wpływ;Wypływ;Rachunek;Kontrahent;Opis", linie[0]);
         Assert.Equal("2024-03-01;1500,00;0,00;11102010260000120201234567; Jan Kowalski ;Zapłata FV 1/2024 ", linie[1]);
         Assert.StartsWith("2024-03-04;0,00;1200,00;", linie[3]);
@@ -179,7 +180,7 @@ public class ExportTests
     }
 
     [Fact]
-    public void ExcelHoldsEveryRow()
+    public void ExcelHoldsTenRowsInDemo()
     {
         FormWB f = Otworz();
         string plik = Plik("wb.xlsx");
@@ -187,10 +188,10 @@ public class ExportTests
         using (ExcelPackage p = new ExcelPackage(new FileInfo(plik)))
         {
             ExcelWorksheet arkusz = p.Workbook.Worksheets[1];
-            Assert.Equal(13, arkusz.Dimension.End.Row);
+            Assert.Equal(11, arkusz.Dimension.End.Row);
             Assert.Equal("Data operacji", arkusz.Cells[1, 1].Value);
             Assert.Equal(" Żabka Polska Sp. z o.o. ", arkusz.Cells[3, 4].Value);
-            Assert.Equal("415,25", arkusz.Cells[13, 2].Value);
+            Assert.Equal("1000,00", arkusz.Cells[11, 2].Value);
         }
         f.Close();
     }
