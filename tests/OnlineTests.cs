@@ -160,7 +160,9 @@ public class OnlineTests
         FormWB f = Okno.Start();
         // As after choosing a company on the Fakir/Mag tab; a failed probe throws out of the click.
         Okno.Pole<Label>(f, "lbAktywnaFirma").Text = "FIRMA TESTOWA";
-        Okno.Kliknij(f, "buttonFakirCzytaj");
+        // Each probe closes its answer: on unclosed ones (two per host) the third waited 100 s and threw.
+        for (int i = 0; i < 3; i++)
+            Okno.Kliknij(f, "buttonFakirCzytaj");
         Assert.Empty(Okno.Komunikaty);
         f.Close();
     }
