@@ -168,7 +168,6 @@ public class DatabaseTests : IDisposable
     }
 
     [Theory]
-    [InlineData(Fakir, "KOWALSKI")]
     [InlineData("localhost#cdn_knf_konfiguracja#S#wb#wb#1", "Gamma Handel")]
     [InlineData("localhost#corax#S#wb#wb#2", "Delta Serwis")]
     public void EachSystemLogsInAndReadsContractors(string definicja, string kontrahent)

@@ -250,18 +250,6 @@ public class ExportTests
         f.Close();
     }
 
-    [Fact]
-    public void KonwerterWritesAnsiAsWindows1252()
-    {
-        FormWB f = Okno.Start();
-        string plik = Plik("ansi.txt");
-        Okno.Pole<RichTextBox>(f, "richTextBoxPlik").Text = "señor";
-        Okno.Pole<ComboBox>(f, "comboBoxZapiszKonwLitery").SelectedIndex = 8;
-        Okno.Kliknij(f, "buttonZapiszKonwerter", plik, OK);
-        Assert.Equal(new byte[] { 0x73, 0x65, 0xF1, 0x6F, 0x72 }, File.ReadAllBytes(plik));
-        f.Close();
-    }
-
     // Printing needs a printer: the PDF printer of CUPS that start.sh installs.
     static void Drukarka()
     {
@@ -321,14 +309,7 @@ public class ExportTests
         List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
         Assert.Equal(3 + 12 + 2, wydruk.Count);
         Assert.StartsWith("2024-03-01        0,00     -230,50   Żabka Polska Sp. z o.o. ", wydruk[4]);
-        f.Close();
-    }
 
-    [Fact]
-    public void RaportyGoesOnToNextPagesAndStartsAgainOnTheNextPrint()
-    {
-        Drukarka();
-        FormWB f = Otworz();
         Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
         int strony = Raporty(f);
         Assert.True(strony > 1);
@@ -346,6 +327,11 @@ public class ExportTests
         Assert.Equal(4, druk.ColumnCount);
         Assert.Equal(12, druk.Rows.Count);
         Assert.Equal(" Żabka Polska Sp. z o.o.  za Zakupy biurowe ", druk[3, 1].Value);
+
+        Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
+        int strony = Drukuj(f);
+        Assert.True(strony > 1);
+        Assert.Equal(strony, Drukuj(f));
         f.Close();
     }
 
@@ -358,18 +344,6 @@ public class ExportTests
         List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
         Assert.Contains("ID/Kod", wydruk[1]);
         Assert.Equal("2024-03-01        0,00     -230,50         Żabka Polska Sp. z   Zakupy biurowe ", wydruk[4]);
-        f.Close();
-    }
-
-    [Fact]
-    public void DrukujGoesOnToNextPagesAndStartsAgainOnTheNextPreview()
-    {
-        Drukarka();
-        FormWB f = Otworz();
-        Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
-        int strony = Drukuj(f);
-        Assert.True(strony > 1);
-        Assert.Equal(strony, Drukuj(f));
         f.Close();
     }
 

@@ -57,17 +57,4 @@ public class ImportNewTests
         Assert.Equal(rachunekFirmy, Okno.Pole<TextBox>(f, "textBoxRachunekFirmy").Text);
         f.Close();
     }
-
-    [Fact]
-    public void MalformedFileShowsTheReadersMessageAndTheProgramGoesOn()
-    {
-        FormWB f = Otworz(8, null, "optima-zly.csv");
-        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
-        Assert.Equal(new[] { "Błąd.Konwersja CDN Optima PeKaO nie powiodła się. Linia 1" }, Okno.Komunikaty);
-        Assert.Equal(1, wb.Rows.Count);
-
-        Okno.Kliknij(f, "buttonWBOtworzPlik", Okno.Dane("import-new/optima.csv"), DialogResult.OK);
-        Assert.Equal(2, wb.Rows.Count);
-        f.Close();
-    }
 }

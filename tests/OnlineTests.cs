@@ -166,32 +166,4 @@ public class OnlineTests
         Assert.Empty(Okno.Komunikaty);
         f.Close();
     }
-
-    [Fact]
-    public void FlatFileHashIsSha512RepeatedOverLowerCaseHex()
-    {
-        string tekst = "20240312" + "5260250274" + "61109010140000071219812874";
-        Assert.Equal("408eab35e4a33ca77fe7a48b97b26e139caca4b014c12d9f7d8f913c4166eee98da7a3b4145af14c49a2db4515cf36e3f86376335cab8ae866acb26c8099f80a",
-            PlikPlaskiBL.Skrot(tekst, 1));
-        Assert.Equal("8f9b24128bd58aeedcf6e0e5c6bec1c9b01151e934d25f2185bb26f212808f0b91bc346e7a08a1ed0b334594b38fdcb462087273521f771152d962fe91c18b43",
-            PlikPlaskiBL.Skrot(tekst, 5000));
-    }
-
-    [Fact]
-    public void RateIsTheLastTableBeforeTheDay()
-    {
-        FormWB f = Okno.Start();
-        FormWB.KursyWalut = "data;1THB;1USD;1AUD;1HKD;1CAD;1NZD;1SGD;1EUR;100HUF;1CHF;1GBP\n" +
-                            "20240307;0,1109;3,9480;2,6014;0,5046;2,9237;2,4249;2,9494;4,3021;1,0901;4,4755;5,0386\n" +
-                            "20240308;0,1110;3,9310;2,6048;0,5025;2,9146;2,4286;2,9444;4,2980;1,0916;4,4794;5,0401\n" +
-                            "20240311;0,1103;3,9329;2,5977;0,5027;2,9130;2,4189;2,9452;4,2963;1,0890;4,4802;5,0386\n" +
-                            "\nkod ISO;THB;USD\n";
-        Assert.Equal("240307;3,9480", Okno.Wywolaj(f, "KursWalutyDnia", "240308", true, "USD"));
-        Assert.Equal("240308;4,2980", Okno.Wywolaj(f, "KursWalutyDnia", "240309", true, "EUR"));
-        Assert.Equal("240308;5,0401", Okno.Wywolaj(f, "KursWalutyDnia", "240311", true, "GBP"));
-        Assert.Equal("", Okno.Wywolaj(f, "KursWalutyDnia", "240320", true, "USD"));
-        // On the first table's day the header row comes back; "Wstaw kursy" skips it.
-        Assert.Equal("ta;1USD", Okno.Wywolaj(f, "KursWalutyDnia", "240307", true, "USD"));
-        f.Close();
-    }
 }

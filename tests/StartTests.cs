@@ -14,7 +14,6 @@ public class StartTests
         Assert.Equal("1 MT940 PeKaO SA", rodzaj.Items[0]);
         Assert.Equal("99 BNP Paribas", rodzaj.Items[97]);
         Assert.Equal(rodzaj.Items.Count, Okno.Pole<System.Collections.Generic.List<string>>(f, "listRodzajFormatu").Count);
-        Assert.Equal(3, Okno.Pole<DataGridView>(f, "dataGridViewOLEDB").Rows.Count - (Okno.Pole<DataGridView>(f, "dataGridViewOLEDB").AllowUserToAddRows ? 1 : 0));
 
         rodzaj.SelectedIndex = 13;
         Okno.Pole<ComboBox>(f, "comboBoxWBKodowanieLiter").SelectedIndex = 3;

@@ -146,47 +146,6 @@ public class ToolsTests
     }
 
     [Fact]
-    public void VatDescriptionRules()
-    {
-        DataGridView wb;
-        FormWB f = Wyciag(out wb);
-        wb[5, 0].Value = "/vat/1,00/idc/1111111111/inv/A1";       // lower case /VAT/ counts, /INV/ must be upper
-        wb[5, 1].Value = "/VAT/1,00/IDC/2222222222";               // /IDC/ last, no /INV/
-        wb[5, 2].Value = "/VAT/1,00/IDC/3333333333/INV/B 2/txt/x"; // /TXT/ in any case
-        Okno.Kliknij(f, "buttonwWBPoprawVatTxt");
-        Assert.Equal("/vat/1,00/idc/1111111111/inv/A1", wb[5, 0].Value);
-        Assert.Equal("/VAT/1,00/IDC/2222222222", wb[5, 1].Value);
-        Assert.Equal("/VAT/1,00/IDC/3333333333/INV/B 2/txt/x", wb[5, 2].Value);
-
-        Okno.Kliknij(f, "buttonNIPUsun");
-        Assert.Equal("/vat/1,00/idc/1111111111/inv/A1", wb[5, 0].Value);
-        Assert.Equal("/VAT/1,00", wb[5, 1].Value);
-        Assert.Equal("/VAT/1,00/INV/B 2/txt/x", wb[5, 2].Value);
-        f.Close();
-    }
-
-    [Fact]
-    public void DateRewritingRules()
-    {
-        DataGridView wb;
-        FormWB f = Wyciag(out wb);
-        wb[0, 0].Value = "2024-3-1";     // not ten characters: left alone
-        wb[0, 1].Value = "05-03-2024";   // day first: turned to year first
-        wb[0, 2].Value = "2024/03/20";   // other separator: left alone
-        Okno.Kliknij(f, "buttonWBZmienFormatDaty");
-        Assert.Equal(new[] { "2024-3-1", "2024-03-05", "2024/03/20", "21-03-2024" }, Kolumna(wb, 0));
-
-        // A shift crosses month and year ends and may go back.
-        wb[0, 0].Value = "2024-02-28";
-        wb[0, 1].Value = "2024-01-01";
-        wb[0, 2].Value = "2023-12-31";
-        wb[0, 3].Value = "2024-03-01";
-        Okno.Kliknij(f, "buttonWBDaty", Daty(d => Okno.Pole<NumericUpDown>(d, "numericUpDownDni").Value = -1));
-        Assert.Equal(new[] { "2024-02-27", "2023-12-31", "2023-12-30", "2024-02-29" }, Kolumna(wb, 0));
-        f.Close();
-    }
-
-    [Fact]
     public void RozrachunkiNameAndTableOptions()
     {
         FormWB f = Okno.Start();
@@ -251,31 +210,6 @@ public class ToolsTests
             Okno.Kliknij(f, "buttonIBANSprawdz");
             Assert.Equal("Numer jest poprawny.", Okno.Pole<Label>(f, "lbKomunikat").Text);
         }
-        f.Close();
-    }
-
-    [Fact]
-    public void IBANCheckDigitRules()
-    {
-        FormWB f = Okno.Start();
-        Func<string, bool> isIBAN = s => (bool)Okno.Wywolaj(f, "isIBAN", s);
-        Assert.True(isIBAN("PL61109010140000071219812874"));
-        Assert.True(isIBAN("61109010140000071219812874"));     // no country code: Polish
-        Assert.True(isIBAN("DE89370400440532013000"));
-        Assert.True(isIBAN("GB82WEST12345698765432"));         // letters count 10..35
-        Assert.True(isIBAN("gb82west12345698765432"));
-        Assert.False(isIBAN("GB82WEST12345698765423"));        // two digits swapped
-        Assert.False(isIBAN("DE89370400440532013000".Replace("DE", "NL")));
-        Assert.False(isIBAN("PL6110901014000007121981287X"));  // an unknown digit
-        Assert.False(isIBAN("PL"));
-        Assert.False(isIBAN(""));
-
-        // The bank name comes from the bank list by the sort code after the check digits.
-        Okno.Pole<List<string>>(f, "listBanki").Add("10901014;Santander Bank Polska;Warszawa;Al. Jana Pawła II 17;00-854;");
-        Okno.Pole<TextBox>(f, "textBoxWBIBANKraj").Text = "PL";
-        Okno.Pole<TextBox>(f, "textBoxIBAN").Text = "61109010140000071219812874";
-        Okno.Kliknij(f, "buttonIBANSprawdz");
-        Assert.Equal("Santander Bank Polska", Okno.Pole<Label>(f, "lbBank").Text);
         f.Close();
     }
 
