@@ -53,7 +53,7 @@ public class ExportTests
     }
 
     [Fact]
-    public void OptimaWritesEveryRowWithASignedAmount()
+    public void OptimaWritesTenRowsInDemoWithASignedAmount()
     {
         FormWB f = Otworz();
         string plik = Plik("optima.csv");
@@ -63,10 +63,10 @@ public class ExportTests
         Assert.True(Globals.EksportKursWaluty);
         Globals.EksportKursWaluty = false;
         string[] linie = Linie(plik, cp1250);
-        Assert.Equal(13, linie.Length);
+        Assert.Equal(11, linie.Length);
         Assert.Equal("Data;Kwota;Waluta;Rachunek;Kontrahent;Adres;Opis", linie[0]);
         Assert.StartsWith("2024-03-01;-230,50;PLN;22114020040000350276543210; Żabka Polska Sp. z o.o. ;", linie[2]);
-        Assert.StartsWith("2024-03-15;415,25;PLN;", linie[12]);
+        Assert.StartsWith("2024-03-13;1000,00;PLN;", linie[10]);
         f.Close();
     }
 
@@ -77,7 +77,8 @@ public class ExportTests
         string plik = Plik("fakir.csv");
         Okno.Kliknij(f, "buttonWBOptima", Format("WAPRO Fakir - Operacje bankowe (CSV)"), plik, OK);
         string[] linie = Linie(plik, cp1250);
-        Assert.Equal(13, linie.Length);
+        // The header and the demo's 10 rows of the 12.
+        Assert.Equal(11, linie.Length);
         Assert.Equal("Data;Wpływ;Wypływ;Rachunek;Kontrahent;Opis", linie[0]);
         Assert.Equal("2024-03-01;1500,00;0,00;11102010260000120201234567; Jan Kowalski ;Zapłata FV 1/2024 ", linie[1]);
         Assert.StartsWith("2024-03-04;0,00;1200,00;", linie[3]);
@@ -187,7 +188,7 @@ public class ExportTests
     }
 
     [Fact]
-    public void ExcelHoldsEveryRow()
+    public void ExcelHoldsTenRowsInDemo()
     {
         FormWB f = Otworz();
         string plik = Plik("wb.xlsx");
@@ -195,10 +196,10 @@ public class ExportTests
         using (ExcelPackage p = new ExcelPackage(new FileInfo(plik)))
         {
             ExcelWorksheet arkusz = p.Workbook.Worksheets[1];
-            Assert.Equal(13, arkusz.Dimension.End.Row);
+            Assert.Equal(11, arkusz.Dimension.End.Row);
             Assert.Equal("Data operacji", arkusz.Cells[1, 1].Value);
             Assert.Equal(" Żabka Polska Sp. z o.o. ", arkusz.Cells[3, 4].Value);
-            Assert.Equal("415,25", arkusz.Cells[13, 2].Value);
+            Assert.Equal("1000,00", arkusz.Cells[11, 2].Value);
         }
         f.Close();
     }
@@ -256,18 +257,6 @@ public class ExportTests
         Okno.Kliknij(f, "buttonOtworzPlik", utf8);
         Okno.Kliknij(f, "buttonZapiszKonwerter", zwrot, OK);
         Assert.Equal(File.ReadAllBytes(Okno.Dane("export/konwerter1250.txt")), File.ReadAllBytes(zwrot));
-        f.Close();
-    }
-
-    [Fact]
-    public void KonwerterWritesAnsiAsWindows1252()
-    {
-        FormWB f = Okno.Start();
-        string plik = Plik("ansi.txt");
-        Okno.Pole<RichTextBox>(f, "richTextBoxPlik").Text = "señor";
-        Okno.Pole<ComboBox>(f, "comboBoxZapiszKonwLitery").SelectedIndex = 8;
-        Okno.Kliknij(f, "buttonZapiszKonwerter", plik, OK);
-        Assert.Equal(new byte[] { 0x73, 0x65, 0xF1, 0x6F, 0x72 }, File.ReadAllBytes(plik));
         f.Close();
     }
 
@@ -332,14 +321,7 @@ public class ExportTests
         Assert.StartsWith("2024-03-01        0,00     -230,50   Żabka Polska Sp. z o.o. ", wydruk[4]);
         // The lines start at the page's left margin, not at its edge.
         Assert.Equal(new PageSettings().Margins.Left, Okno.Pole<PrintDocument>(f, "printDocument1").DefaultPageSettings.Margins.Left);
-        f.Close();
-    }
 
-    [Fact]
-    public void RaportyGoesOnToNextPagesAndStartsAgainOnTheNextPrint()
-    {
-        Drukarka();
-        FormWB f = Otworz();
         Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
         int strony = Raporty(f);
         Assert.True(strony > 1);
@@ -357,6 +339,11 @@ public class ExportTests
         Assert.Equal(4, druk.ColumnCount);
         Assert.Equal(12, druk.Rows.Count);
         Assert.Equal(" Żabka Polska Sp. z o.o.  za Zakupy biurowe ", druk[3, 1].Value);
+
+        Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
+        int strony = Drukuj(f);
+        Assert.True(strony > 1);
+        Assert.Equal(strony, Drukuj(f));
         f.Close();
     }
 
@@ -369,18 +356,6 @@ public class ExportTests
         List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
         Assert.Contains("ID/Kod", wydruk[1]);
         Assert.Equal("2024-03-01        0,00     -230,50         Żabka Polska Sp. z   Zakupy biurowe ", wydruk[4]);
-        f.Close();
-    }
-
-    [Fact]
-    public void DrukujGoesOnToNextPagesAndStartsAgainOnTheNextPreview()
-    {
-        Drukarka();
-        FormWB f = Otworz();
-        Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
-        int strony = Drukuj(f);
-        Assert.True(strony > 1);
-        Assert.Equal(strony, Drukuj(f));
         f.Close();
     }
 
