@@ -273,7 +273,6 @@ namespace WB
             // means the standard printout and 1 means the Mag printout.
             fw.ShowDialog(this);
             if (Globals.WydrukWb == -1) return;
-            LewyMargines = printDocument1.DefaultPageSettings.Margins.Left;
             if (Globals.WydrukWb == 0)
             {
                 WydrukWB();

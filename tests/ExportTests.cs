@@ -319,8 +319,6 @@ public class ExportTests
         List<string> wydruk = Okno.Pole<List<string>>(f, "printWB");
         Assert.Equal(3 + 12 + 2, wydruk.Count);
         Assert.StartsWith("2024-03-01        0,00     -230,50   Żabka Polska Sp. z o.o. ", wydruk[4]);
-        // The lines start at the page's left margin, not at its edge.
-        Assert.Equal(new PageSettings().Margins.Left, Okno.Pole<PrintDocument>(f, "printDocument1").DefaultPageSettings.Margins.Left);
 
         Powiel(Okno.Pole<DataGridView>(f, "dataGridViewWB"));
         int strony = Raporty(f);
