@@ -311,8 +311,8 @@ namespace WB
         private void WartoscSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
             // The amount columns sort by value, the others as text.
-            string a = e.CellValue1 == null ? "" : e.CellValue1.ToString();
-            string b = e.CellValue2 == null ? "" : e.CellValue2.ToString();
+            string a = Convert.ToString(e.CellValue1);
+            string b = Convert.ToString(e.CellValue2);
             if (e.Column.Index == 1 || e.Column.Index == 2 || e.Column.Index == 19)
                 e.SortResult = GetDouble(a, 0).CompareTo(GetDouble(b, 0));
             else
@@ -326,13 +326,13 @@ namespace WB
             // shaded.
             int kolumna = dgv.SortedColumn == null ? 0 : dgv.SortedColumn.Index;
             bool cien = false;
-            object poprzednia = null;
+            string poprzednia = null;
             foreach (DataGridViewRow r in dgv.Rows)
             {
-                object wartosc = r.Cells[kolumna].Value;
-                if (r.Index > 0 && !Equals(wartosc == null ? "" : wartosc.ToString(), poprzednia))
+                string wartosc = Convert.ToString(r.Cells[kolumna].Value);
+                if (r.Index > 0 && wartosc != poprzednia)
                     cien = !cien;
-                poprzednia = wartosc == null ? "" : wartosc.ToString();
+                poprzednia = wartosc;
                 r.DefaultCellStyle.BackColor = cien ? Color.WhiteSmoke : Color.Empty;
             }
         }

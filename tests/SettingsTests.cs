@@ -88,7 +88,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void KonfiguracjaZapisujeFolderyIOpcjeEksportu()
+    public void KonfiguracjaSavesTheFoldersAndExportOptions()
     {
         FormWB f = Okno.Start();
         Kliknij(f, "buttonMt940Usta", (Action<Form>)(d =>
@@ -127,7 +127,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void DefinicjaMT940DodanaIPoprawionaDzialaDlaFormatu4()
+    public void Mt940DefinitionAddedAndCorrectedReadsFormat4()
     {
         FormWB f = Okno.Start();
         Kliknij(f, "buttonWBFormatDodaj", (Action<Form>)(d =>
@@ -193,7 +193,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void UsunDefinicjeMT940UsuwaZaznaczonyWiersz()
+    public void UsunRemovesTheSelectedMt940Definition()
     {
         File.Copy(Okno.Dane("settings/mt940.par"), Path.Combine(FolderWB, "WB-DefinicjeMT940.par"));
         FormWB f = Okno.Start();
@@ -207,7 +207,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void RachunekFirmowyUstawiaRachunekFormatIKodowanie()
+    public void CompanyAccountSetsTheAccountFormatAndEncoding()
     {
         File.WriteAllText(Path.Combine(FolderWB, "WB-Rachunki.par"), "Firma X#1#Bank#14 PKO BP csv#UTF-8#/tmp#csv#T\n");
         FormWB f = Okno.Start();
@@ -256,7 +256,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void AnulujNicNieZmienia()
+    public void AnulujChangesNothing()
     {
         File.Copy(Okno.Dane("settings/mt940.par"), Path.Combine(FolderWB, "WB-DefinicjeMT940.par"));
         File.WriteAllText(Path.Combine(FolderWB, "WB-Rachunki.par"), "Firma A#1#Bank#14 PKO BP csv#UTF-8#/tmp#csv#T\n");
@@ -289,7 +289,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void AktywacjaZapamietujeKodAleZostajeWersjaTestowa()
+    public void AktywacjaKeepsTheCodeButTheDemoStays()
     {
         FormWB f = Okno.Start();
         Kliknij(f, "aktywacjaToolStripMenuItem", (Action<Form>)(d =>
@@ -318,7 +318,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void SzukajKoduAktywacjiNigdyNieAktywuje()
+    public void SzukajKoduAktywacjiNeverActivates()
     {
         FormWB f = Okno.Start();
         Okno.Pole<TextBox>(f, "textBoxAktyw").Text = "ABCDEFGHIJ";
@@ -328,7 +328,7 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void OpisPokazujePomoc()
+    public void OpisShowsTheHelp()
     {
         FormWB f = Okno.Start();
         string tekst = null;
