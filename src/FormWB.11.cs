@@ -1108,7 +1108,7 @@ namespace WB
                     matter = lines[2].Replace("\"", "");
                     subjectsDescription = lines[3].Replace("\"", "");
                     recipientAccountNo = lines[4].Replace(" ", "");
-                    // Lines with UZNAN are marked D here and others C, and the amount branches
+                    // Lines with UZNAN are marked C here and others D, and the amount branches
                     // below follow that mark.
                     if (line.IndexOf("UZNAN") > -1)
                     {
@@ -1124,12 +1124,12 @@ namespace WB
                             street = street + " " + subjectsDescription.Substring(y, subjectsDescription.Length - y);
                             subjectsDescription = subjectsDescription.Substring(0, y);
                         }
-                        b3 = "D";
+                        b3 = "C";
                     }
                     else
                     {
                         subjectsDescription = lines[4];
-                        b3 = "C";
+                        b3 = "D";
                         matter = matter + lines[3];
                         street = lines[6] + " " + lines[5];
                         if (lines[7].Length == 26)
@@ -1178,7 +1178,7 @@ namespace WB
                         bankLinesWart[0] = bankLinesWart[1].Replace(".", ",");
                         accountDebit = "0,00";
                         accountCredit = "0,00";
-                        if (b3 == "D")
+                        if (b3 == "C")
                         {
                             if (TylkoCyfry(lines[9]).Length > 0)
                             {
@@ -1205,7 +1205,7 @@ namespace WB
                     {
                         accountDebit = "0,00";
                         accountCredit = "0,00";
-                        b3 = "C";
+                        b3 = "D";
 
                           if (TylkoCyfry(lines[9]).Length > 0)
                             {
