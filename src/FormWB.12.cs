@@ -396,8 +396,8 @@ namespace WB {
                             wyrownaj = el.IndexOf(";");
                             terminator = el.Length;
                             // The title is taken up to the first ';'. If there is no ';' after
-                            // "TYT.:", Substring throws.
-                            tytul = el.Substring(0, wyrownaj);
+                            // "TYT.:", the rest of the line is taken.
+                            tytul = wyrownaj != -1 ? el.Substring(0, wyrownaj) : el;
                         }
                         wyrownaj = el.IndexOf("DLA:");
                         if (wyrownaj != -1)
@@ -566,6 +566,7 @@ namespace WB {
             }
             catch
             {
+                MessageBox.Show("Błąd. Odczyt pliku nie powiódł się. Plik " + Plik, "Błąd");
             }
         }
 

@@ -117,8 +117,8 @@ namespace WB
                {
                    try
                    {
-                       // A file that fails to read is skipped silently and the rest of the batch
-                       // goes on; drukProgram stays true until some file reads without error.
+                       // A file that fails to read is reported by czytajPlik and the rest of the
+                       // batch goes on.
                        czytajPlik(plik, bilet, drukProgram);
                        //pojedynczo po czytaniu
                        if (btn == buttonWBOtworzPlik)
