@@ -148,14 +148,14 @@ namespace WB {
 			" drop procedure [dbo].[TG_SERWIS_DESKWB] \n "
 		};
 		/// <summary>
-		/// Settlement-template setup held in a single string. It carries the drop, create, execute
-		/// and final drop together, using the same field, header, column and account-rule pattern
+		/// Settlement-template setup held as separate batches. It carries the drop, create, execute
+		/// and final drop in array order, using the same field, header, column and account-rule pattern
 		/// as queryVideoteWaluta, and the same idempotent field inserts and "_id" name suffixing.
 		/// </summary>
 		string[] VideotelRozrachunek =
 		{
 			"if exists (select * from dbo.sysobjects where id = object_id(N'[dbo].[TG_SERWIS_DESKWB]') and OBJECTPROPERTY(id, N'IsProcedure') = 1) "+
-			" drop procedure [dbo].[TG_SERWIS_DESKWB] go\n" +
+			" drop procedure [dbo].[TG_SERWIS_DESKWB] \n",
 			"CREATE PROCEDURE TG_SERWIS_DESKWB\n"+
 			"with encryption\n"+
 			"AS\n"+
@@ -249,10 +249,10 @@ namespace WB {
 			"insert into MC_IMPORT_DEF_KONTA_NAG (ID_MC_IMPORT_DEF_KONTA_NAG,ID_MC_IMPORT_DEF_NAG,RODZAJ_OPERACJI,KONTO_1,KONTO_KSIEGUJ_KB,KONTO_2,STATUS_AKTYWUJ,STATUS_KSIEGUJ,STATUS_PRZERWIJ,LP,STATUS_KSIEGUJ_KB) "+
 			"values (@id_import_def_konta_nag, @id_import_def_nag,2,'211-x','','141',1,1,0,2,1)\n"+
 			"commit transaction\n" +
-			"set xact_abort off go\n" +
-			"execute TG_SERWIS_DESKWB go\n" +
+			"set xact_abort off\n",
+			"execute TG_SERWIS_DESKWB\n",
 			"if exists (select * from dbo.sysobjects where id = object_id(N'[dbo].[TG_SERWIS_DESKWB]') and OBJECTPROPERTY(id, N'IsProcedure') = 1) "+
-			" drop procedure [dbo].[TG_SERWIS_DESKWB] go\n" 
+			" drop procedure [dbo].[TG_SERWIS_DESKWB]\n" 
 		};
 		/// <summary>
 		/// {FIRMA} is a placeholder that must be replaced with the company id before the query
