@@ -315,15 +315,17 @@ namespace WB
             {
                 numer1 = (string)dataGridViewWB[Kol_RachunekKontrahenta, i].Value;
                 numer2 = (string)dataGridViewWB[Kol_RachunekKontrahenta, (i - 1)].Value;
+                if (checkBoxWBNumery.Checked) // tylko numer rachunku w kolumnie 4 bez zakończenia
+                {
+                    // The shortened numbers are the ones compared below.
+                    if (numer1 != null && numer1.Length > 8)
+                        numer1 = numer1.Substring(0, 8);
+                    if (numer2 != null && numer2.Length > 8)
+                        numer2 = numer2.Substring(0, 8);
+                }
                 if (numer1 == numer2)
                 {
                     dataGridViewWB.Rows[i].Selected = true;
-                }
-                if (checkBoxWBNumery.Checked) // tylko numer rachunku w kolumnie 4 bez zakończenia
-                {
-                    // The shortened number is not used again before the next loop pass, so it has
-                    // no effect on the comparison above.
-                    numer1 = numer1.Substring(0, 8);
                 }
             }
             if (checkBoxWBUsuwaj.Checked)
@@ -437,7 +439,7 @@ namespace WB
                     {
                         Clipboard.SetText(numer);
                         // When the NIP option is on, the NIP replaces the account number on the
-                        // clipboard; the last SetText below then puts the number back.
+                        // clipboard; the last SetText below then leaves it there.
                         if (checkBoxWBNip.Checked)
                             Clipboard.SetText(NIP);
                     }
@@ -449,11 +451,11 @@ namespace WB
                 textBoxIBAN.Text = numer;
                 textBoxFiltrRachunek.Text = numer;
                 string numerRozbijany = textBoxIBAN.Text;
-                // Only numbers longer than 26 characters are split: "PL" is dropped if found, then
+                // Only numbers of 26 characters or more are split: "PL" is dropped if found, then
                 // two check digits and an eight-digit bank code. E.g.
                 // "PL61109010140000071219812874" gives "61", bank "10901014", account
                 // "0000071219812874".
-                if (numerRozbijany.Length > 26)
+                if (numerRozbijany.Length >= 26)
                 {
                         if (numerRozbijany.IndexOf("PL") != - 1)
                             numerRozbijany = numerRozbijany.Remove(0, 2);
@@ -468,7 +470,8 @@ namespace WB
                 numer = numer.Replace("PL", ""); // wywalam kod
                 // Throws on an empty number, which the empty catch hides; the clipboard was
                 // already cleared above.
-                Clipboard.SetText(numer);
+                if (!checkBoxWBNip.Checked || checkBoxKopiujCalyRach.Checked)
+                    Clipboard.SetText(numer);
             }
             catch { }
         }
