@@ -441,7 +441,7 @@ namespace WB
                 if (dataGridViewWBFKFirmy[coll, i].Value.ToString().ToUpper().IndexOf(str_search) > -1)
                 {
                     dataGridViewWBFKFirmy.Rows[i].Selected = true;
-                    dataGridViewWBFKFirmy.CurrentCell = dataGridViewWBFKFirmy.Rows[0].Cells[0];
+                    dataGridViewWBFKFirmy.CurrentCell = dataGridViewWBFKFirmy.Rows[i].Cells[0];
                     dataGridViewWBFKFirmy.FirstDisplayedScrollingRowIndex = i;
                     return;
                 }
@@ -911,6 +911,7 @@ namespace WB
             if (SQLFKOpen == false)
             {
                 MessageBox.Show("Proszę zalogować się do firmy", "UWAGA");
+                return;
             }
 
             if (lbAktywnaFirma.Text.IndexOf("Nie") == -1)
@@ -920,6 +921,7 @@ namespace WB
             else
             {
                 MessageBox.Show("Zaloguj się do firmy", "UWAGA");
+                return;
             }
 
             GenerujPozycjeWBMag(sender, e);
