@@ -329,7 +329,7 @@ namespace WB
 			this.textBoxOleConnection4.Name = "textBoxOleConnection4";
 			this.textBoxOleConnection4.Size = new System.Drawing.Size(525, 26);
 			this.textBoxOleConnection4.TabIndex = 24;
-			this.textBoxOleConnection4.Text = "; Extended Properties \"Excel 16.0 Xml;\"";
+			this.textBoxOleConnection4.Text = "; Extended Properties=\"Excel 16.0 Xml;\"";
 			this.textBoxOleConnection3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 238);
 			this.textBoxOleConnection3.Location = new System.Drawing.Point(963, 176);
 			this.textBoxOleConnection3.Margin = new System.Windows.Forms.Padding(4);
