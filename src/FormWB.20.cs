@@ -16,8 +16,7 @@ namespace WB
         #endregion
         private string IBAN(string IB)
         { // Wyliczenie IBAN..
-            double Liczba = GetDouble(IB, 0);
-            double IBAN = Liczba - Math.Floor((Liczba / 97));
+            int IBAN = ModString(IB, 97);
             string IBAN1 = IBAN.ToString();
             if (IBAN1.Length == 1)
             {
@@ -191,8 +190,7 @@ namespace WB
                                             // follow it, up to the next line starting with ":".
                                             // The result is one string holding the whole statement
                                             // line.
-                                            li++;
-                                            int ileVAT = 0;
+                                            int ileVAT = 1;
                                             while (true)
                                             {
                                                 string straw61 = listPlik[li + ileVAT++].TrimStart();
@@ -273,8 +271,7 @@ namespace WB
                                                 // The :86: text and its continuation lines are
                                                 // joined into strozlic86. The loop stops at the next
                                                 // tag or one line before the end of listPlik.
-                                                li++;
-                                                int il1 = 0;
+                                                int il1 = 1;
                                                 string strozlic86 = rwiersz;
                                                 for (; ; )
                                                 {
@@ -434,21 +431,21 @@ namespace WB
 
                                                             opisoperacji = opisoperacji.Replace("ZAPLATA ZA DOKUMENT(Y):", "");
                                                         }
-                                                        if (opisoperacji.Substring(0, 3) == "IDP")
+                                                        if (opisoperacji.StartsWith("IDP", StringComparison.Ordinal))
                                                         {
                                                             ix = opisoperacji.IndexOf(" ");
                                                             opisoperacji = opisoperacji.Remove(0, ix);
                                                         }
-                                                        if (opisoperacji.Substring(0, 4) == "REF.")
+                                                        if (opisoperacji.StartsWith("REF.", StringComparison.Ordinal))
                                                         {
                                                             ix = opisoperacji.IndexOf(" ");
                                                             opisoperacji = opisoperacji.Remove(0, ix);
                                                         }
-                                                        if (opisoperacji.Substring(0, 4) == "INV.")
+                                                        if (opisoperacji.StartsWith("INV.", StringComparison.Ordinal))
                                                         {
                                                             opisoperacji = "Prowizja";
                                                         }
-                                                        if (opisoperacji.Substring(0, 4) == "KODP")
+                                                        if (opisoperacji.StartsWith("KODP", StringComparison.Ordinal))
                                                         {
                                                             ix = opisoperacji.IndexOf("KODK");
                                                             opisoperacji = opisoperacji.Remove(0, ix + 4);
