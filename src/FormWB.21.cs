@@ -60,6 +60,7 @@ namespace WB
             string o_knhv = "";
             string o_ulica01 = "";
             string o_rozliczenia = "";
+            int pominLinia = -1;
 
             for (int t = 0; t < listPlik.Count; t++)
             {
@@ -92,6 +93,7 @@ namespace WB
                                     {
                                         o_tresc = "Opłata za pakiet";
                                         zapis = true;
+                                        pominLinia = t + 1;
                                     }
 
                     XXX = t;
@@ -608,6 +610,8 @@ namespace WB
                     ipos = s.IndexOf(":86:");
                     if (ipos != -1)
                     {
+                        if (t == pominLinia)
+                            continue;
                         // :86: text is joined until a short line, :62F: or :61: is reached. With
                         // BSJasieniec on, it stops at once.
                         int l61 = 1;
@@ -912,7 +916,7 @@ namespace WB
                             ipos = KodPocztowy(o_ulica);
                             if (ipos > 0)
                             {
-                                o_ulica01 = o_ulica.Substring(ipos, (o_ulica.Length - ipos)) + " ";
+                                o_ulica01 = o_ulica.Substring(ipos, (o_ulica.Length - ipos)) + " " + o_ulica01;
                                 o_ulica = o_ulica.Substring(0, ipos);
                             }
                             ipos = Ulica(o_ulica);
@@ -960,7 +964,7 @@ namespace WB
 
                             if ((MT940Opis61 == "T") && (o_ulica.Length < 3))
                                 if (tt0.Length > 0)
-                                    o_ulica = tt0.Replace(o_rachunek_klienta, "").Replace(":86:", "");
+                                    o_ulica = (o_rachunek_klienta.Length > 0 ? tt0.Replace(o_rachunek_klienta, "") : tt0).Replace(":86:", "");
 
                             tt0 = "";
                         }
