@@ -167,8 +167,10 @@ namespace WB
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
 
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             XmlNodeList xnList = document.GetElementsByTagName("WYCIAGI");
 
             try
@@ -344,8 +346,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             XmlNodeList xnList = document.GetElementsByTagName("WYCIAGI");
 
             // Unlike the other WYCIAGI reader, a missing "rachunek" attribute is not caught and
@@ -484,8 +488,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             XmlNodeList xnList = document.GetElementsByTagName("statement");
             int Nr = 0;
             // A single try covers the whole loop, so the first bad transaction stops reading the
@@ -540,8 +546,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             XmlNodeList xnList = document.GetElementsByTagName("statement");
             int Nr = 0;
             try
@@ -633,8 +641,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             // The absolute XPath searches from the document root, so selecting from the first
             // "trn" still returns every transaction. An empty file with no "trn" makes xnList[0]
             // null, which throws.
@@ -720,8 +730,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             XmlNodeList xnList = document.GetElementsByTagName("operacje");
             int Nr = 0;
             // The relative path finds only "operacja" children of the first "operacje" element.
@@ -783,8 +795,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             XmlNodeList xnList = document.GetElementsByTagName("operacje");
             int Nr = 0;
 
@@ -889,8 +903,10 @@ namespace WB
             }
             string[] rekord = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
             XmlDataDocument document = new XmlDataDocument();
-            FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            document.Load(fs);
+            using (FileStream fs = new FileStream(Plik, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                document.Load(fs);
+            }
             try
             {
                 XmlNodeList xnList1 = document.GetElementsByTagName("account");
