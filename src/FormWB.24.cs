@@ -34,9 +34,10 @@ namespace WB {
             xmldoc.XmlResolver = null;
 
 
-            FileStream fs = new FileStream(Plik, FileMode.Open, FileAccess.Read);
+            using (FileStream fs = new FileStream(Plik, FileMode.Open, FileAccess.Read)) {
 
-            xmldoc.Load(fs);
+                xmldoc.Load(fs);
+            }
             // Teraz listuj poszczególne operacje
             XmlNodeList xmlnode = xmldoc.GetElementsByTagName("OPERACJE");
             int Ktory = 0;
@@ -150,8 +151,9 @@ namespace WB {
             xmldoc.XmlResolver = null;
 
 
-            FileStream fs = new FileStream(Plik, FileMode.Open, FileAccess.Read);
-            xmldoc.Load(fs);
+            using (FileStream fs = new FileStream(Plik, FileMode.Open, FileAccess.Read)) {
+                xmldoc.Load(fs);
+            }
             XmlNodeList xmlnode = xmldoc.GetElementsByTagName("AcctId");
             // The first AcctId in document order is taken as the company account. Operations also
             // carry an AcctId child of their own.
@@ -221,8 +223,9 @@ namespace WB {
             xmldoc.XmlResolver = null;
 
 
-            FileStream fs = new FileStream(Plik, FileMode.Open, FileAccess.Read);
-            xmldoc.Load(fs);
+            using (FileStream fs = new FileStream(Plik, FileMode.Open, FileAccess.Read)) {
+                xmldoc.Load(fs);
+            }
             XmlNodeList xmlnode = xmldoc.GetElementsByTagName("NumerRachunku");
             try {
                 // Every "PL" is removed, so "PL61..." becomes "61...".
