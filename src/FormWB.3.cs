@@ -1073,7 +1073,10 @@ namespace WB
                             {
                             }
                             if (tmp.Length < 15)
+                            {
+                                tmp = string.Empty;
                                 continue;
+                            }
 
                             listExcel.Add(tmp);
                             tmp = string.Empty;

@@ -106,7 +106,10 @@ namespace WB
                             // Text under 15 characters, including the separators, counts as an
                             // empty row and is not added.
                             if (Linia.Length < 15)
+                            {
+                                Linia = String.Empty;
                                 continue;
+                            }
                             listExcel.Add(Linia);
                             Linia = String.Empty;
                             ax++;
@@ -328,7 +331,10 @@ namespace WB
                             // Rows whose joined text is under 15 characters are treated as empty
                             // and skipped.
                             if (Linia.Length < 15)
+                            {
+                                Linia = String.Empty;
                                 continue;
+                            }
                             listExcel.Add(Linia);
                             Linia = String.Empty;
                             ax++;
@@ -538,7 +544,10 @@ namespace WB
                             // Rows whose joined text is under 15 characters are treated as empty
                             // and skipped.
                             if (Linia.Length < 15)
+                            {
+                                Linia = String.Empty;
                                 continue;
+                            }
                             listExcel.Add(Linia);
                             Linia = String.Empty;
                             ax++;
@@ -986,11 +995,8 @@ namespace WB
                                 Target = myarray3[3].Substring(0, 2) + " " + myarray3[3].Remove(0, 2).TrimEnd();
                                 Kwota3 = myarray3[1];
                                 Kwota4 = myarray3[0].TrimEnd();
-                                // Once a row marked "ZAL" in column 6 is seen, every later row is
-                                // also treated as a receiver advance, because the flag is never
-                                // reset.
-                                if (myarray3[6].IndexOf("ZAL") > -1)
-                                    ZaliczkaOdbiorcy = true;
+                                // A row marked "ZAL" in column 6 is treated as a receiver advance.
+                                ZaliczkaOdbiorcy = myarray3[6].IndexOf("ZAL") > -1;
                                 // An advance row takes its amount from column 7 and keeps column 8
                                 // for the paired debit line. Other rows take column 9, and the
                                 // paired value is "0,00".
