@@ -866,8 +866,9 @@ namespace WB
         
 
                     // A date such as "15.01.2019" is reordered to "2019-01-15". The check only
-                    // matches years starting "201", so other dates pass through unchanged.
-                    if (TablicaGrt[1].IndexOf(".201")>-1)
+                    // matches dd.mm.yyyy dates with years starting "20", so other dates pass
+                    // through unchanged.
+                    if (TablicaGrt[1].IndexOf(".20")==5)
                     {
                         TablicaGrt[1] = TablicaGrt[1].Substring(6, 4) + "-" + TablicaGrt[1].Substring(3, 2) + "-" + TablicaGrt[1].Substring(0, 2);
                     }

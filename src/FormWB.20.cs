@@ -594,22 +594,22 @@ namespace WB
                                 opiscechy = ipodatku + " /" + iVAT + "/" + words[4].Replace("\"", "");
                             }
                         }
-                        // An amount with a minus sign is marked "C" and goes into the second
-                        // amount column. Otherwise it is "D" and stays in the first. Dots, taken
+                        // An amount with a minus sign is marked "D" and goes into the second
+                        // amount column. Otherwise it is "C" and stays in the first. Dots, taken
                         // as thousands separators, and spaces are removed.
                         i_pos_iban = words[2].ToUpper().IndexOf("-");
                         if (i_pos_iban != -1)
                         {
-                            CD = "C";
+                            CD = "D";
                         }
                         else
                         {
-                            CD = "D";
+                            CD = "C";
                         }
                         kwotaplus = "0,00";
                         kwota = words[2].Replace(".", "");
                         kwota = kwota.Replace(" ", "");
-                        if (CD == "C")
+                        if (CD == "D")
                         {
                             kwotaplus = kwota;
                             kwota = "0,00";
@@ -746,22 +746,22 @@ namespace WB
                         {
                         }
                         // The amount loses dots and quotes before the sign check. A minus means
-                        // "C", as in the first layout.
+                        // "D", as in the first layout.
                         words[2] = words[2].Replace(".", "").Replace("\"", "");
                         i_pos_iban = words[2].ToUpper().IndexOf("-");
                         if (i_pos_iban != -1)
                         {
-                            CD = "C";
+                            CD = "D";
                         }
                         else
                         {
-                            CD = "D";
+                            CD = "C";
                         }
                         kwotaplus = "0,00";
                         kwota = words[2].Replace(".", "");
                         kwota = kwota.Replace(" ", "");
                         kwota = kwota.Replace("\"", "");
-                        if (CD == "C")
+                        if (CD == "D")
                         {
                             kwotaplus = kwota;
                             kwota = "0,00";

@@ -66,13 +66,13 @@ namespace WB
                     data = lTmp.Substring(0, 10);
                     waluta = "PLN";
                     // The searched text decides the direction for the whole record. A line
-                    // containing "CPLN" is marked "D" and the amount goes to kwotaC unsigned.
-                    // Every other line is "C" and the amount goes to kwotaD with a leading minus.
+                    // containing "CPLN" is marked "C" and the amount goes to kwotaC unsigned.
+                    // Every other line is "D" and the amount goes to kwotaD with a leading minus.
                     if (lTmp.IndexOf("CPLN") > -1)
-                        C_D = "D";
-                    else
                         C_D = "C";
-                    if (C_D == "C")
+                    else
+                        C_D = "D";
+                    if (C_D == "D")
                     {
                         kwotaD = "-" + myword;
                         kwotaC = "0,00";
@@ -1108,8 +1108,8 @@ namespace WB
                     {
                         String[] wal = listExcel[i].Split('#');
 
-                        // A positive amount is marked "D" and kept in kwotaC. A zero or negative
-                        // amount is marked "C" and kept in kwotaD with its sign. DoubleToString is
+                        // A positive amount is marked "C" and kept in kwotaC. A zero or negative
+                        // amount is marked "D" and kept in kwotaD with its sign. DoubleToString is
                         // called with "." as its argument.
                         double kwota = GetDouble(wal[2], 0);
                         kwotaC = DoubleToString(kwota, 2, ".");
@@ -1117,12 +1117,12 @@ namespace WB
                         if (kwota > 0)
                         {
                             kwotaD = "0,00";
-                            C_D = "D";
+                            C_D = "C";
                         }
                         else
                         {
                             kwotaC = "0,00";
-                            C_D = "C";
+                            C_D = "D";
                         }
                         waluta = wal[4];
                         data = wal[0];

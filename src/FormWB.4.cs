@@ -156,18 +156,18 @@ namespace WB
 
                         Kwota = DoubleToString(OldBalance, 2, @".");
                         Kwota2 = Kwota;
-                        // A positive amount fills only the first amount field and is marked D. A
-                        // negative or zero amount fills only the second field and is marked C; for
+                        // A positive amount fills only the first amount field and is marked C. A
+                        // negative or zero amount fills only the second field and is marked D; for
                         // zero, both fields end up "0,00".
                         if (OldBalance > 0)
                         {
                             Kwota2 = "0,00";
-                            opcjaUznanie = "D";
+                            opcjaUznanie = "C";
                         }
                         else
                         {
                             Kwota = "0,00";
-                            opcjaUznanie = "C";
+                            opcjaUznanie = "D";
                         }
                         // Fee and commission rows have no counterparty. Account and name stay
                         // empty because they are cleared after every row.
@@ -388,18 +388,18 @@ namespace WB
 
                         // Here the amount is in pole[1], with the comma as separator. The same
                         // sign rule applies as for PKO BP: positive goes to the first amount field
-                        // as D, zero or negative goes to the second as C.
+                        // as C, zero or negative goes to the second as D.
                         Kwota = DoubleToString(OldBalance, 2, @",");
                         Kwota2 = Kwota;
                         if (OldBalance > 0)
                         {
                             Kwota2 = "0,00";
-                            opcjaUznanie = "D";
+                            opcjaUznanie = "C";
                         }
                         else
                         {
                             Kwota = "0,00";
-                            opcjaUznanie = "C";
+                            opcjaUznanie = "D";
                         }
                         // pole[2] is what fills the 12th output field. The value taken from
                         // pole[3] earlier is overwritten.
@@ -609,12 +609,12 @@ namespace WB
                                 if (OldBalance > 0)
                                 {
                                     Kwota2 = "0,00";
-                                    opcjaUznanie = "D";
+                                    opcjaUznanie = "C";
                                 }
                                 else
                                 {
                                     Kwota = "0,00";
-                                    opcjaUznanie = "C";
+                                    opcjaUznanie = "D";
                                 }
                                 TypWiersza = "PLN";
                                 // A pole[5] shorter than 26 characters is taken as having no

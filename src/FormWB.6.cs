@@ -490,9 +490,9 @@ namespace WB
                     {
                         txtWaluta = "C";
                     }
-                    // Only dates with a "201" year are turned from dd.mm.yyyy into yyyy-mm-dd,
+                    // Only dates in dd.mm.yyyy form with a "20" year are turned into yyyy-mm-dd,
                     // e.g. "15.03.2019" becomes "2019-03-15". Other dates pass through unchanged.
-                    if (txtData.IndexOf(".201") > -1 || txtData.IndexOf("-201") > -1)
+                    if (txtData.IndexOf(".20") == 5 || txtData.IndexOf("-20") == 5)
                     {
                         txtData = txtData.Substring(6, 4) + '-'
                                   + txtData.Substring(3, 2) + '-'
@@ -855,7 +855,7 @@ namespace WB
                     // Whole amounts get ",00" added, e.g. "150" becomes "150,00".
                     if (txtKwotaSplata.IndexOf(",") == -1) { txtKwotaSplata = txtKwotaSplata + ",00"; }
                     if (txtKwota.IndexOf(",") == -1) { txtKwota = txtKwota + ",00"; }
-                    if (txtData.IndexOf(".201") > -1 || txtData.IndexOf("-201") > -1)
+                    if (txtData.IndexOf(".20") == 5 || txtData.IndexOf("-20") == 5)
                     {
                         txtData = txtData.Substring(6, 4) + '-'
                                   + txtData.Substring(3, 2) + '-'
@@ -1058,16 +1058,16 @@ namespace WB
                               + words2[1].Substring(0, 2);
                     txtKwotaSplata = "0,00";
                     txtKwota = "0,00";
-                    // Here a minus sign gives flag C and fills the second amount field, the
-                    // reverse of the CSV readers.
+                    // As in the CSV readers, a minus sign gives flag D and fills the second
+                    // amount field.
                     if (words2[3].IndexOf('-') > -1)
                     {
                         txtKwotaSplata = words2[3];
-                        txtWaluta = "C";
+                        txtWaluta = "D";
                     }
                     else
                     {
-                        txtWaluta = "D";
+                        txtWaluta = "C";
                         txtKwota = words2[3];
                     }
                     txtLine = words2[4];
@@ -1260,7 +1260,7 @@ namespace WB
                     {
                         txtWaluta = "C";
                     }
-                    if (txtData.IndexOf(".201") > -1 || txtData.IndexOf("-201") > -1)
+                    if (txtData.IndexOf(".20") == 5 || txtData.IndexOf("-20") == 5)
                     {
                         txtData = txtData.Substring(6, 4) + '-'
                                   + txtData.Substring(3, 2) + '-'

@@ -505,7 +505,7 @@ void czytajKantor()
 
                         }
 
-                        if (data.IndexOf(".201") > -1 || data.IndexOf("-201") > -1)
+                        if (data.IndexOf(".20") == 5 || data.IndexOf("-20") == 5)
                         {
                             data = data.Substring(6, 4) + "-" + data.Substring(3, 2) + "-" + data.Substring(0, 2);
                         }
