@@ -98,7 +98,8 @@ namespace WB
                 try
                 {
                     string text = this.dataGridViewWB[Kol_ID, i].Value.ToString().Trim();
-                    if (text.Length != 0)
+                    long kodLiczba;
+                    if (text.Length != 0 && long.TryParse(text, out kodLiczba))
                     {
                         if (!JestJuzKod(text))
                         {
@@ -133,7 +134,7 @@ namespace WB
             {
                 waluta = "PLN";
             }
-            selectString = selectString.Replace("{waluta}", waluta);
+            selectString = selectString.Replace("{waluta}", waluta.Replace("'", "''"));
             if (waluta != "PLN")
             {
                 selectString = selectString.Replace("KWOTA", "KWOTA_W");
@@ -331,7 +332,7 @@ namespace WB
                 cnn = new SqlConnection(@"Server=dbserver.example\sql2014;DataBase=FirmaDemo;Integrated Security=SSPI");
                 cnn.Open();
                 SqlCommand cmd = new SqlCommand(nDataSeriesData, cnn);
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = CommandType.Text;
                 reader = cmd.ExecuteReader();
             }
             finally
