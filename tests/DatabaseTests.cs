@@ -125,6 +125,10 @@ public class DatabaseTests : IDisposable
         Assert.Equal(new[] { "2" }, Kolumna(firmy, 0));
         Okno.Odpowiadaj(() => Okno.Pole<TextBox>(f, "textBoxWBKontrSzukaj").Text = "");
         Assert.Equal(2, firmy.Rows.Count);
+        // "Szukaj" goes on from the row it found: "a" is in both names, the second is next.
+        Okno.Pole<TextBox>(f, "textBoxFirmaNazwa").Text = "a";
+        Okno.Kliknij(f, "buttonFirmaSzukaj");
+        Assert.Equal(1, firmy.CurrentCell.RowIndex);
 
         Okno.Pole<CheckBox>(f, "checkBoxBLNieOgraniczajFirmy").Checked = false;
         KliknijWiersz(f, "dataGridViewWBFKFirmy", 0);

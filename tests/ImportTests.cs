@@ -47,14 +47,17 @@ public class ImportTests
         return string.Join(";", Enumerable.Range(0, wb.Rows.Count).Select(r => Wiersz(wb, r)[5]));
     }
 
-    // format|file|row|date|in|out|counterparty|account|description
+    // format|file|row|date|in|out|counterparty|account|description[|side]; with a side, the row is
+    // checked again after "Filtruj" has rebuilt the grid from the records read
     [Theory]
     [InlineData("1|mt940.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("2|mbank.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("3|city.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("3|city.sta|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("5|videotel.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("6|multibank.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("7|mbank1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("7|mbank1.csv|1|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji|C")]
     [InlineData("9|multibank.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("11|qif.qif|0|2024-03-01|0,00|-150,00|Kowalski|11222233334444555566667777|Zaplata faktury 11 2222 3333 4444 5555 6666 7777 Kowalski  Polna")]
     [InlineData("12|bre.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -80,7 +83,7 @@ public class ImportTests
     [InlineData("36|pkobp2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("37|mbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("38|ing2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
-    [InlineData("39|wbklista.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji")]
+    [InlineData("39|wbklista.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji|C")]
     [InlineData("40|ca2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("41|waluta.xls|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("42|pkobp3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -89,14 +92,14 @@ public class ImportTests
     [InlineData("46|skierniewice.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
     [InlineData("47|vwlista.csv|1|2024-03-05|320,50||Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("48|tekstowy.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
-    [InlineData("49|city.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("49|city.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1|D")]
     [InlineData("50|city.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("51|pkobp4.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("52|ca3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("53|pkobp1.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("54|namyslow.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
-    [InlineData("55|pkobp.xls|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
-    [InlineData("56|mbank.dat|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("55|pkobp.xls|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec|D")]
+    [InlineData("56|mbank.dat|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1|D")]
     [InlineData("57|mbank3.csv|0|2024-03-01|0,00|-150,00|Kowalski Jan|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("58|piaseczno.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski Radom|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("59|pkobp6.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -140,6 +143,12 @@ public class ImportTests
         DataGridView wb = Siatka(f);
         string[] w = Wiersz(wb, int.Parse(p[2]));
         Assert.Equal(new[] { p[3], p[4], p[5], p[6], p[7], p[8] }, w);
+        if (p.Length > 9)
+        {
+            Okno.Kliknij(f, "buttonFiltrCzytajR");
+            Assert.Equal(w, Wiersz(wb, int.Parse(p[2])));
+            Assert.Equal(p[9], wb[6, int.Parse(p[2])].Value);
+        }
         f.Close();
     }
 

@@ -45,8 +45,9 @@ wal = [['Lp', 'Data', 'b', 'Kwota', 'd', 'Waluta', 'Rachunek', 'Nazwa', 'g', 'h'
 wal += [[1, '2024-03-01', '', -150.0, '', 'EUR', '', '', '', '', '', '', 'Tytuł: Zaplata FV 1']]
 wal += [[2, '2024-03-05', '', 320.5, '', 'EUR', '99 8888 7777 6666 5555 4444 3333', 'Anna Nowak', '', '', '', '', 'Tytuł: Zwrot kaucji']]
 xls('waluta.xls', [('Arkusz1', [['Zestawienie']]), ('Arkusz2', wal)])
-# 55 Excel PKO BP: first sheet; column 0 skipped.
+# 55 Excel PKO BP: first sheet; column 0 skipped; the short row before the first is dropped.
 pko = [['Lp', 'Data', 'Typ', 'Kwota', 'Waluta', 'e', 'Rachunek nadawcy', 'Nadawca', 'h', 'Rachunek odbiorcy', 'Odbiorca', 'k', 'Tytul', 'm']]
+pko += [[3]]
 pko += [[1, '2024-03-01', 'Przelew', -150.0, 'PLN', '', '', '', '', 'PL11 2222 3333 4444 5555 6666 7777', 'Jan Kowalski', '', 'Tytuł: Zaplata FV 1', 'marzec']]
 pko += [[2, '2024-03-05', 'Przelew', 320.5, 'PLN', '', '99 8888 7777 6666 5555 4444 3333', 'Anna Nowak', '', '', '', '', 'Tytuł: Zwrot kaucji', 'marzec']]
 xls('pkobp.xls', [('Operacje', pko)])
