@@ -16,8 +16,7 @@ namespace WB
         #endregion
         private string IBAN(string IB)
         { // Wyliczenie IBAN..
-            double Liczba = GetDouble(IB, 0);
-            double IBAN = Liczba - Math.Floor((Liczba / 97));
+            int IBAN = ModString(IB, 97);
             string IBAN1 = IBAN.ToString();
             if (IBAN1.Length == 1)
             {
@@ -191,8 +190,7 @@ namespace WB
                                             // follow it, up to the next line starting with ":".
                                             // The result is one string holding the whole statement
                                             // line.
-                                            li++;
-                                            int ileVAT = 0;
+                                            int ileVAT = 1;
                                             while (true)
                                             {
                                                 string straw61 = listPlik[li + ileVAT++].TrimStart();
@@ -273,8 +271,7 @@ namespace WB
                                                 // The :86: text and its continuation lines are
                                                 // joined into strozlic86. The loop stops at the next
                                                 // tag or one line before the end of listPlik.
-                                                li++;
-                                                int il1 = 0;
+                                                int il1 = 1;
                                                 string strozlic86 = rwiersz;
                                                 for (; ; )
                                                 {
@@ -434,21 +431,21 @@ namespace WB
 
                                                             opisoperacji = opisoperacji.Replace("ZAPLATA ZA DOKUMENT(Y):", "");
                                                         }
-                                                        if (opisoperacji.Substring(0, 3) == "IDP")
+                                                        if (opisoperacji.StartsWith("IDP", StringComparison.Ordinal))
                                                         {
                                                             ix = opisoperacji.IndexOf(" ");
                                                             opisoperacji = opisoperacji.Remove(0, ix);
                                                         }
-                                                        if (opisoperacji.Substring(0, 4) == "REF.")
+                                                        if (opisoperacji.StartsWith("REF.", StringComparison.Ordinal))
                                                         {
                                                             ix = opisoperacji.IndexOf(" ");
                                                             opisoperacji = opisoperacji.Remove(0, ix);
                                                         }
-                                                        if (opisoperacji.Substring(0, 4) == "INV.")
+                                                        if (opisoperacji.StartsWith("INV.", StringComparison.Ordinal))
                                                         {
                                                             opisoperacji = "Prowizja";
                                                         }
-                                                        if (opisoperacji.Substring(0, 4) == "KODP")
+                                                        if (opisoperacji.StartsWith("KODP", StringComparison.Ordinal))
                                                         {
                                                             ix = opisoperacji.IndexOf("KODK");
                                                             opisoperacji = opisoperacji.Remove(0, ix + 4);
@@ -597,22 +594,22 @@ namespace WB
                                 opiscechy = ipodatku + " /" + iVAT + "/" + words[4].Replace("\"", "");
                             }
                         }
-                        // An amount with a minus sign is marked "C" and goes into the second
-                        // amount column. Otherwise it is "D" and stays in the first. Dots, taken
+                        // An amount with a minus sign is marked "D" and goes into the second
+                        // amount column. Otherwise it is "C" and stays in the first. Dots, taken
                         // as thousands separators, and spaces are removed.
                         i_pos_iban = words[2].ToUpper().IndexOf("-");
                         if (i_pos_iban != -1)
                         {
-                            CD = "C";
+                            CD = "D";
                         }
                         else
                         {
-                            CD = "D";
+                            CD = "C";
                         }
                         kwotaplus = "0,00";
                         kwota = words[2].Replace(".", "");
                         kwota = kwota.Replace(" ", "");
-                        if (CD == "C")
+                        if (CD == "D")
                         {
                             kwotaplus = kwota;
                             kwota = "0,00";
@@ -749,22 +746,22 @@ namespace WB
                         {
                         }
                         // The amount loses dots and quotes before the sign check. A minus means
-                        // "C", as in the first layout.
+                        // "D", as in the first layout.
                         words[2] = words[2].Replace(".", "").Replace("\"", "");
                         i_pos_iban = words[2].ToUpper().IndexOf("-");
                         if (i_pos_iban != -1)
                         {
-                            CD = "C";
+                            CD = "D";
                         }
                         else
                         {
-                            CD = "D";
+                            CD = "C";
                         }
                         kwotaplus = "0,00";
                         kwota = words[2].Replace(".", "");
                         kwota = kwota.Replace(" ", "");
                         kwota = kwota.Replace("\"", "");
-                        if (CD == "C")
+                        if (CD == "D")
                         {
                             kwotaplus = kwota;
                             kwota = "0,00";

@@ -106,7 +106,10 @@ namespace WB
                             // Text under 15 characters, including the separators, counts as an
                             // empty row and is not added.
                             if (Linia.Length < 15)
+                            {
+                                Linia = String.Empty;
                                 continue;
+                            }
                             listExcel.Add(Linia);
                             Linia = String.Empty;
                             ax++;
@@ -153,18 +156,18 @@ namespace WB
 
                         Kwota = DoubleToString(OldBalance, 2, @".");
                         Kwota2 = Kwota;
-                        // A positive amount fills only the first amount field and is marked D. A
-                        // negative or zero amount fills only the second field and is marked C; for
+                        // A positive amount fills only the first amount field and is marked C. A
+                        // negative or zero amount fills only the second field and is marked D; for
                         // zero, both fields end up "0,00".
                         if (OldBalance > 0)
                         {
                             Kwota2 = "0,00";
-                            opcjaUznanie = "D";
+                            opcjaUznanie = "C";
                         }
                         else
                         {
                             Kwota = "0,00";
-                            opcjaUznanie = "C";
+                            opcjaUznanie = "D";
                         }
                         // Fee and commission rows have no counterparty. Account and name stay
                         // empty because they are cleared after every row.
@@ -328,7 +331,10 @@ namespace WB
                             // Rows whose joined text is under 15 characters are treated as empty
                             // and skipped.
                             if (Linia.Length < 15)
+                            {
+                                Linia = String.Empty;
                                 continue;
+                            }
                             listExcel.Add(Linia);
                             Linia = String.Empty;
                             ax++;
@@ -382,18 +388,18 @@ namespace WB
 
                         // Here the amount is in pole[1], with the comma as separator. The same
                         // sign rule applies as for PKO BP: positive goes to the first amount field
-                        // as D, zero or negative goes to the second as C.
+                        // as C, zero or negative goes to the second as D.
                         Kwota = DoubleToString(OldBalance, 2, @",");
                         Kwota2 = Kwota;
                         if (OldBalance > 0)
                         {
                             Kwota2 = "0,00";
-                            opcjaUznanie = "D";
+                            opcjaUznanie = "C";
                         }
                         else
                         {
                             Kwota = "0,00";
-                            opcjaUznanie = "C";
+                            opcjaUznanie = "D";
                         }
                         // pole[2] is what fills the 12th output field. The value taken from
                         // pole[3] earlier is overwritten.
@@ -538,7 +544,10 @@ namespace WB
                             // Rows whose joined text is under 15 characters are treated as empty
                             // and skipped.
                             if (Linia.Length < 15)
+                            {
+                                Linia = String.Empty;
                                 continue;
+                            }
                             listExcel.Add(Linia);
                             Linia = String.Empty;
                             ax++;
@@ -600,12 +609,12 @@ namespace WB
                                 if (OldBalance > 0)
                                 {
                                     Kwota2 = "0,00";
-                                    opcjaUznanie = "D";
+                                    opcjaUznanie = "C";
                                 }
                                 else
                                 {
                                     Kwota = "0,00";
-                                    opcjaUznanie = "C";
+                                    opcjaUznanie = "D";
                                 }
                                 TypWiersza = "PLN";
                                 // A pole[5] shorter than 26 characters is taken as having no
@@ -986,11 +995,8 @@ namespace WB
                                 Target = myarray3[3].Substring(0, 2) + " " + myarray3[3].Remove(0, 2).TrimEnd();
                                 Kwota3 = myarray3[1];
                                 Kwota4 = myarray3[0].TrimEnd();
-                                // Once a row marked "ZAL" in column 6 is seen, every later row is
-                                // also treated as a receiver advance, because the flag is never
-                                // reset.
-                                if (myarray3[6].IndexOf("ZAL") > -1)
-                                    ZaliczkaOdbiorcy = true;
+                                // A row marked "ZAL" in column 6 is treated as a receiver advance.
+                                ZaliczkaOdbiorcy = myarray3[6].IndexOf("ZAL") > -1;
                                 // An advance row takes its amount from column 7 and keeps column 8
                                 // for the paired debit line. Other rows take column 9, and the
                                 // paired value is "0,00".
