@@ -1,6 +1,6 @@
 // Stand-in for the ExcelLibrary package, which no registry serves: only the members the program
-// calls (src/FormWB.4.cs readExcel, readXls, ConvertToDataTable), reading the workbook through
-// ExcelDataReader.
+// calls (src/FormWB.CzytajExcel.cs readExcel, readXls, ConvertToDataTable), reading the workbook
+// through ExcelDataReader.
 using System.Collections.Generic;
 using System.IO;
 using ExcelDataReader;
