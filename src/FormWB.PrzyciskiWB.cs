@@ -67,7 +67,7 @@ namespace WB
                // SelectedIndex; for "68 Faktoring" the text is cut to "68" and parsed. Texts of
                // three characters or fewer are parsed whole, and an unparsable text gives 0, for
                // which no reader runs.
-               rodzaj = (int)GetDouble(tym, (double)1.0);
+               rodzaj = (int)GetDouble(tym, 1.0);
                if (rodzaj == 68) // Faktoring Excel
                    openFileDialog1.Filter = "Pliki  (0071-*.xlsx)|*.xlsx*|wszystko (*.*)|*.*";
                if (rodzaj == 97)
