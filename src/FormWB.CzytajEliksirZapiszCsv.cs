@@ -726,7 +726,7 @@ namespace WB
 
         /////////  
         //////////
-        public void CVS_ZAPISZ(string iFilename, DataGridView dv, bool Puste, int rach) {
+        public void CSV_ZAPISZ(string iFilename, DataGridView dv, bool Puste, int rach) {
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.RestoreDirectory = true;
@@ -799,7 +799,7 @@ namespace WB
         /// No header line ends here. The first data row is appended to the header text, and each
         /// later row begins with a newline written before column 0.
         /// </summary>
-        private void CVS_ZAPISZ1(string iFilename, DataGridView dv, bool Puste)
+        private void CSV_ZAPISZ1(string iFilename, DataGridView dv, bool Puste)
         {
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -874,7 +874,7 @@ namespace WB
         /// outgoing template and take the amount from column 2. All other rows use the incoming
         /// template and column 1.
         /// </summary>
-        private void CVS_ZAPISZ_PKO_BP(string iFilename, DataGridView dv, bool Puste)
+        private void CSV_ZAPISZ_PKO_BP(string iFilename, DataGridView dv, bool Puste)
         {
             string headerPko = @"""Data operacji"",""Data waluty"",""Typ transakcji"",""Kwota"",""Waluta"",""Saldo po transakcji"",""Opis transakcji"","""","""","""","""",""""";
             string rrr = @"""{data}"",""{data}"",""Przelew na rachunek"",""+{kwota}"",""PLN"",""+11.01"",""Rachunek nadawcy: {rachunek}"",""Nazwa nadawcy: {nazwa}"",""Adres nadawcy: UL. Nowa"",""{opis}"","""",""""";

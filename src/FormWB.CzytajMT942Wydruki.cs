@@ -484,7 +484,7 @@ namespace WB
         /// Writes the grid as an MT942-style text file; each row becomes a :61: line and a block of
         /// :86: subfields, and rows that throw are skipped.
         /// </summary>
-        private void CVS_MT942(string iFilename, DataGridView dv,Boolean Puste)
+        private void CSV_MT942(string iFilename, DataGridView dv,Boolean Puste)
         {
             // Both separators are forced to "<", replacing the user's choice for later parsing as
             // well.

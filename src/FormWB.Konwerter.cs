@@ -14,7 +14,7 @@ namespace WB
     public partial class FormWB
     {
         // The account column written as text by "Czytaj CSV" and Salda rozrachunków, as the other
-        // CVS_ZAPISZ callers pass it.
+        // CSV_ZAPISZ callers pass it.
         int KolRach = 2;
         DataGridViewPrinter MyDataGridViewPrinter;
 
@@ -23,7 +23,7 @@ namespace WB
         /// line, then per row date, signed amount (decimal comma), currency, contractor account,
         /// contractor, address and description.
         /// </summary>
-        private void CVS_OPTIMA(string nazwa, DataGridView dgv, bool naglowek)
+        private void CSV_OPTIMA(string nazwa, DataGridView dgv, bool naglowek)
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
@@ -58,7 +58,7 @@ namespace WB
         /// header line, then per row date, inflow, outflow (both positive, decimal comma),
         /// contractor account, contractor, description.
         /// </summary>
-        private void CVS_Fakir(string nazwa, DataGridView dgv, bool naglowek)
+        private void CSV_Fakir(string nazwa, DataGridView dgv, bool naglowek)
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);

@@ -755,7 +755,7 @@ namespace WB
             string comment = "Zestawienie rzrachunków dla firmy  " + this.lbAktywnaFirma.Text;
             // The export passes KolRach, which is a member field here and not the local used in
             // buttonFKZaznaczRachunki_Click.
-            CVS_ZAPISZ(comment, this.dataGridViewWBRozrachunek, true, KolRach);
+            CSV_ZAPISZ(comment, this.dataGridViewWBRozrachunek, true, KolRach);
 
             Cursor.Current = Cursors.Default;
         }
@@ -798,7 +798,7 @@ namespace WB
                 return;
             }
             string comment = "Zestawienie WB ";
-            CVS_ZAPISZ(comment, dataGridViewWB, true, KolRach);
+            CSV_ZAPISZ(comment, dataGridViewWB, true, KolRach);
             Cursor.Current = Cursors.Default;
         }
 

@@ -60,7 +60,7 @@ namespace WB
         private void buttonWBKartyZapisz_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            string PlikCVS = "";
+            string PlikCSV = "";
 
             if (dataGridViewKarty.Rows.Count < 1)
             {
@@ -68,8 +68,8 @@ namespace WB
                 return;
             }
 
-            PlikCVS = "Zestawienie kart rozliczeniowych ";
-            CVS_ZAPISZ(PlikCVS, dataGridViewKarty, true, 2);
+            PlikCSV = "Zestawienie kart rozliczeniowych ";
+            CSV_ZAPISZ(PlikCSV, dataGridViewKarty, true, 2);
 
             Cursor.Current = Cursors.Default;
         }

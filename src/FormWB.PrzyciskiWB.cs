@@ -484,7 +484,7 @@ namespace WB
                 return;
             }
             string nazwa = "Zestawienie WB ";
-            CVS_ZAPISZ(nazwa, dataGridViewWB, true, 2);
+            CSV_ZAPISZ(nazwa, dataGridViewWB, true, 2);
             Cursor.Current = Cursors.Default;
         }
         private void aktywacjaToolStripMenuItem_Click(object sender, EventArgs e)
@@ -771,17 +771,17 @@ namespace WB
             if (Globals.FormatKonwersja == 0)
             {
                 nazwa = "Zestawienie OPTIMA ";
-                CVS_OPTIMA(nazwa, dataGridViewWB, true);
+                CSV_OPTIMA(nazwa, dataGridViewWB, true);
             }
             if (Globals.FormatKonwersja == 2)
             {
                 nazwa = "Zestawienie MT942 ";
-                CVS_MT942(nazwa, dataGridViewWB, true);
+                CSV_MT942(nazwa, dataGridViewWB, true);
             }
             if (Globals.FormatKonwersja == 3)
             {
                 nazwa = "Operacje bankowe  ";
-                CVS_Fakir(nazwa, dataGridViewWB, true);
+                CSV_Fakir(nazwa, dataGridViewWB, true);
             }
             if (Globals.FormatKonwersja == 4 || Globals.FormatKonwersja == 6 || Globals.FormatKonwersja == 7
                 || Globals.FormatKonwersja == 9    // Erste Bank
@@ -824,7 +824,7 @@ namespace WB
             {
                 //10.11.2021
                 nazwa = " PKO BP csv operacje m-c " + dataGridViewWB[0, 0].Value.ToString().Substring(0, 7) + "_" + textBoxRachunekFirmy.Text;
-                CVS_ZAPISZ_PKO_BP(nazwa, dataGridViewWB, true);
+                CSV_ZAPISZ_PKO_BP(nazwa, dataGridViewWB, true);
             }
         }
         private void dataGridViewWB_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

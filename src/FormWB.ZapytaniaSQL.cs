@@ -435,7 +435,7 @@ namespace WB
             }
             if (!checkBoxBLZapiszBledy.Checked || !dgv.Columns.Contains("BialaLista"))
             {
-                CVS_ZAPISZ(nazwa, dgv, true, KolRachunek);
+                CSV_ZAPISZ(nazwa, dgv, true, KolRachunek);
                 return;
             }
             using (DataGridView bledy = new DataGridView())
@@ -449,7 +449,7 @@ namespace WB
                     for (int j = 0; j < wartosci.Length; j++) wartosci[j] = Convert.ToString(r.Cells[j].Value);
                     bledy.Rows.Add(wartosci);
                 }
-                CVS_ZAPISZ(nazwa, bledy, true, KolRachunek);
+                CSV_ZAPISZ(nazwa, bledy, true, KolRachunek);
             }
         }
 
