@@ -131,9 +131,9 @@ namespace WB
                         waluta = "";
                         eof = false;
                     }
-                    // XXX keeps the index of the line being read, so the error message in the
+                    // NumerLinii keeps the index of the line being read, so the error message in the
                     // catch can report where the conversion stopped.
-                    XXX = li;
+                    NumerLinii = li;
                     // Lines are left-trimmed so an indented tag still starts with ":". Lines that
                     // don't start with ":" are continuation lines and are skipped here, because
                     // each tag gathers its own.
@@ -483,7 +483,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja MT940 City Handlowynie powiodła się linia ." + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja MT940 City Handlowynie powiodła się linia ." + NumerLinii.ToString(), "Błąd");
             }
         } // Konwersja gotowego MT940 citi Handlowy do txt na silnik WB.NET
 

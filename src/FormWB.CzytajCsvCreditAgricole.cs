@@ -40,9 +40,9 @@ namespace WB
 
                 for (Int32 zz = 0; zz < listPlik.Count; zz++)
                 {
-                    // XXX holds the index of the line being parsed, so the error message can show
+                    // NumerLinii holds the index of the line being parsed, so the error message can show
                     // which line failed.
-                    XXX = zz;
+                    NumerLinii = zz;
                     String poj;
                     poj = listPlik[zz];
                     // Turns each ,"" pair into a field break before the plain quotes are dropped.
@@ -339,8 +339,8 @@ namespace WB
             {
                 // This assignment changes nothing. The message reports the index of the line that
                 // failed.
-                XXX = XXX;
-                MessageBox.Show("Błąd.Konwersja CreditAgricol nie powiodła się. " + XXX.ToString(), "Błąd");
+                NumerLinii = NumerLinii;
+                MessageBox.Show("Błąd.Konwersja CreditAgricol nie powiodła się. " + NumerLinii.ToString(), "Błąd");
 
             }
             Cursor.Current = Cursors.Default;
@@ -376,7 +376,7 @@ namespace WB
             {
                 try
                 {
-                   XXX = zzy;
+                   NumerLinii = zzy;
                     String poj, poj1;
                     poj = listPlik[zzy];
                     // Skips lines shorter than 20 characters, lines not starting with a quote, and
@@ -699,8 +699,8 @@ namespace WB
                 }
                 catch
                 {
-                    XXX = XXX;
-                    MessageBox.Show("Błąd.Konwersja CreditAgricol nie powiodła się. " + XXX.ToString(), "Błąd");
+                    NumerLinii = NumerLinii;
+                    MessageBox.Show("Błąd.Konwersja CreditAgricol nie powiodła się. " + NumerLinii.ToString(), "Błąd");
 
                 }
         }
@@ -733,7 +733,7 @@ namespace WB
 
                 for (int zzz = 0; zzz < listPlik.Count; zzz++)
                 {
-                    XXX = zzz;
+                    NumerLinii = zzz;
                     String[] pole;
                     // No header is skipped and there are no length checks, so a header or short
                     // line throws and ends the conversion.
@@ -808,8 +808,8 @@ namespace WB
             }
             catch
             {
-                XXX = XXX;
-                MessageBox.Show("Błąd.Konwersja CreditAgricol wersja 2 nie powiodła się. " + XXX.ToString(), "Błąd");
+                NumerLinii = NumerLinii;
+                MessageBox.Show("Błąd.Konwersja CreditAgricol wersja 2 nie powiodła się. " + NumerLinii.ToString(), "Błąd");
 
             }
             Cursor.Current = Cursors.Default;

@@ -98,7 +98,7 @@ namespace WB {
             } catch {
                 // Any exception, such as a missing column or a short date, stops processing of the
                 // remaining rows. Rows added before it stay in listWB.
-                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + WB.FormWB.XXX.ToString(), "Błąd" );
+                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + WB.FormWB.NumerLinii.ToString(), "Błąd" );
             }
         } // czytajSantanderCSV
 
@@ -174,9 +174,9 @@ namespace WB {
                 string data = "", win = "", kwota1 = "", kwota2 = "", opis = "", opis61 = "", rachKlient = "", nazwa = "", tytul = "", waluta = "", subol = "", wyciag = "";
                 for (int i = 0; i < this.listPlik.Count; i++)
                 {
-                    // XXX holds the current line index so the error message can show where
+                    // NumerLinii holds the current line index so the error message can show where
                     // conversion stopped.
-                    XXX = i;
+                    NumerLinii = i;
                     string el = listPlik[i];
                     // Lines starting with the separator are continuations of a :86: field. They
                     // are skipped here because the :86: branch already joined them.
@@ -465,7 +465,7 @@ namespace WB {
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja MT940 nie powiodła się linia. Operacja " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja MT940 nie powiodła się linia. Operacja " + NumerLinii.ToString(), "Błąd");
             }
         } //czytajMT940
         /// <summary>

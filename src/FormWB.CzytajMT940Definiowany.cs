@@ -96,7 +96,7 @@ namespace WB
                                         pominLinia = t + 1;
                                     }
 
-                    XXX = t;
+                    NumerLinii = t;
                     int ipos;
                     // Double quotes are stripped in the list itself, so look-ahead reads of this
                     // line also see the cleaned text.

@@ -23,7 +23,7 @@ namespace WB
         public static string ParametrySeparator86;
 
 
-        public static int XXX = 0;
+        public static int NumerLinii = 0;
 
 
         public void czytajMT940walutaING()
@@ -67,7 +67,7 @@ namespace WB
 
                 for (int i0 = 0; i0 < listPlik.Count(); i0++)
                 {
-                    XXX = i0;
+                    NumerLinii = i0;
                     int i1;
                     int i2;
                     string line;
@@ -474,8 +474,8 @@ namespace WB
             } catch
             {
                 // The catch shows the index of the list line being processed when parsing failed.
-                XXX = XXX;
-                MessageBox.Show("Błąd.Konwersja MT940 nie powiodła się linia. Operacja " + XXX.ToString(), "Błąd");
+                NumerLinii = NumerLinii;
+                MessageBox.Show("Błąd.Konwersja MT940 nie powiodła się linia. Operacja " + NumerLinii.ToString(), "Błąd");
             }
 
         }
@@ -681,7 +681,7 @@ namespace WB
 
                 for (int i = 0; i < listPlik.Count(); i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     int i1;
                     int i2;
 
@@ -922,7 +922,7 @@ namespace WB
             }
             catch
             {
-                XXX = XXX;
+                NumerLinii = NumerLinii;
                 MessageBox.Show("Błąd.Konwersja MT94 nie powiodła się.", "Błąd");
             }
 

@@ -24,7 +24,7 @@ namespace WB
                 if (listPlik.Count == 0) return;
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string[] t = UsunSrednik(listPlik[i]).Replace("\"", "").Split(';');
                     string wplyw = t[5].Replace(" ", "");
                     string wyplyw = t[6].Replace(" ", "");
@@ -42,7 +42,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja CDN Optima PeKaO nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja CDN Optima PeKaO nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -60,7 +60,7 @@ namespace WB
                 String DataOper, wplywy, wyplata, tytulem, rachunek_platnika, OdbiorcaPlatnik, DataWaluty;
                 for (Int32 zz = 0; zz < listPlik.Count; zz++)
                 {
-                    XXX = zz;
+                    NumerLinii = zz;
                     String[] pole = UsunSrednik(listPlik[zz]).Replace("\"", "").Split(';');
                     DataOper = pole[0].Trim();
                     wplywy = pole[3].Replace(" ", "").Replace(".", ",");
@@ -81,7 +81,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja Raiffeisen nie powiodła się. " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Raiffeisen nie powiodła się. " + NumerLinii.ToString(), "Błąd");
             }
             Cursor.Current = Cursors.Default;
         }
@@ -99,7 +99,7 @@ namespace WB
                 if (listPlik.Count == 0) return;
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string[] t = listPlik[i].Replace("\"", "").Split(';');
                     if (t[0].Length != 10 || !char.IsDigit(t[0][0])) continue;
                     string data = t[0].Substring(6, 4) + "-" + t[0].Substring(3, 2) + "-" + t[0].Substring(0, 2);
@@ -118,7 +118,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja PBK nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja PBK nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -133,7 +133,7 @@ namespace WB
                 if (listPlik.Count == 0) { return; }
                 for (int IL = 0; IL < listPlik.Count; IL++)
                 {
-                    XXX = IL;
+                    NumerLinii = IL;
                     string[] words = UsunSrednik(listPlik[IL]).Replace("\"", "").Split(';');
                     string txtKwota = words[5].Replace(" ", "").Replace(".", ",");
                     string txtKwotaSplata = "0,00";
@@ -166,7 +166,7 @@ namespace WB
                 if (listPlik.Count == 0) { return; }
                 for (int IL = 0; IL < listPlik.Count; IL++)
                 {
-                    XXX = IL;
+                    NumerLinii = IL;
                     string[] words = ZmienPrzecinek(listPlik[IL] + " ").Split(';');
                     for (int w = 0; w < words.Length; w++) { words[w] = words[w].Trim(); }
                     string txtKwota = words[6].Replace(" ", "").Replace(".", ",");
@@ -202,7 +202,7 @@ namespace WB
                 if (listPlik.Count == 0) { return; }
                 for (int IL = 0; IL < listPlik.Count; IL++)
                 {
-                    XXX = IL;
+                    NumerLinii = IL;
                     string[] words = UsunSrednik(listPlik[IL]).Replace("\"", "").Split(';');
                     string txtKwotaSplata = words[4].Replace(" ", "").Replace(".", ",");
                     string txtKwota = words[5].Replace(" ", "").Replace(".", ",");
@@ -237,7 +237,7 @@ namespace WB
                 String DataOper, wplywy, wyplata, id_klienta, OdbiorcaPlatnik;
                 for (int pl = 0; pl < listPlik.Count; pl++)
                 {
-                    XXX = pl;
+                    NumerLinii = pl;
                     String[] TablicaKolumn = UsunSrednik(listPlik[pl]).Replace("\"", "").Split(';');
                     DataOper = TablicaKolumn[1].Substring(0, 10);
                     wplywy = TablicaKolumn[7].Replace(" ", "").Replace(".", ",");
@@ -271,7 +271,7 @@ namespace WB
                 if (listPlik.Count == 0) return;
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string[] t = UsunSrednik(listPlik[i]).Replace("\"", "").Split(';');
                     string kwota = t[6].Replace(" ", "").Replace(".", ",");
                     string wplyw = kwota;
@@ -288,7 +288,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja Płatności OPTIMA nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Płatności OPTIMA nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -309,7 +309,7 @@ namespace WB
                 string DataRozliczenia = "";
                 for (int x = 0; x < listPlik.Count; x++)
                 {
-                    XXX = x;
+                    NumerLinii = x;
                     string Linia = listPlik[x];
                     // A comma-separated save is turned into ';' fields, as FaktoringExcel does.
                     if (IleZnakow(Linia, ',') > IleZnakow(Linia, ';'))
@@ -341,7 +341,7 @@ namespace WB
             }
             catch (Exception Ex)
             {
-                MessageBox.Show("Błąd.Konwersja Faktoring csv nie powiodła się. Linia " + XXX.ToString() + " " + Ex.Message, "Błąd");
+                MessageBox.Show("Błąd.Konwersja Faktoring csv nie powiodła się. Linia " + NumerLinii.ToString() + " " + Ex.Message, "Błąd");
             }
         }
 
@@ -540,7 +540,7 @@ namespace WB
                 if (listPlik.Count == 0) return;
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string[] t = UsunSrednik(listPlik[i]).Replace("\"", "").Split(';');
                     if (t[0].Length < 10 || !char.IsDigit(t[0][0])) continue;
                     string data = t[0].Substring(0, 10);
@@ -553,7 +553,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja PayU eBay nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja PayU eBay nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -569,7 +569,7 @@ namespace WB
                 if (listPlik.Count == 0) return;
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string[] t = UsunSrednik(listPlik[i]).Replace("\"", "").Split(';');
                     if (t[0].Length < 10 || !char.IsDigit(t[0][0])) continue;
                     string wplyw = t[5].Replace(" ", "").Replace(".", ",");
@@ -588,7 +588,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja PayU nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja PayU nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -605,7 +605,7 @@ namespace WB
                 if (listPlik.Count == 0) return;
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string[] t = ZmienPrzecinek(listPlik[i] + " ").Split(';');
                     for (int w = 0; w < t.Length; w++) t[w] = t[w].Trim();
                     if (t[3].ToUpper() != "COMPLETED") continue;
@@ -623,7 +623,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja PayU transakcje nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja PayU transakcje nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -679,7 +679,7 @@ namespace WB
                         textBoxRachunekFirmy.Text = TylkoCyfry(linie[i]);
                 for (int n = 0; n + 1 < poczatki.Count; n++)
                 {
-                    XXX = n;
+                    NumerLinii = n;
                     string[] t = linie.GetRange(poczatki[n], poczatki[n + 1] - poczatki[n]).ToArray();
                     string kwotaMa = t[3].Replace(" ", "").Replace("+", "").Replace(".", ",");
                     string kwotaWn = "0,00";

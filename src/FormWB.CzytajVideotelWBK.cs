@@ -384,7 +384,7 @@ namespace WB
                 string subjectsDescription = "";
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string tmp = listPlik[i];
                     // An empty line throws on Substring and ends the whole conversion through the
                     // outer catch.
@@ -557,7 +557,7 @@ namespace WB
             }
             catch
             {
-                XXX = XXX;
+                NumerLinii = NumerLinii;
                 MessageBox.Show("Błąd.Konwersja Videotel nie powiodła się.", "Błąd");
             }
         }
@@ -857,7 +857,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -984,7 +984,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -1066,7 +1066,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
         public void czytajWBKcsvLista()
@@ -1268,7 +1268,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Bank WBK nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
     }

@@ -42,7 +42,7 @@ namespace WB
                 {
                     // Records the line index before any parsing, so the catch can report which
                     // line failed.
-                    XXX=i;
+                    NumerLinii=i;
                     string Linia = listPlikSalda[i];
                     int Znak;
                     int End;
@@ -149,7 +149,7 @@ namespace WB
             {
                 // Any failure ends the whole listing. Rows added before the failing line stay in
                 // the grid.
-                MessageBox.Show("Błąd.Konwersja MT940 wg sald nie powiodła się linia ." + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja MT940 wg sald nie powiodła się linia ." + NumerLinii.ToString(), "Błąd");
             }
         }
 

@@ -518,9 +518,9 @@ namespace WB
             }
             catch
             {
-                // XXX is not updated in this loop, so the number shown is whatever another reader
+                // NumerLinii is not updated in this loop, so the number shown is whatever another reader
                 // left in it.
-                MessageBox.Show("Błąd.Konwersja Bank Sp. Żnin nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja Bank Sp. Żnin nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
         
@@ -573,9 +573,9 @@ namespace WB
                 {
 
                     int j;
-                    // XXX keeps the current index so the error message of another reader can show
+                    // NumerLinii keeps the current index so the error message of another reader can show
                     // it.
-                    XXX = i;
+                    NumerLinii = i;
                     string Linia1 = listPlik[i];
                     // Empty lines are skipped before Substring(0, 1), which would throw on them.
                     if (Linia1.Length == 0) continue;
@@ -719,9 +719,9 @@ namespace WB
             {
                 MessageBox.Show("Błąd.Konwersja Qif nie powiodła się.", "Błąd");
             }
-            // XXX is moved on by one after each run, including a failed one, so the next error
+            // NumerLinii is moved on by one after each run, including a failed one, so the next error
             // message shows a different number.
-            XXX++;
+            NumerLinii++;
         }
 
         #endregion
@@ -761,7 +761,7 @@ namespace WB
                 {
 
                     int j;
-                    XXX = i;
+                    NumerLinii = i;
                     string Linia5 = listPlik[i];
                     if (Linia5.Length == 0) continue;
                     // Lines containing "BankHeader}" are skipped completely and never trigger a
@@ -1105,9 +1105,9 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja MT940 BGŻ nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja MT940 BGŻ nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
-            XXX++;
+            NumerLinii++;
         }
            
         #endregion
@@ -1140,7 +1140,7 @@ namespace WB
 
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string Linia3 = listPlik[i].Replace("\"", "");
                     // Lines under 20 characters are skipped as non-data.
                     if (Linia3.Length < 20) continue;
@@ -1251,7 +1251,7 @@ namespace WB
             }
             catch
             {
-                MessageBox.Show("Błąd.Konwersja BOŚ nie powiodła się. Linia " + XXX.ToString(), "Błąd");
+                MessageBox.Show("Błąd.Konwersja BOŚ nie powiodła się. Linia " + NumerLinii.ToString(), "Błąd");
             }
         }
 
@@ -1288,7 +1288,7 @@ namespace WB
 
                 for (int i = 0; i < listPlik.Count; i++)
                 {
-                    XXX = i;
+                    NumerLinii = i;
                     string Linia1 = listPlik[i];
                     if (Linia1 == "") continue;  //  dzieki temu sapomija puste linie
                     if (Linia1.Length < 50) continue;
