@@ -307,7 +307,7 @@ namespace WB
             }
             // Rows are sorted by column 4 so equal account numbers sit next to each other and each
             // row only needs comparing with the one before it.
-            dataGridViewWB.Sort(dataGridViewWB.Columns[4], System.ComponentModel.ListSortDirection.Ascending); // sortujê po numerze rachunku
+            dataGridViewWB.Sort(dataGridViewWB.Columns[Kol_RachunekKontrahenta], System.ComponentModel.ListSortDirection.Ascending); // sortujê po numerze rachunku
             string numer1; string numer2;
             // Goes down to index 1 and compares each row with the previous one, so the first row
             // of each duplicate group is never selected and stays.
@@ -410,9 +410,9 @@ namespace WB
                 // Uses the current cell's row; a null CurrentCell or null value throws and is
                 // swallowed by the empty catch.
                 int row = dataGridViewWB.CurrentCell.RowIndex;
-                textBoxWBOpisTekst.Text = dataGridViewWB[5, row].Value.ToString();
+                textBoxWBOpisTekst.Text = dataGridViewWB[Kol_Opis, row].Value.ToString();
                 string NIP = dataGridViewWB[KolNIP, row].Value.ToString();
-                string numer = dataGridViewWB[4,row].Value.ToString(); //10.09.2016
+                string numer = dataGridViewWB[Kol_RachunekKontrahenta,row].Value.ToString(); //10.09.2016
                 if (numer.Length > 2)
                 {
                     // A number starting with a non-digit is taken to start with a two-letter
