@@ -644,8 +644,8 @@ namespace WB
 
                         
                         // This `if` has no braces, so it governs the whole if/else that follows.
-                        // On 10-field lines, reading pole[10] throws into the per-line catch.
-                        if (pole.Length > 9)
+                        // Lines without a field 10 keep the title built so far.
+                        if (pole.Length > 10)
 
                         if (pole[10].ToUpper().IndexOf("TYTUŁ WPŁATY")>-1)
 
@@ -1325,7 +1325,7 @@ namespace WB
 
                         str += listPlik[ii + 1];
                         if (ii + 2 < listPlik.Count && listPlik[ii + 2].Substring(0, 2) != "20") str += listPlik[ii + 2];
-                            if (ii + 3 < listPlik.Count && listPlik[ii + 3].Substring(0, 2) != "20")
+                            if (ii + 3 < listPlik.Count && listPlik[ii + 2].Substring(0, 2) != "20" && listPlik[ii + 3].Substring(0, 2) != "20")
                             {
                                 str += listPlik[ii + 3];
                                 if (ii + 4 < listPlik.Count && listPlik[ii + 4].Substring(0, 2) != "20")
@@ -1339,10 +1339,10 @@ namespace WB
                     String[] TablicaKolumn = str.Split(';');
                        DataOper = TablicaKolumn[1].Replace(".", "-");
                     tytulem += TablicaKolumn[4].Replace("\"", "");
-                    // The title column is "title|name". Without a '|', reading xx[1] throws,
-                    // because Split always returns at least one element.
+                    // The title column is "title|name". Without a '|', the whole column is the
+                    // title.
                     String[] xx = tytulem.Split('|');
-                       if (xx.Length !=0)
+                       if (xx.Length > 1)
                         {
                             tytulem = xx[0];
                             nazwaOdbiorcy = xx[1];
@@ -1398,10 +1398,9 @@ namespace WB
             }
         }
         /// <summary>
-        /// Converts the Verum bank CSV, which is similar to czytajCSVLista. Lines are joined on a
-        /// different test: a following line is appended when it contains no "20" anywhere. All
-        /// three checks run independently, so a gap can let a later line be joined. The first error
-        /// ends the whole file.
+        /// Converts the Verum bank CSV, which is similar to czytajCSVLista. Up to three following
+        /// lines are appended while none of them starts with "20". The first error ends the whole
+        /// file.
         /// </summary>
         private void czytajCSVVerum()
         {
@@ -1430,9 +1429,9 @@ namespace WB
                         if (str.Length < 20) continue;
 
                         if (str.Substring(0, 2) != "20") continue;
-                        if (ii + 1 < listPlik.Count && listPlik[ii + 1].IndexOf("20") == -1) str += listPlik[ii + 1];
-                        if (ii + 2 < listPlik.Count && listPlik[ii + 2].IndexOf("20") == -1) str += listPlik[ii + 2];
-                        if (ii + 3 < listPlik.Count && listPlik[ii + 3].IndexOf("20") == -1) str += listPlik[ii + 3];
+                        if (ii + 1 < listPlik.Count && !listPlik[ii + 1].StartsWith("20")) str += listPlik[ii + 1];
+                        if (ii + 2 < listPlik.Count && !listPlik[ii + 1].StartsWith("20") && !listPlik[ii + 2].StartsWith("20")) str += listPlik[ii + 2];
+                        if (ii + 3 < listPlik.Count && !listPlik[ii + 1].StartsWith("20") && !listPlik[ii + 2].StartsWith("20") && !listPlik[ii + 3].StartsWith("20")) str += listPlik[ii + 3];
 
                         String[] TablicaKolumn = str.Split(';');
 

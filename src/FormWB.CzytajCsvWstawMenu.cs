@@ -439,7 +439,7 @@ void czytajKantor()
                         if (linekWB.Length != 17) VT = 1;
 
                         data = linekWB[1].Substring(6, 4) + "-" + linekWB[1].Substring(3, 2) + "-" + linekWB[1].Substring(0, 2);
-                        data = linekWB[21].Substring(6, 4) + "-" + linekWB[1].Substring(3, 2) + "-" + linekWB[1].Substring(0, 2);
+                        if (linekWB.Length > 21) data = linekWB[21].Substring(6, 4) + "-" + linekWB[1].Substring(3, 2) + "-" + linekWB[1].Substring(0, 2);
                         waluta = linekWB[4 + VT];
                         adres = linekWB[5 + VT];
                         if (linekWB.Length == 19) { adres = linekWB[7]; }

@@ -254,6 +254,8 @@ namespace WB
             }
             catch
             {
+                MessageBox.Show("Błąd.Konwersja Przelew 24 Excel nie powiodła się.", "Błąd");
+                return;
             }
             finally
             {
@@ -346,7 +348,8 @@ namespace WB
             {
 
                 cn = new OleDbConnection();
-                cn.ConnectionString = @"Provider=Microsoft.Jet.OleDb.4.0;Data Source=" + Plik + ";Extended Properties='Excel 8.0;HDR=Yes'";
+                // HDR=No keeps the header row, the one holding "termin", among the rows read.
+                cn.ConnectionString = @"Provider=Microsoft.Jet.OleDb.4.0;Data Source=" + Plik + ";Extended Properties='Excel 8.0;HDR=No'";
                 cn.Open();
 
                 DataTable excelSchema = new DataTable();
@@ -418,6 +421,8 @@ namespace WB
             }
             catch
             {
+                MessageBox.Show("Błąd.Konwersja Excel xls nie powiodła się.", "Błąd");
+                return;
             }
             finally
             {
@@ -1010,7 +1015,7 @@ namespace WB
         /// <summary>
         /// Reads only the second sheet of the schema list, and the grid is filled directly as
         /// records are built. If the workbook has fewer than two tables, sheet[1] throws, and the
-        /// silent catch leaves listWB unchanged.
+        /// catch reports the failed conversion and leaves listWB unchanged.
         /// </summary>
         private void CzytajExcelWaluta(String Plik)
         {
@@ -1160,6 +1165,7 @@ namespace WB
             }
             catch
             {
+                MessageBox.Show("Błąd.Konwersja Excel waluta mBank nie powiodła się.", "Błąd");
                 return;
             }
             finally

@@ -524,8 +524,7 @@ namespace WB
                 }
 
                 zapis = l20 + Environment.NewLine;
-                // Account and date come from the first row only; every transaction is stamped with
-                // that first row's date.
+                // Account and :13: date come from the first row only.
                 string nrKonta = dv[10, 0].Value.ToString();
                 if (nrKonta.Length == 0)
                 {
@@ -550,9 +549,10 @@ namespace WB
                         // from the outflow column with its minus removed.
                         if (d == 0) { ident = "D"; }
 
-                        // Value date YYMMDD followed by entry date MMDD, both from the first row,
-                        // then the D/C mark and N.
-                        l61 = ":61:" + dataL.Substring(2, 6) + dataL.Substring(2, 4) + ident + "N";
+                        // Value date YYMMDD followed by entry date MMDD, both from the row, then the
+                        // D/C mark and N.
+                        string dataW = dv[0, i].Value.ToString().Replace("-", "");
+                        l61 = ":61:" + dataW.Substring(2, 6) + dataW.Substring(4, 4) + ident + "N";
                         string kwota = d.ToString();
                         if (ident == "D")
                         {
@@ -732,9 +732,9 @@ namespace WB
                             i1 = line.IndexOf(":25:");
                             if (i1 != -1)
                             {
-                                // Drops ":25:" plus two more characters, the leading "/" and the
-                                // first character of the account.
-                                line = line.Remove(0, 6);
+                                // Drops ":25:", the leading "/" and the country prefix "PL".
+                                line = line.Remove(0, 4).TrimStart('/');
+                                if (line.StartsWith("PL")) line = line.Remove(0, 2);
                                 konto2 = line;
                             }
                             else

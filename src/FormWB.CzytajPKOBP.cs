@@ -178,11 +178,11 @@ namespace WB
                             adres = t[pozycja].Remove(0, indexData + 1);
                             int i1 = KodPocztowy(adres);
                             // The address is reordered only when KodPocztowy returns more than 3.
-                            // The part from that index is moved ahead of the first indexData
-                            // characters. indexData here is the position of the colon.
+                            // The part from that index, the postal code and city, is moved ahead
+                            // of the street.
                             if (i1 > 3)
                             {
-                                adres = adres.Substring(i1, adres.Length - i1)+" " + " " + adres.Substring(0, indexData);
+                                adres = adres.Substring(i1, adres.Length - i1)+" " + " " + adres.Substring(0, i1);
                             }
                         }
                         indexData = t[pozycja].IndexOf("Tytuł");
@@ -602,8 +602,8 @@ namespace WB
                         }
                     }
                     // A nonzero t[4], parsed by GetDouble with 0 as the fallback, is the amount.
-                    // Otherwise t[3] is used. The debit or credit decision always reads the sign
-                    // in t[4], whichever field supplied the amount.
+                    // Otherwise t[3] is used. The debit or credit decision reads the sign of the
+                    // amount used.
                     if (GetDouble(t[4], 0) != 0)
                     {
                         kwotaMa = t[4];
@@ -614,7 +614,7 @@ namespace WB
                         kwotaMa = t[3];
                         kwotaWn = t[3];
                     }
-                    if (t[4].IndexOf("-") != -1)
+                    if (kwotaWn.IndexOf("-") != -1)
                     {
                         kwotaMa = "0,00";
                         bs = "D";
@@ -715,7 +715,7 @@ namespace WB
                     t[1].Replace("\"", "");
                     data = t[1].Replace("\"", "");
                     bs = t[2].Replace("\"", "");
-                    data = t[1].Substring(6, 4)+"-"+t[1].Substring(3, 2)+"-"+t[1].Substring(0, 2);
+                    data = data.Substring(6, 4)+"-"+data.Substring(3, 2)+"-"+data.Substring(0, 2);
                     nazwaAdres = t[4];
                     tytul = t[8];
                     kwotaMa = t[10]+","+t[11];

@@ -83,8 +83,8 @@ namespace WB
                     try
                     {
                         // Date cells are expected as yyyy-MM-dd after spaces are removed; for
-                        // example "2023-04-07" becomes "07/04/2023". A shorter value throws and
-                        // the whole row is skipped by the catch below.
+                        // example "2023-04-07" becomes "07/04/2023". A shorter value throws, and
+                        // the catch below reports the row and leaves it out.
                         string date = dv[Kol_Data, i].Value.ToString().Replace(" ", "");
                         string dateVideotel = date.Substring(8, 2) + "/" + date.Substring(5, 2) + "/" +
                                               date.Substring(0, 4);
@@ -102,8 +102,8 @@ namespace WB
                         // When the description has /VAT/ the counterparty account is replaced by
                         // the 10 characters after "/IDC" plus one separator, e.g.
                         // "/IDC/1234567890" gives "1234567890". If "/IDC" is absent the account
-                        // becomes empty, and a description too short after it throws and drops the
-                        // row.
+                        // becomes empty, and a description too short after it throws; the row is
+                        // reported and left out.
                         if (Globals.WBZmienRachunekNaNIP == 1 && args.IndexOf("/VAT/", 0) > -1)
                         {
                             string idc = string.Empty;
@@ -307,6 +307,7 @@ namespace WB
                     }
                     catch
                     {
+                        MessageBox.Show("Błąd zapisu linii " + (i + 1).ToString(), "Uwaga");
                     }
                 }
 

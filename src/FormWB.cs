@@ -665,12 +665,12 @@ namespace WB
                                 // A run of numeric tokens is taken as the account number, glued
                                 // together without spaces. The tokens that follow, up to the first
                                 // empty one, are concatenated into Odbiorca.
-                                if ((ii < TablicaString.Length - 4) && IsNumeric(TablicaString[ii + 1]) == true && IsNumeric(TablicaString[ii + 5]) == true)
+                                if ((ii < TablicaString.Length - 5) && IsNumeric(TablicaString[ii + 1]) == true && IsNumeric(TablicaString[ii + 5]) == true)
                                 {
                                     int poz = ii;
 
-                                    while (TablicaString[poz].Length > 0 && IsNumeric(TablicaString[poz])) DataZaksięgowania += TablicaString[poz++];
-                                    while (TablicaString[poz].Length > 0) Odbiorca += TablicaString[poz++];
+                                    while (poz < TablicaString.Length && TablicaString[poz].Length > 0 && IsNumeric(TablicaString[poz])) DataZaksięgowania += TablicaString[poz++];
+                                    while (poz < TablicaString.Length && TablicaString[poz].Length > 0) Odbiorca += TablicaString[poz++];
 
                                     break;
                                 }
@@ -954,7 +954,7 @@ namespace WB
 
                                         TransakcjaOznaczenieOdbiorca = TransakcjaOznaczenieOdbiorca.Replace(" ", "");
 
-                                        if (TransakcjaOznaczenieOdbiorca.Length >= 26)
+                                        if (TylkoCyfry(TransakcjaOznaczenieOdbiorca).Length >= 26)
                                         {
                                             TransakcjaOznaczenieOdbiorca = TylkoCyfry(TransakcjaOznaczenieOdbiorca);
                                             TransakcjaOznaczenieOdbiorca = TransakcjaOznaczenieOdbiorca.Substring(0, 26);

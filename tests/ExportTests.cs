@@ -90,13 +90,21 @@ public class ExportTests
     {
         FormWB f = Otworz();
         string plik = Plik("wb.sta");
+        string konto = Globals.KontoFirmowe;
+        Globals.KontoFirmowe = "55114000000000000000000001";
         Okno.Kliknij(f, "buttonWBOptima", Format("MT942 (.sta)"), plik, OK);
+        Globals.KontoFirmowe = konto;
         string[] linie = Linie(plik, cp1250);
         Assert.Equal(":20:STARTDISP", linie[0]);
         Assert.Equal(12, linie.Count(l => l.StartsWith(":61:")));
-        Assert.Contains(":61:2403012403DN230,50N765NONREF//4390411608205116", linie);
+        Assert.Contains(":61:2403010301DN230,50N765NONREF//4390411608205116", linie);
+        Assert.Contains(":61:2403040304DN1200,00N765NONREF//4390411608205116", linie);
         Assert.Contains("^3022114020  ^38PL22114020040000350276543210", linie);
         Assert.Contains("<33 Żabka Polska Sp. z o.o. ", linie);
+        // "13 MT942" reads the statement's account back without the slash and the country.
+        Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 12;
+        Okno.Kliknij(f, "buttonWBOtworzPlik", plik);
+        Assert.Equal("55114000000000000000000001", Okno.Pole<DataGridView>(f, "dataGridViewWB")[10, 0].Value);
         f.Close();
     }
 
@@ -122,6 +130,10 @@ public class ExportTests
         Assert.Equal("-230,50", wb[2, 1].Value);
         Assert.Equal("22114020040000350276543210", wb[4, 1].Value);
         Assert.Equal("Zakupy biurowe ", wb[5, 1].Value);
+        // A row whose date can't be written is reported, not left out in silence.
+        wb[0, 1].Value = "2024";
+        Okno.Kliknij(f, "buttonWBOptima", Format("Videotel"), Plik("krotka.exp"), OK);
+        Assert.Contains("Błąd zapisu linii 2", Okno.Komunikaty);
         f.Close();
     }
 

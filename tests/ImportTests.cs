@@ -59,7 +59,8 @@ public class ImportTests
     [InlineData("7|mbank1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("7|mbank1.csv|1|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji|C")]
     [InlineData("9|multibank.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
-    [InlineData("11|qif.qif|0|2024-03-01|0,00|-150,00|Kowalski|11222233334444555566667777|Zaplata faktury 11 2222 3333 4444 5555 6666 7777 Kowalski  Polna")]
+    [InlineData("11|qif.qif|0|2024-03-01|0,00|-150,00|Kowalski|11222233334444555566667777|Zaplata faktury 11 2222 3333 4444 5555 6666 7777 Kowalski")]
+    [InlineData("11|qif.qif|1|2024-03-05|320,50|0,00|||Zwrot kaucji 99 8888 7777 6666 Nowak")]
     [InlineData("12|bre.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("12|bre.txt|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("13|mt940.sta|1|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
@@ -70,6 +71,7 @@ public class ImportTests
     [InlineData("19|bos.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("21|znin.txt|0|2024-03-01|150,00|0,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("22|bgz.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("22|bgz.sta|2|2024-03-06|10,00|0,00|Jan Kowalski|PRZELEWNARACHUNEKWLASNYFIRMY|Przeksiegowanie")]
     [InlineData("23|ing940.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("24|wbk.csv|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("25|vistula.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
@@ -86,16 +88,18 @@ public class ImportTests
     [InlineData("39|wbklista.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji|C")]
     [InlineData("40|ca2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("41|waluta.xls|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
-    [InlineData("42|pkobp3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("42|pkobp3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1|D")]
     [InlineData("43|santander.xml|1|2024-03-05|320,50|0,00|99 8888 7777 6666 5555 4444 3333 Anna Nowak||Zwrot kaucji")]
     [InlineData("44|alior2.csv|1|2024-03-05|320.50||Anna Nowak||Zwrot kaucji")]
     [InlineData("46|skierniewice.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec")]
     [InlineData("47|vwlista.csv|1|2024-03-05|320,50||Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("47|vwlista.csv|2|2024-03-06|0,00|-5,00||55114000000000000000000001|Oplata za konto")]
     [InlineData("48|tekstowy.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("49|city.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1|D")]
     [InlineData("50|city.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("51|pkobp4.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("52|ca3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("52|ca3.csv|2|2024-03-06|0,00|-12,00|Sklep Kwiatek||Platnosc karta")]
     [InlineData("53|pkobp1.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("54|namyslow.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("55|pkobp.xls|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec|D")]
@@ -126,6 +130,7 @@ public class ImportTests
     [InlineData("84|santander.xml|1|2024-03-05|320,50|0,00|AnnaNowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("85|nest.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("86|bialystok.csv|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji,")]
+    [InlineData("86|bialystok2.csv|0|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji")]
     [InlineData("88|vwbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("91|mbankkarty.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|ZASILENIE karty")]
     [InlineData("92|santander.csv|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji")]
@@ -149,6 +154,18 @@ public class ImportTests
             Assert.Equal(w, Wiersz(wb, int.Parse(p[2])));
             Assert.Equal(p[9], wb[6, int.Parse(p[2])].Value);
         }
+        f.Close();
+    }
+
+    // format|file|row|column|value, for the columns past the side
+    [Theory]
+    [InlineData("14|pkobp2.csv|0|7|00-950 Warszawa   ul. Polna 1 ")]
+    public void FormatFillsTheColumn(string przypadek)
+    {
+        string[] p = przypadek.Split('|');
+        FormWB f = Wybierz(int.Parse(p[0]));
+        Otworz(f, p[1]);
+        Assert.Equal(p[4], Siatka(f)[int.Parse(p[3]), int.Parse(p[2])].Value);
         f.Close();
     }
 
@@ -201,15 +218,21 @@ public class ImportTests
         f.Close();
     }
 
-    [Fact]
-    public void MalformedFileShowsTheReadersMessage()
+    // format|file the reader can't read|its message|a file it reads|the rows read from it
+    [Theory]
+    [InlineData("32|zly.csv|Błąd.Konwersja Alior csv I separator średnik nie powiodła się.|alior1.csv|3")]
+    [InlineData("33|zly.csv|Błąd.Konwersja Przelew 24 Excel nie powiodła się.|przelew24.xls|1")]
+    [InlineData("41|kabaret.xls|Błąd.Konwersja Excel waluta mBank nie powiodła się.|waluta.xls|2")]
+    [InlineData("97|zly.csv|Błąd.Konwersja Excel xls nie powiodła się.|kabaret.xls|1")]
+    public void MalformedFileShowsTheReadersMessage(string przypadek)
     {
-        FormWB f = Wybierz(32);
-        Otworz(f, "zly.csv");
-        Assert.Equal(new[] { "Błąd.Konwersja Alior csv I separator średnik nie powiodła się." }, Okno.Komunikaty);
+        string[] p = przypadek.Split('|');
+        FormWB f = Wybierz(int.Parse(p[0]));
+        Otworz(f, p[1]);
+        Assert.Equal(new[] { p[2] }, Okno.Komunikaty);
         Assert.Equal(0, Siatka(f).Rows.Count);
-        Otworz(f, "alior1.csv");
-        Assert.Equal(3, Siatka(f).Rows.Count);
+        Otworz(f, p[3]);
+        Assert.Equal(int.Parse(p[4]), Siatka(f).Rows.Count);
         f.Close();
     }
 

@@ -61,9 +61,8 @@ nest = [['Lp', 'Data', 'b', 'Kwota', 'Waluta', 'Nazwa', 'Rachunek', 'Tytul', 'h'
 nest += [[1, '2024-03-01', 'Przelew', -150.0, 'PLN', 'Jan Kowalski', '11222233334444555566667777', 'Zaplata FV 1', '', '', '', '', 'x']]
 nest += [[2, '2024-03-05', 'Przelew', 320.5, 'PLN', 'Anna Nowak', '99888877776666555544443333', 'Zwrot kaucji', '', '', '', '', 'x']]
 xls('nestbank.xls', [('Historia', nest)])
-# 97 Excel xls (Kabaret): rows after the one holding "termin"; every sheet.
-kab = [['Lp', 'Nazwa', 'Data', 'Kwota', 'Opis', 'f']]
-kab += [['', '', 'termin', '', '', '']]
+# 97 Excel xls (Kabaret): rows after the one holding "termin", here the sheet's first; every sheet.
+kab = [['Lp', 'Nazwa', 'termin', 'Kwota', 'Opis', 'f']]
 kab += [[1, 'Jan Kowalski', '01.03.2024', -150.0, 'Rata 1', 'x']]
 xls('kabaret.xls', [('Arkusz1', kab)])
 # 68 Faktoring ING Excel and 69 with VAT (.xlsx, sheet "Rozliczenie faktoringowe").
