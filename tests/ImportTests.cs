@@ -157,15 +157,13 @@ public class ImportTests
         f.Close();
     }
 
-    // format|file|row|column|value, for the columns past the side
-    [Theory]
-    [InlineData("14|pkobp2.csv|0|7|00-950 Warszawa   ul. Polna 1 ")]
-    public void FormatFillsTheColumn(string przypadek)
+    // The address column puts the postal code and city before the street.
+    [Fact]
+    public void PkoAddressPutsThePostalCodeFirst()
     {
-        string[] p = przypadek.Split('|');
-        FormWB f = Wybierz(int.Parse(p[0]));
-        Otworz(f, p[1]);
-        Assert.Equal(p[4], Siatka(f)[int.Parse(p[3]), int.Parse(p[2])].Value);
+        FormWB f = Wybierz(14);
+        Otworz(f, "pkobp2.csv");
+        Assert.Equal("00-950 Warszawa   ul. Polna 1 ", Siatka(f)[7, 0].Value);
         f.Close();
     }
 
