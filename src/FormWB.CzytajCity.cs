@@ -542,12 +542,11 @@ namespace WB
                         int i_pos_iban = KontoIBANPozycja(words[1]);
                         if (i_pos_iban != -1)
                         {
-                            cecha = words[1].Substring(0, i_pos_iban);
-                            // The 27 characters from the position KontoIBANPozycja gives are taken
-                            // as the IBAN. The text before them is the feature, and only digits of
-                            // the IBAN are kept later.
-                            ibanpl = words[1].Substring(i_pos_iban, 27);
-                            words[1] = words[1].Remove(0, i_pos_iban + 27);
+                            cecha = words[1].Substring(0, i_pos_iban).TrimEnd();
+                            // The 26 digits from the position KontoIBANPozycja gives are taken as
+                            // the IBAN. The text before them is the feature.
+                            ibanpl = words[1].Substring(i_pos_iban, 26);
+                            words[1] = words[1].Remove(0, i_pos_iban + 26);
                         }
                         else
                         { //cecha i rozliczeniowy
@@ -562,11 +561,12 @@ namespace WB
                             int i_pos = opiscechy.IndexOf(" ");
                             string iVAT = "";
                             string ipodatku = "";
-                            if (i_pos == -1)
+                            // The three words taken apart below need a space after the third;
+                            // the added "x" makes a trailing space count as a fourth word.
+                            if ((opiscechy + "x").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Length < 4)
                             {
-                                // A VAT description with fewer words than expected ends the loop,
-                                // so no later lines of the file are converted.
-                                break;
+                                // A VAT description with fewer words keeps its text, and the row
+                                // and the rows after it are still converted.
                             }
                             else
                             {
@@ -721,9 +721,9 @@ namespace WB
                         int i_pos_iban = KontoIBANPozycja(words[1]);
                         if (i_pos_iban != -1)
                         {
-                            cecha = words[1].Substring(0, i_pos_iban);
-                            ibanpl = words[1].Substring(i_pos_iban, 27);
-                            words[1] = words[1].Remove(0, i_pos_iban + 27);
+                            cecha = words[1].Substring(0, i_pos_iban).TrimEnd();
+                            ibanpl = words[1].Substring(i_pos_iban, 26);
+                            words[1] = words[1].Remove(0, i_pos_iban + 26);
                         }
                         // The last column is the description whatever the number of columns, so
                         // rows of different widths still give one.

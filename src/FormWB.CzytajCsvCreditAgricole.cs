@@ -450,14 +450,14 @@ namespace WB
                         continue;
                     }
 
-                    // VAT account transfers ("RACHUNKU VAT") store field 5 as the account. If
-                    // building this record fails, the line is skipped without a message.
+                    // VAT account transfers ("RACHUNKU VAT") store field 5 as the account; a line
+                    // without field 5 is kept without an account.
                     if (pole[1].ToUpper().IndexOf("RACHUNKU VAT") > -1)
                     {
                         try
                         {
                             tytulem = pole[1].Replace("\"", "");
-                            rachunek_platnika = pole[5].Replace("\"", "");
+                            if (pole.Length > 5) rachunek_platnika = pole[5].Replace("\"", "");
                             OdbiorcaPlatnik = DataOper + "!" + wplywy + "!" + wyplata + "!" + wplywaj + "!" + rachunek_platnika + "!" + tytulem + "!" + DataWaluty + "!" + OdbiorcaPlatnik + "!" + id_klienta + "!" + NrStr + "!" + wplywaj_NIP;
 
                             listWB.Add(OdbiorcaPlatnik);
@@ -511,9 +511,8 @@ namespace WB
 
                             try
                             {
-                                // An error building a transfer record drops that line without a
-                                // message, because the catch is empty and the loop continues.
-                                tytulem = pole[11 + korekty].Replace("\"", "");
+                                // A line without the title field keeps the title it has.
+                                if (pole.Length > 11 + korekty) tytulem = pole[11 + korekty].Replace("\"", "");
                                 OdbiorcaPlatnik = DataOper + "!" + wplywy + "!" + wyplata + "!" + wplywaj + "!" + rachunek_platnika + "!" + tytulem + "!" + DataWaluty + "!" + OdbiorcaPlatnik + "!" + id_klienta + "!" + NrStr + "!" + wplywaj_NIP;
 
                                 listWB.Add(OdbiorcaPlatnik);
@@ -543,7 +542,7 @@ namespace WB
                             try
                              {
                                
-                                    tytulem = pole[11 + korekty].Replace("\"", "");
+                                    if (pole.Length > 11 + korekty) tytulem = pole[11 + korekty].Replace("\"", "");
 
                                     OdbiorcaPlatnik = DataOper + "!" + wplywy + "!" + wyplata + "!" + wplywaj + "!" + rachunek_platnika + "!" + tytulem + "!" + DataWaluty + "!" + OdbiorcaPlatnik + "!" + id_klienta + "!" + NrStr + "!" + wplywaj_NIP;
 
@@ -577,7 +576,7 @@ namespace WB
                         rachunek_platnika = pole[9].Replace("\"", "");
                         try
                         {
-                            tytulem = pole[11].Replace("\"", "");
+                            if (pole.Length > 11) tytulem = pole[11].Replace("\"", "");
                             OdbiorcaPlatnik = DataOper + "!" + wplywy + "!" + wyplata + "!" + wplywaj + "!" + rachunek_platnika + "!" + tytulem + "!" + DataWaluty + "!" + OdbiorcaPlatnik + "!" + id_klienta + "!" + NrStr + "!" + wplywaj_NIP;
 
                             listWB.Add(OdbiorcaPlatnik);
@@ -1112,9 +1111,9 @@ namespace WB
 
                     String[] TablicaKolumn = str.Split(rozd0);
                     TablicaKolumn[0] = TablicaKolumn[0].Replace("\"", "");
-                    // Column 1 must have at least 10 characters, because the first 10 are kept as
-                    // the date.
-                    DataOper = TablicaKolumn[1].Substring(0, 10).Replace("\"", "");
+                    // Column 1 must have at least 10 characters without its quotes, because the
+                    // first 10 are kept as the date.
+                    DataOper = TablicaKolumn[1].Replace("\"", "").Substring(0, 10);
                     tytulem = TablicaKolumn[13];
 
                     nazwaOdbiorcy = TablicaKolumn[9] + " " + TablicaKolumn[8] + " " + TablicaKolumn[7];
@@ -1180,8 +1179,8 @@ namespace WB
             }
         }
         /// <summary>
-        /// Converts Wise CSV. Every line is treated as an outflow, because id_klienta is set to "W"
-        /// just before the test, and the currency is always written as "PLN".
+        /// Converts Wise CSV. A line whose amount has a minus sign is an outflow, any other an
+        /// inflow, and the currency is always written as "PLN".
         /// </summary>
         private void czytajCSV_WISE()
         {
@@ -1239,10 +1238,10 @@ namespace WB
                     wyplata = TablicaKolumn[5].Replace(".", ",");
 
                     nazwaOdbiorcy = nazwaOdbiorcy.Replace("\"", "");
-                    id_klienta = "W";
+                    id_klienta = wyplata.IndexOf("-") > -1 ? "W" : "U";
                     if (id_klienta == "W")
                     {
-                        wplywy = "-" + wyplata;
+                        wplywy = "-" + wyplata.Replace("-", "");
                         wyplata = "0,00";
                         id_klienta = "D";
                     }

@@ -163,7 +163,7 @@ void czytajmBankERP()
 
 
            nazwa = linekWB[5];
-           data = linekWB[7].Substring(6, 4) + "-" + linekWB[7].Substring(3, 2) + linekWB[7].Substring(0, 2);
+           data = linekWB[7].Substring(6, 4) + "-" + linekWB[7].Substring(3, 2) + "-" + linekWB[7].Substring(0, 2);
 
            rachunekPrzeciw = linekWB[1];
            if (linekWB[6].IndexOf("Uzna") > -1) RorC = "D"; else RorC = "C";
@@ -238,7 +238,7 @@ void czytajmBankMT940()
                     {
                         string datatxt = tekst.Substring(0, 6);
                         datatxt = tekst.Remove(0, 4);
-                        data = "20" + datatxt.Substring(4, 2) + "-" + datatxt.Substring(0, 2) + "-" + datatxt.Substring(2, 2);
+                        data = "20" + datatxt.Substring(0, 2) + "-" + datatxt.Substring(2, 2) + "-" + datatxt.Substring(4, 2);
                         // Assumes the debit/credit mark sits at character 16 of the raw :61: line.
                         // After the cut, that mark is the first character.
                         tekst = tekst.Remove(0, 16);

@@ -104,10 +104,8 @@ namespace WB
                             tytul = tytul.Substring(0, hexindex);
                         }
                         // For a title that starts with "/TXT/", the text from "INV/" onward is
-                        // appended after a second "/TXT/". If "INV/" is missing, IndexOf returns
-                        // -1 and Remove throws, which aborts the whole file through the outer
-                        // catch.
-                        if (tytul.IndexOf("/TXT/") == 0)
+                        // appended after a second "/TXT/". A title without "INV/" is kept as it is.
+                        if (tytul.IndexOf("/TXT/") == 0 && tytul.IndexOf("INV/") > -1)
                         {
                             miejce = tytul.IndexOf("INV/");
                             String tytul1 = tytul.Remove(0, miejce);
@@ -292,10 +290,9 @@ namespace WB
                     if (wal[2].Length > 10)
                     {
                         wal[2] = wal[2].Substring(0, 10);
-                        // Only the year 2017 is reordered from dd.mm.yyyy to yyyy-mm-dd. For
-                        // example, "05.03.2017" becomes "2017-03-05". Dates in any other year keep
-                        // the dd.mm.yyyy form.
-                        if (wal[2].Substring(6, 4) == "2017")
+                        // A dd.mm.yyyy date is reordered to yyyy-mm-dd. For example, "05.03.2017"
+                        // becomes "2017-03-05".
+                        if (wal[2].Substring(2, 1) == ".")
                             wal[2] = wal[2].Substring(6, 4) + "-" + wal[2].Substring(3, 2) + "-" + wal[2].Substring(0, 2);
                     }
 
@@ -766,9 +763,8 @@ namespace WB
                 for (int j = 0; j < dv.Rows[i].Cells.Count; j++)
                     try
                     {
-                        // A null cell throws on ToString. The outer catch then drops that cell and
-                        // its ";" completely, so the later columns of that row shift left.
-                        String sc = dv[j, i].Value.ToString();
+                        // A null cell is written as an empty field.
+                        String sc = Convert.ToString(dv[j, i].Value);
 
                         if (j == rach)
                         {

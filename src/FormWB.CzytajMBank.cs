@@ -247,6 +247,9 @@ namespace WB
                         line = ZmienPrzecinek(line);
                     }
                     string[] words = line.Split(Zn);
+                    // The transactions end at the first line whose column 1 is not a date starting
+                    // "20", so the summary lines after them add no records.
+                    if (words.Length < 2 || !words[1].Replace("\"", "").Trim().StartsWith("20")) { break; }
                     // This value is overwritten on the next line, so the date comes from column 1.
                     txtData = "20" + words[0].Substring(6, 2) + '-' + words[0].Substring(3, 2) + '-' + words[0].Substring(0, 2);
                     txtData = words[1];

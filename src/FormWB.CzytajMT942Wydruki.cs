@@ -130,8 +130,8 @@ namespace WB
 
                             listWB.Add(zapis);
                                                        
-                            // konto, numerNB, dataDziennika and kursWaluty are not reset, so they
-                            // carry over into following records until overwritten.
+                            // konto, numerNB and dataDziennika are not reset, so they carry over
+                            // into following records until overwritten.
                             ident = "";
                             wpływ = "";
                             wydatek = "";
@@ -144,6 +144,7 @@ namespace WB
 
                             saldoKońcowe = "";
                             WalutaKod = "";
+                            kursWaluty = "";
 
                             ostatniaLinia = false;
                             
@@ -541,6 +542,7 @@ namespace WB
 
                 for (int i = 0; i < dv.Rows.Count; i++)
                 {
+                    string zapisPrzed = zapis;
                     try
                     {
                         double d = GetDouble(dv[1, i].Value.ToString(), 0);
@@ -569,9 +571,8 @@ namespace WB
 
                         l86 = ":86:" + "765" + "^00PRZELEW INTERNET           " + "^34000";
                         zapis = zapis + l86 + Environment.NewLine;
-                        // Requires an account of at least 8 characters; a shorter one throws and
-                        // the row's account cell is blanked.
-                        l86 = "^30" + konto.Substring(0, 8) + "  " + "^38PL" + konto;
+                        // The first 8 characters of the account, or all of a shorter one.
+                        l86 = "^30" + konto.Substring(0, Math.Min(8, konto.Length)) + "  " + "^38PL" + konto;
                         zapis = zapis + l86 + Environment.NewLine;
                         string opis = dv[5, i].Value.ToString();
                         // The description is split into 28-character subfields numbered from 20,
@@ -617,9 +618,9 @@ namespace WB
                     }
                     catch
                     {
-                        // On any error the row is skipped and its account cell is blanked, which
-                        // changes the grid the user sees.
-                        dv[4, i].Value = " ";
+                        // A row that can't be written is left out whole and reported.
+                        zapis = zapisPrzed;
+                        MessageBox.Show("Błąd zapisu linii " + (i + 1).ToString(), "Uwaga");
                     }
                 }
 
@@ -694,8 +695,9 @@ namespace WB
                         }
 
                         // A record is flushed after a :86: block or when a line starts with "-",
-                        // which in MT942 ends a statement block.
-                        if (ostatniaLinia == true || listPlik[i].Substring(0, 1) == "-")
+                        // which in MT942 ends a statement block; a "-" flushes only an amount read
+                        // since the last record, so a second "-" adds no empty record.
+                        if (ostatniaLinia == true || (listPlik[i].Substring(0, 1) == "-" && wpływ.Length > 0))
                         {
                             // This variant writes the counterparty account in the name position
                             // and the statement account last; the grid columns depend on this
@@ -829,9 +831,9 @@ namespace WB
                                                 line = line.Substring(i1 + 5, i2 - i1 - 5);
                                                 i1 = line.IndexOf(";");
                                                 i2 = line.Length;
-                                                // Requires a ";" after "TYT.:"; without one
-                                                // Substring throws and the whole file fails.
-                                                tytuł = line.Substring(0, i1);
+                                                // Without a ";" after "TYT.:" the rest of the
+                                                // line is the title.
+                                                tytuł = i1 > -1 ? line.Substring(0, i1) : line;
                                             }
 
                                             i1 = line.IndexOf("DLA:");
@@ -1177,7 +1179,7 @@ namespace WB
                                         miasto = line.Substring(i1, m - i1);
                                         i2 = line.Length;
  
-                                        // Requires a ";" after TYT.:, otherwise Substring throws.
+                                        // Without a ";" after TYT.: the rest of the line is taken.
                                         i1 = line.IndexOf("TYT.:");
                                         if (i1 != -1)
                                         {
@@ -1186,7 +1188,7 @@ namespace WB
                                             string ggg = fff.Substring(i1 + 5, i2 - i1 - 5);
                                             i1 = ggg.IndexOf(";");
                                             i2 = ggg.Length;
-                                            nazwa = ggg.Substring(0, i1);
+                                            nazwa = i1 > -1 ? ggg.Substring(0, i1) : ggg;
                                         }
 
                                         i2 = line.Length;

@@ -285,9 +285,9 @@ namespace WB
                     bs = bs.Replace(",", "");
                     rachunekZew = rachunekZew.Replace(" ", "");
                     
-                    // The currency always comes from t[4] with spaces removed. This replaces the
-                    // "PLN" default, even in rows where t[4] held the amount.
-                    waluta = t[4].Replace(" ", "");
+                    // The currency is the field after the amount, t[5] in a nine-field row and
+                    // t[4] otherwise, with spaces removed. This replaces the "PLN" default.
+                    waluta = t[t.Length == 9 ? 5 : 4].Replace(" ", "");
 
                     linia = data + "!" + kwotaMa + "!" + kwotaWn + "!" + nazwaAdres + "!" + rachunekZew + "!" + tytul + "!" + bs + "!" + adres + "!" + referencyjny + "!" + symbolTransakcji + "!" + SWIFT + "!" + waluta;
                     listWB.Add(linia);

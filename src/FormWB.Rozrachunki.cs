@@ -589,7 +589,7 @@ namespace WB
                 {
                     num++;
                     if (num == 26)
-                        return Poz - 26;
+                        return Poz - 25;
                 }
             }
             return -1;

@@ -92,11 +92,19 @@ public class ExportTests
         string plik = Plik("wb.sta");
         string konto = Globals.KontoFirmowe;
         Globals.KontoFirmowe = "55114000000000000000000001";
+        // A row without an account is written; a row that can't be written is reported, left out
+        // whole, and its cells stay as they were.
+        DataGridView wb = Okno.Pole<DataGridView>(f, "dataGridViewWB");
+        wb[4, 4].Value = "";
+        wb[5, 5].Value = null;
         Okno.Kliknij(f, "buttonWBOptima", Format("MT942 (.sta)"), plik, OK);
         Globals.KontoFirmowe = konto;
+        Assert.Contains("Błąd zapisu linii 6", Okno.Komunikaty);
+        Assert.Equal("66116022020000000123456789", wb[4, 5].Value);
         string[] linie = Linie(plik, cp1250);
         Assert.Equal(":20:STARTDISP", linie[0]);
-        Assert.Equal(12, linie.Count(l => l.StartsWith(":61:")));
+        Assert.Equal(11, linie.Count(l => l.StartsWith(":61:")));
+        Assert.Contains("^30  ^38PL", linie);
         Assert.Contains(":61:2403010301DN230,50N765NONREF//4390411608205116", linie);
         Assert.Contains(":61:2403040304DN1200,00N765NONREF//4390411608205116", linie);
         Assert.Contains("^3022114020  ^38PL22114020040000350276543210", linie);
@@ -104,7 +112,9 @@ public class ExportTests
         // "13 MT942" reads the statement's account back without the slash and the country.
         Okno.Pole<ComboBox>(f, "comboBoxWBRodzaj").SelectedIndex = 12;
         Okno.Kliknij(f, "buttonWBOtworzPlik", plik);
-        Assert.Equal("55114000000000000000000001", Okno.Pole<DataGridView>(f, "dataGridViewWB")[10, 0].Value);
+        Assert.Equal("55114000000000000000000001", wb[10, 0].Value);
+        // Each record ends in "-" and the file in one more: no empty records are read.
+        Assert.Equal(11, wb.Rows.Count);
         f.Close();
     }
 
@@ -178,11 +188,13 @@ public class ExportTests
     {
         FormWB f = Otworz();
         string plik = Plik("zapisz.csv");
+        // An empty cell keeps its place in the row.
+        Okno.Pole<DataGridView>(f, "dataGridViewWB")[3, 1].Value = null;
         Okno.Kliknij(f, "buttonWBZapisz", plik, OK);
         string[] linie = Linie(plik, cp1250);
         Assert.Equal(11, linie.Length);
         Assert.StartsWith("Data operacji;Wpłata +;Wypłata -;Kontrahent;", linie[0]);
-        Assert.StartsWith("2024-03-01;0,00;,'-230,50;", linie[2]);
+        Assert.StartsWith("2024-03-01;0,00;,'-230,50;;22114020040000350276543210;", linie[2]);
         Assert.StartsWith("2024-03-13;", linie[10]);
         f.Close();
     }

@@ -52,6 +52,7 @@ public class ImportTests
     [Theory]
     [InlineData("1|mt940.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("2|mbank.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
+    [InlineData("2|mbank.sta|2|2024-03-06|0,00|-10,00|Jan Kowalski|11222233334444555566667777|Oplata za konto 2024")]
     [InlineData("3|city.sta|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("3|city.sta|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("5|videotel.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -64,6 +65,7 @@ public class ImportTests
     [InlineData("12|bre.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("12|bre.txt|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("13|mt940.sta|1|2024-03-05|320,50|0.00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("13|mbank.sta|2|2024-03-06|0.00|-10,00|||Oplata za konto")]
     [InlineData("14|pkobp2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("15|ca1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("16|ing1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -80,7 +82,7 @@ public class ImportTests
     [InlineData("30|santander2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("31|skierniewice.xml|1|2024-03-05|320,50|0,00|ANNA NOWAK|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("32|alior1.csv|1|2024-03-05|320,50|0,00|Anna Nowak||Zwrot kaucji")]
-    [InlineData("33|przelew24.xls|0|2024-03-05|320,50||Anna Nowak|12345678901234567891234567|Zamowienie 7;anna@example.com;T1")]
+    [InlineData("33|przelew24.xls|0|2024-03-05|320,50||Anna Nowak|12345678901234567891234567|Zamowienie 7;anna@example.com;T1|C")]
     [InlineData("34|wbk3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("36|pkobp2.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("37|mbank2.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
@@ -96,10 +98,15 @@ public class ImportTests
     [InlineData("47|vwlista.csv|2|2024-03-06|0,00|-5,00||55114000000000000000000001|Oplata za konto")]
     [InlineData("48|tekstowy.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("49|city.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1|D")]
+    [InlineData("49|city.csv|2|2024-03-06|0,00|-23,00|Urzad Skarbowy|11222233334444555566667777|23,00 VAT")]
+    [InlineData("49|city.csv|3|2024-03-07|0,00|-5,00||11222233334444555566667777|Oplata")]
     [InlineData("50|city.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
+    [InlineData("50|city.csv|3|2024-03-07|0,00|-5,00||11222233334444555566667777|Oplata")]
     [InlineData("51|pkobp4.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("52|ca3.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("52|ca3.csv|2|2024-03-06|0,00|-12,00|Sklep Kwiatek||Platnosc karta")]
+    [InlineData("52|ca3.csv|3|2024-03-07|100,00|0,00|Jan Kowalski|11222233334444555566667777|Przelew przychodzacy")]
+    [InlineData("52|ca3.csv|4|2024-03-08|0,00|-23,00|||Przelew na rachunku VAT")]
     [InlineData("53|pkobp1.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("54|namyslow.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("55|pkobp.xls|0|2024-03-01|0,00|-150.00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1 marzec|D")]
@@ -120,6 +127,7 @@ public class ImportTests
     [InlineData("71|brodnica.xml|0|2024-03-01|0,00|-150,00|JAN KOWALSKI|11222233334444555566667777|ZAPLATA FV 1")]
     [InlineData("72|pkouniw.csv|1|2024-03-05|320,50|0,00||99888877776666555544443333|Zwrot kaucji")]
     [InlineData("73|belsk.txt|0|2024-03-01|0,00|-150,00|Jan Kowalski|1122223333|Zaplata FV 1 IDC/11222233334")]
+    [InlineData("73|belsk.txt|2|2024-03-06|0,00|-10,00|Jan Kowalski||/TXT/Oplata za konto")]
     [InlineData("76|mbankerp.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("77|kantor.csv|1|2024-03-05|320,50|0.00|||Sprzedaz EUR")]
     [InlineData("78|mbank1.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|PRZELEW Zaplata FV 1")]
@@ -127,6 +135,7 @@ public class ImportTests
     [InlineData("80|nestbank.xls|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("81|santander.xml|0|2024-03-01|0,00|-150,00|JanKowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("82|wise.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Jan Kowalski")]
+    [InlineData("82|wise.csv|1|2024-03-05|320,50|0,00|Anna Nowak|99888877776666555544443333|Anna Nowak")]
     [InlineData("84|santander.xml|1|2024-03-05|320,50|0,00|AnnaNowak|99888877776666555544443333|Zwrot kaucji")]
     [InlineData("85|nest.csv|0|2024-03-01|0,00|-150,00|Jan Kowalski|11222233334444555566667777|Zaplata FV 1")]
     [InlineData("86|bialystok.csv|1|2024-03-05|320.50|0,00|Anna Nowak|99888877776666555544443333|UZNANIE Zwrot kaucji,")]
@@ -164,6 +173,31 @@ public class ImportTests
         FormWB f = Wybierz(14);
         Otworz(f, "pkobp2.csv");
         Assert.Equal("00-950 Warszawa   ul. Polna 1 ", Siatka(f)[7, 0].Value);
+        f.Close();
+    }
+
+    // format|file|row|column|value: the currency of a nine-field PKO BP row, and an exchange rate
+    // that belongs to the row before
+    [Theory]
+    [InlineData("14|pkobp9.csv|0|11|PLN")]
+    [InlineData("23|ing940.sta|1|12|")]
+    public void FormatFillsTheColumn(string przypadek)
+    {
+        string[] p = przypadek.Split('|');
+        FormWB f = Wybierz(int.Parse(p[0]));
+        Otworz(f, p[1]);
+        Assert.Equal(p[4], Siatka(f)[int.Parse(p[3]), int.Parse(p[2])].Value);
+        f.Close();
+    }
+
+    // The summary lines after the transactions add no row and no message.
+    [Fact]
+    public void NestCsvStopsAtTheSummary()
+    {
+        FormWB f = Wybierz(85);
+        Otworz(f, "nest.csv");
+        Assert.Equal(2, Siatka(f).Rows.Count);
+        Assert.Empty(Okno.Komunikaty);
         f.Close();
     }
 
