@@ -166,19 +166,11 @@ public class ImportTests
         f.Close();
     }
 
-    // The address column puts the postal code and city before the street.
-    [Fact]
-    public void PkoAddressPutsThePostalCodeFirst()
-    {
-        FormWB f = Wybierz(14);
-        Otworz(f, "pkobp2.csv");
-        Assert.Equal("00-950 Warszawa   ul. Polna 1 ", Siatka(f)[7, 0].Value);
-        f.Close();
-    }
-
-    // format|file|row|column|value: the currency of a nine-field PKO BP row, and an exchange rate
-    // that belongs to the row before
+    // format|file|row|column|value: the PKO BP address with the postal code and city before the
+    // street, the currency of a nine-field PKO BP row, and an exchange rate that belongs to the
+    // row before
     [Theory]
+    [InlineData("14|pkobp2.csv|0|7|00-950 Warszawa   ul. Polna 1 ")]
     [InlineData("14|pkobp9.csv|0|11|PLN")]
     [InlineData("23|ing940.sta|1|12|")]
     public void FormatFillsTheColumn(string przypadek)
